@@ -1,0 +1,516 @@
+namespace MILELIN
+{
+  partial class frmBudgetsAjustement
+  {
+    /// <summary>
+    /// Clean up any resources being used.
+    /// </summary>
+    /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && (components != null))
+      {
+        components.Dispose();
+      }
+      base.Dispose(disposing);
+    }
+
+    #region Windows Form Designer generated code
+
+    /// <summary>
+    /// Required method for Designer support - do not modify
+    /// the contents of this method with the code editor.
+    /// </summary>
+    private void InitializeComponent()
+    {
+      this.components = new System.ComponentModel.Container();
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MILELIN.frmBudgetsAjustement));
+      System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+      System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+      System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+      System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+      this.spcJournalSaisies = new System.Windows.Forms.SplitContainer();
+      this.pnlJournalSaisies = new System.Windows.Forms.Panel();
+      this.pnlStage1 = new System.Windows.Forms.Panel();
+      this.groupBox1 = new System.Windows.Forms.GroupBox();
+      this.dtg_List = new System.Windows.Forms.DataGridView();
+      this.pnlCmdStage1 = new System.Windows.Forms.Panel();
+      this.grbDocument = new System.Windows.Forms.GroupBox();
+      this.dtg_Account = new System.Windows.Forms.DataGridView();
+      this.lblNouv = new System.Windows.Forms.Label();
+      this.label6 = new System.Windows.Forms.Label();
+      this.lblPreced = new System.Windows.Forms.Label();
+      this.label4 = new System.Windows.Forms.Label();
+      this.lblBudget = new System.Windows.Forms.Label();
+      this.label2 = new System.Windows.Forms.Label();
+      this.Help01 = new System.Windows.Forms.Button();
+      this.lblTotal = new System.Windows.Forms.Label();
+      this.lblLib = new System.Windows.Forms.Label();
+      this.txtMont = new System.Windows.Forms.TextBox();
+      this.txtComment = new System.Windows.Forms.TextBox();
+      this.txtRef = new System.Windows.Forms.TextBox();
+      this.label22 = new System.Windows.Forms.Label();
+      this.label21 = new System.Windows.Forms.Label();
+      this.label20 = new System.Windows.Forms.Label();
+      this.label17 = new System.Windows.Forms.Label();
+      this.txtDate = new System.Windows.Forms.TextBox();
+      this.lstDocName = new System.Windows.Forms.ListBox();
+      this.lblDate = new System.Windows.Forms.Label();
+      this.grbSelect = new System.Windows.Forms.GroupBox();
+      this.lblDocName = new System.Windows.Forms.Label();
+      this.lblDocument = new System.Windows.Forms.Label();
+      this.lblDocCurrent = new System.Windows.Forms.Label();
+      this.errorMain = new System.Windows.Forms.ErrorProvider(this.components);
+      this.tstEntriesInternes = new System.Windows.Forms.ToolStrip();
+      this.tstEntries_Internes_Preview = new System.Windows.Forms.ToolStripButton();
+      this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+      this.tstEntries_Internes_Save = new System.Windows.Forms.ToolStripButton();
+      this.tstEntries_Internes_New = new System.Windows.Forms.ToolStripButton();
+      this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+      this.tstEntries_Internes_Open = new System.Windows.Forms.ToolStripButton();
+      this.tstEntries_Internes_Delete = new System.Windows.Forms.ToolStripButton();
+      this.tstEntries_Internes_List = new System.Windows.Forms.ToolStripButton();
+      this.tslInternesStatut = new System.Windows.Forms.ToolStripLabel();
+      this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+      this.spcJournalSaisies.Panel2.SuspendLayout();
+      this.spcJournalSaisies.SuspendLayout();
+      this.pnlJournalSaisies.SuspendLayout();
+      this.pnlStage1.SuspendLayout();
+      this.groupBox1.SuspendLayout();
+      ((System.ComponentModel.ISupportInitialize)(this.dtg_List)).BeginInit();
+      this.grbDocument.SuspendLayout();
+      ((System.ComponentModel.ISupportInitialize)(this.dtg_Account)).BeginInit();
+      this.grbSelect.SuspendLayout();
+      ((System.ComponentModel.ISupportInitialize)(this.errorMain)).BeginInit();
+      this.tstEntriesInternes.SuspendLayout();
+      this.SuspendLayout();
+      // 
+      // spcJournalSaisies
+      // 
+      resources.ApplyResources(this.spcJournalSaisies, "spcJournalSaisies");
+      this.spcJournalSaisies.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
+      this.spcJournalSaisies.Name = "spcJournalSaisies";
+      // 
+      // spcJournalSaisies.Panel1
+      // 
+      resources.ApplyResources(this.spcJournalSaisies.Panel1, "spcJournalSaisies.Panel1");
+      this.spcJournalSaisies.Panel1Collapsed = true;
+      // 
+      // spcJournalSaisies.Panel2
+      // 
+      this.spcJournalSaisies.Panel2.Controls.Add(this.pnlJournalSaisies);
+      // 
+      // pnlJournalSaisies
+      // 
+      this.pnlJournalSaisies.BackColor = System.Drawing.Color.Transparent;
+      this.pnlJournalSaisies.Controls.Add(this.pnlStage1);
+      resources.ApplyResources(this.pnlJournalSaisies, "pnlJournalSaisies");
+      this.pnlJournalSaisies.Name = "pnlJournalSaisies";
+      // 
+      // pnlStage1
+      // 
+      this.pnlStage1.BackColor = System.Drawing.Color.White;
+      this.pnlStage1.Controls.Add(this.groupBox1);
+      this.pnlStage1.Controls.Add(this.pnlCmdStage1);
+      this.pnlStage1.Controls.Add(this.grbDocument);
+      this.pnlStage1.Controls.Add(this.grbSelect);
+      resources.ApplyResources(this.pnlStage1, "pnlStage1");
+      this.pnlStage1.Name = "pnlStage1";
+      // 
+      // groupBox1
+      // 
+      this.groupBox1.Controls.Add(this.dtg_List);
+      resources.ApplyResources(this.groupBox1, "groupBox1");
+      this.groupBox1.Name = "groupBox1";
+      this.groupBox1.TabStop = false;
+      // 
+      // dtg_List
+      // 
+      this.dtg_List.AllowUserToAddRows = false;
+      this.dtg_List.AllowUserToDeleteRows = false;
+      this.dtg_List.AllowUserToResizeColumns = false;
+      this.dtg_List.AllowUserToResizeRows = false;
+      this.dtg_List.BackgroundColor = System.Drawing.Color.Gray;
+      this.dtg_List.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+      this.dtg_List.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+      resources.ApplyResources(this.dtg_List, "dtg_List");
+      this.dtg_List.MultiSelect = false;
+      this.dtg_List.Name = "dtg_List";
+      dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+      dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+      dataGridViewCellStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+      dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.Transparent;
+      dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+      dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+      this.dtg_List.RowHeadersDefaultCellStyle = dataGridViewCellStyle1;
+      this.dtg_List.RowHeadersVisible = false;
+      this.dtg_List.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+      this.dtg_List.TabStop = false;
+      this.dtg_List.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtg_List_CellDoubleClick);
+      // 
+      // pnlCmdStage1
+      // 
+      this.pnlCmdStage1.BackColor = System.Drawing.Color.Gainsboro;
+      this.pnlCmdStage1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+      resources.ApplyResources(this.pnlCmdStage1, "pnlCmdStage1");
+      this.pnlCmdStage1.Name = "pnlCmdStage1";
+      // 
+      // grbDocument
+      // 
+      resources.ApplyResources(this.grbDocument, "grbDocument");
+      this.grbDocument.Controls.Add(this.dtg_Account);
+      this.grbDocument.Controls.Add(this.lblNouv);
+      this.grbDocument.Controls.Add(this.label6);
+      this.grbDocument.Controls.Add(this.lblPreced);
+      this.grbDocument.Controls.Add(this.label4);
+      this.grbDocument.Controls.Add(this.lblBudget);
+      this.grbDocument.Controls.Add(this.label2);
+      this.grbDocument.Controls.Add(this.Help01);
+      this.grbDocument.Controls.Add(this.lblTotal);
+      this.grbDocument.Controls.Add(this.lblLib);
+      this.grbDocument.Controls.Add(this.txtMont);
+      this.grbDocument.Controls.Add(this.txtComment);
+      this.grbDocument.Controls.Add(this.txtRef);
+      this.grbDocument.Controls.Add(this.label22);
+      this.grbDocument.Controls.Add(this.label21);
+      this.grbDocument.Controls.Add(this.label20);
+      this.grbDocument.Controls.Add(this.label17);
+      this.grbDocument.Controls.Add(this.txtDate);
+      this.grbDocument.Controls.Add(this.lstDocName);
+      this.grbDocument.Controls.Add(this.lblDate);
+      this.grbDocument.ForeColor = System.Drawing.Color.Blue;
+      this.grbDocument.Name = "grbDocument";
+      this.grbDocument.TabStop = false;
+      // 
+      // dtg_Account
+      // 
+      this.dtg_Account.AllowUserToAddRows = false;
+      this.dtg_Account.AllowUserToDeleteRows = false;
+      this.dtg_Account.AllowUserToResizeColumns = false;
+      this.dtg_Account.AllowUserToResizeRows = false;
+      this.dtg_Account.BackgroundColor = System.Drawing.Color.White;
+      this.dtg_Account.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.SingleHorizontal;
+      this.dtg_Account.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.Disable;
+      this.dtg_Account.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+      dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+      dataGridViewCellStyle2.BackColor = System.Drawing.Color.White;
+      dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      dataGridViewCellStyle2.ForeColor = System.Drawing.Color.DimGray;
+      dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.Red;
+      dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.WhiteSmoke;
+      dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+      this.dtg_Account.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+      this.dtg_Account.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+      dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+      dataGridViewCellStyle3.BackColor = System.Drawing.Color.White;
+      dataGridViewCellStyle3.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      dataGridViewCellStyle3.ForeColor = System.Drawing.Color.Blue;
+      dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.Silver;
+      dataGridViewCellStyle3.SelectionForeColor = System.Drawing.Color.WhiteSmoke;
+      dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+      this.dtg_Account.DefaultCellStyle = dataGridViewCellStyle3;
+      this.dtg_Account.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnKeystroke;
+      this.dtg_Account.GridColor = System.Drawing.Color.LightGray;
+      resources.ApplyResources(this.dtg_Account, "dtg_Account");
+      this.dtg_Account.MultiSelect = false;
+      this.dtg_Account.Name = "dtg_Account";
+      this.dtg_Account.RowHeadersVisible = false;
+      dataGridViewCellStyle4.BackColor = System.Drawing.Color.White;
+      dataGridViewCellStyle4.ForeColor = System.Drawing.Color.DimGray;
+      dataGridViewCellStyle4.SelectionBackColor = System.Drawing.Color.Silver;
+      dataGridViewCellStyle4.SelectionForeColor = System.Drawing.Color.WhiteSmoke;
+      this.dtg_Account.RowsDefaultCellStyle = dataGridViewCellStyle4;
+      this.dtg_Account.RowTemplate.DefaultCellStyle.BackColor = System.Drawing.Color.WhiteSmoke;
+      this.dtg_Account.RowTemplate.DefaultCellStyle.ForeColor = System.Drawing.Color.DimGray;
+      this.dtg_Account.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.Blue;
+      this.dtg_Account.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.WhiteSmoke;
+      this.dtg_Account.RowTemplate.Height = 20;
+      this.dtg_Account.RowTemplate.ReadOnly = true;
+      this.dtg_Account.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+      this.dtg_Account.TabStop = false;
+      this.dtg_Account.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dtgStage03_Account_KeyDown);
+      // 
+      // lblNouv
+      // 
+      this.lblNouv.BackColor = System.Drawing.Color.Silver;
+      this.lblNouv.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+      resources.ApplyResources(this.lblNouv, "lblNouv");
+      this.lblNouv.ForeColor = System.Drawing.Color.Black;
+      this.lblNouv.Name = "lblNouv";
+      // 
+      // label6
+      // 
+      resources.ApplyResources(this.label6, "label6");
+      this.label6.ForeColor = System.Drawing.Color.Black;
+      this.label6.Name = "label6";
+      // 
+      // lblPreced
+      // 
+      this.lblPreced.BackColor = System.Drawing.Color.White;
+      this.lblPreced.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+      this.lblPreced.ForeColor = System.Drawing.Color.Black;
+      resources.ApplyResources(this.lblPreced, "lblPreced");
+      this.lblPreced.Name = "lblPreced";
+      // 
+      // label4
+      // 
+      resources.ApplyResources(this.label4, "label4");
+      this.label4.ForeColor = System.Drawing.Color.Black;
+      this.label4.Name = "label4";
+      // 
+      // lblBudget
+      // 
+      this.lblBudget.BackColor = System.Drawing.Color.White;
+      this.lblBudget.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+      this.lblBudget.ForeColor = System.Drawing.Color.Black;
+      resources.ApplyResources(this.lblBudget, "lblBudget");
+      this.lblBudget.Name = "lblBudget";
+      // 
+      // label2
+      // 
+      resources.ApplyResources(this.label2, "label2");
+      this.label2.ForeColor = System.Drawing.Color.Black;
+      this.label2.Name = "label2";
+      // 
+      // Help01
+      // 
+      resources.ApplyResources(this.Help01, "Help01");
+      this.Help01.FlatAppearance.BorderSize = 0;
+      this.Help01.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+      this.Help01.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+      this.Help01.ForeColor = System.Drawing.Color.Black;
+      this.Help01.Name = "Help01";
+      this.Help01.TabStop = false;
+      this.Help01.UseVisualStyleBackColor = true;
+      this.Help01.MouseHover += new System.EventHandler(this.Help01_MouseHover);
+      // 
+      // lblTotal
+      // 
+      this.lblTotal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+      this.lblTotal.ForeColor = System.Drawing.SystemColors.WindowText;
+      resources.ApplyResources(this.lblTotal, "lblTotal");
+      this.lblTotal.Name = "lblTotal";
+      // 
+      // lblLib
+      // 
+      this.lblLib.BackColor = System.Drawing.Color.Transparent;
+      this.lblLib.ForeColor = System.Drawing.Color.Black;
+      resources.ApplyResources(this.lblLib, "lblLib");
+      this.lblLib.Name = "lblLib";
+      // 
+      // txtMont
+      // 
+      resources.ApplyResources(this.txtMont, "txtMont");
+      this.txtMont.Name = "txtMont";
+      this.txtMont.TabStop = false;
+      this.txtMont.TextChanged += new System.EventHandler(this.txtMont_TextChanged);
+      this.txtMont.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtMont_KeyDown);
+      this.txtMont.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMont_KeyPress);
+      // 
+      // txtComment
+      // 
+      resources.ApplyResources(this.txtComment, "txtComment");
+      this.txtComment.Name = "txtComment";
+      this.txtComment.TabStop = false;
+      this.txtComment.TextChanged += new System.EventHandler(this.txtComment_TextChanged);
+      this.txtComment.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtComment_KeyDown);
+      this.txtComment.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtComment_KeyPress);
+      // 
+      // txtRef
+      // 
+      resources.ApplyResources(this.txtRef, "txtRef");
+      this.txtRef.Name = "txtRef";
+      this.txtRef.TabStop = false;
+      this.txtRef.TextChanged += new System.EventHandler(this.txtRef_TextChanged);
+      this.txtRef.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtRef_KeyDown);
+      this.txtRef.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtStage03_Ref_KeyPress);
+      // 
+      // label22
+      // 
+      resources.ApplyResources(this.label22, "label22");
+      this.label22.ForeColor = System.Drawing.Color.Black;
+      this.label22.Name = "label22";
+      // 
+      // label21
+      // 
+      resources.ApplyResources(this.label21, "label21");
+      this.label21.ForeColor = System.Drawing.Color.Black;
+      this.label21.Name = "label21";
+      // 
+      // label20
+      // 
+      resources.ApplyResources(this.label20, "label20");
+      this.label20.ForeColor = System.Drawing.Color.Black;
+      this.label20.Name = "label20";
+      // 
+      // label17
+      // 
+      resources.ApplyResources(this.label17, "label17");
+      this.label17.ForeColor = System.Drawing.Color.Black;
+      this.label17.Name = "label17";
+      // 
+      // txtDate
+      // 
+      resources.ApplyResources(this.txtDate, "txtDate");
+      this.txtDate.Name = "txtDate";
+      this.txtDate.TextChanged += new System.EventHandler(this.txtDate_TextChanged);
+      this.txtDate.Validated += new System.EventHandler(this.txtDate_Validated);
+      this.txtDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDate_KeyDown);
+      this.txtDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDate_KeyPress);
+      // 
+      // lstDocName
+      // 
+      this.lstDocName.FormattingEnabled = true;
+      resources.ApplyResources(this.lstDocName, "lstDocName");
+      this.lstDocName.Name = "lstDocName";
+      // 
+      // lblDate
+      // 
+      resources.ApplyResources(this.lblDate, "lblDate");
+      this.lblDate.ForeColor = System.Drawing.Color.Black;
+      this.lblDate.Name = "lblDate";
+      // 
+      // grbSelect
+      // 
+      this.grbSelect.Controls.Add(this.lblDocName);
+      this.grbSelect.Controls.Add(this.lblDocument);
+      this.grbSelect.Controls.Add(this.lblDocCurrent);
+      resources.ApplyResources(this.grbSelect, "grbSelect");
+      this.grbSelect.Name = "grbSelect";
+      this.grbSelect.TabStop = false;
+      // 
+      // lblDocName
+      // 
+      this.lblDocName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+      this.lblDocName.ForeColor = System.Drawing.Color.Black;
+      resources.ApplyResources(this.lblDocName, "lblDocName");
+      this.lblDocName.Name = "lblDocName";
+      // 
+      // lblDocument
+      // 
+      resources.ApplyResources(this.lblDocument, "lblDocument");
+      this.lblDocument.ForeColor = System.Drawing.Color.Black;
+      this.lblDocument.Name = "lblDocument";
+      // 
+      // lblDocCurrent
+      // 
+      resources.ApplyResources(this.lblDocCurrent, "lblDocCurrent");
+      this.lblDocCurrent.BackColor = System.Drawing.Color.White;
+      this.lblDocCurrent.ForeColor = System.Drawing.Color.Black;
+      this.lblDocCurrent.Name = "lblDocCurrent";
+      // 
+      // errorMain
+      // 
+      this.errorMain.ContainerControl = this;
+      // 
+      // tstEntriesInternes
+      // 
+      this.tstEntriesInternes.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tstEntries_Internes_Preview,
+            this.toolStripSeparator2,
+            this.tstEntries_Internes_Save,
+            this.tstEntries_Internes_New,
+            this.toolStripSeparator1,
+            this.tstEntries_Internes_Open,
+            this.tstEntries_Internes_Delete,
+            this.tstEntries_Internes_List,
+            this.tslInternesStatut});
+      resources.ApplyResources(this.tstEntriesInternes, "tstEntriesInternes");
+      this.tstEntriesInternes.Name = "tstEntriesInternes";
+      // 
+      // tstEntries_Internes_Preview
+      // 
+      this.tstEntries_Internes_Preview.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+      resources.ApplyResources(this.tstEntries_Internes_Preview, "tstEntries_Internes_Preview");
+      this.tstEntries_Internes_Preview.Name = "tstEntries_Internes_Preview";
+      this.tstEntries_Internes_Preview.Click += new System.EventHandler(this.tstEntries_Internes_Preview_Click);
+      // 
+      // toolStripSeparator2
+      // 
+      this.toolStripSeparator2.Name = "toolStripSeparator2";
+      resources.ApplyResources(this.toolStripSeparator2, "toolStripSeparator2");
+      // 
+      // tstEntries_Internes_Save
+      // 
+      this.tstEntries_Internes_Save.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+      resources.ApplyResources(this.tstEntries_Internes_Save, "tstEntries_Internes_Save");
+      this.tstEntries_Internes_Save.Name = "tstEntries_Internes_Save";
+      this.tstEntries_Internes_Save.Click += new System.EventHandler(this.tstEntries_Internes_Save_Click);
+      // 
+      // tstEntries_Internes_New
+      // 
+      this.tstEntries_Internes_New.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+      resources.ApplyResources(this.tstEntries_Internes_New, "tstEntries_Internes_New");
+      this.tstEntries_Internes_New.Name = "tstEntries_Internes_New";
+      this.tstEntries_Internes_New.Click += new System.EventHandler(this.tstEntries_Internes_New_Click);
+      // 
+      // toolStripSeparator1
+      // 
+      this.toolStripSeparator1.Name = "toolStripSeparator1";
+      resources.ApplyResources(this.toolStripSeparator1, "toolStripSeparator1");
+      // 
+      // tstEntries_Internes_Open
+      // 
+      this.tstEntries_Internes_Open.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+      resources.ApplyResources(this.tstEntries_Internes_Open, "tstEntries_Internes_Open");
+      this.tstEntries_Internes_Open.Name = "tstEntries_Internes_Open";
+      // 
+      // tstEntries_Internes_Delete
+      // 
+      this.tstEntries_Internes_Delete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+      resources.ApplyResources(this.tstEntries_Internes_Delete, "tstEntries_Internes_Delete");
+      this.tstEntries_Internes_Delete.Name = "tstEntries_Internes_Delete";
+      // 
+      // tstEntries_Internes_List
+      // 
+      this.tstEntries_Internes_List.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+      resources.ApplyResources(this.tstEntries_Internes_List, "tstEntries_Internes_List");
+      this.tstEntries_Internes_List.Name = "tstEntries_Internes_List";
+      this.tstEntries_Internes_List.Click += new System.EventHandler(this.tstEntries_Internes_List_Click);
+      // 
+      // tslInternesStatut
+      // 
+      resources.ApplyResources(this.tslInternesStatut, "tslInternesStatut");
+      this.tslInternesStatut.ForeColor = System.Drawing.Color.Red;
+      this.tslInternesStatut.Name = "tslInternesStatut";
+      // 
+      // frmBudgetsAjustement
+      // 
+      resources.ApplyResources(this, "$this");
+      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.BackColor = System.Drawing.Color.White;
+      this.Controls.Add(this.spcJournalSaisies);
+      this.Controls.Add(this.tstEntriesInternes);
+      this.KeyPreview = true;
+      this.Name = "frmBudgetsAjustement";
+      this.Load += new System.EventHandler(this.frmBudgetsAjustement_Load);
+      this.Shown += new System.EventHandler(this.frmBudgetsModif_Shown);
+      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmBudgetsModif_FormClosing);
+      this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmBudgetsModif_KeyDown);
+      this.spcJournalSaisies.Panel2.ResumeLayout(false);
+      this.spcJournalSaisies.ResumeLayout(false);
+      this.pnlJournalSaisies.ResumeLayout(false);
+      this.pnlStage1.ResumeLayout(false);
+      this.pnlStage1.PerformLayout();
+      this.groupBox1.ResumeLayout(false);
+      ((System.ComponentModel.ISupportInitialize)(this.dtg_List)).EndInit();
+      this.grbDocument.ResumeLayout(false);
+      this.grbDocument.PerformLayout();
+      ((System.ComponentModel.ISupportInitialize)(this.dtg_Account)).EndInit();
+      this.grbSelect.ResumeLayout(false);
+      this.grbSelect.PerformLayout();
+      ((System.ComponentModel.ISupportInitialize)(this.errorMain)).EndInit();
+      this.tstEntriesInternes.ResumeLayout(false);
+      this.tstEntriesInternes.PerformLayout();
+      this.ResumeLayout(false);
+      this.PerformLayout();
+
+        }
+        #endregion
+
+        private System.Windows.Forms.ToolTip toolTip1;
+    private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+
+    }
+  }
