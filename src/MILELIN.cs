@@ -8,7 +8,6 @@ using CrystalDecisions.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 
-using BELBEVIO;
 using VariablesGlobales;
 
 namespace MILELIN

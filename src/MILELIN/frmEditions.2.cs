@@ -43,7 +43,7 @@ namespace MILELIN
                 // -----------------------
                 // Chargement du template
                 // ------------------------
-                rpdEditions.Load(myGlobals.AppParam.appReportPath + @"\Report_Budgets.rpt");
+                rpdEditions.Load(myGlobals.AppParam.appReportPath + @"Report_Budgets.rpt");
 
                 // -------------
                 // Nom Fabrique
@@ -126,12 +126,12 @@ namespace MILELIN
                 // ------------------------
                 if (myGlobals.CurrentLanguage.ToUpper().CompareTo("NL") == 0)
                 {
-                    rpdEditions.Load(myGlobals.AppParam.appReportPath + @"\Report_Budgets_Simplified_NL.rpt");
+                    rpdEditions.Load(myGlobals.AppParam.appReportPath + @"Report_Budgets_Simplified_NL.rpt");
                     strSQL = "select budgdetbudact,carttype,cartnum,cartnamebudnl as cartnamefr,cartcha,sum(entrdetbaseaff) as entrdetbaseaff, (budgdetbudact - sum(entrdetbaseaff)) as ecart, sum(entrdetbaseaff) as ecartpct from (((items left join entries_items_details on items.cartid=entries_items_details.entrdetiteid) left join entries_items on entries_items_details.entrdetdocid=entries_items.entrid) left join budgets_items_details on items.cartid=budgets_items_details.budgdetiteid) left join budgets_items on budgets_items_details.budgdetbudid=budgets_items.budgid where budgperiode='" + Get_PeriodeSQL() + "' and cartdeleted = false group by cartnum,budgdetbudact,budgdetcptact,budgdetbudm1,budgdetcptm1,budgdetbudm2,budgdetcptm2,cartnamebudnl,cartcha,carttype order by carttype,cartnum";
                 }
                 else
                 {
-                    rpdEditions.Load(myGlobals.AppParam.appReportPath + @"\Report_Budgets_Simplified_FR.rpt");
+                    rpdEditions.Load(myGlobals.AppParam.appReportPath + @"Report_Budgets_Simplified_FR.rpt");
                     strSQL = "select budgdetbudact,carttype,cartnum,cartnamebudfr as cartnamefr,cartcha,sum(entrdetbaseaff) as entrdetbaseaff, (budgdetbudact - sum(entrdetbaseaff)) as ecart, sum(entrdetbaseaff) as ecartpct from (((items left join entries_items_details on items.cartid=entries_items_details.entrdetiteid) left join entries_items on entries_items_details.entrdetdocid=entries_items.entrid) left join budgets_items_details on items.cartid=budgets_items_details.budgdetiteid) left join budgets_items on budgets_items_details.budgdetbudid=budgets_items.budgid where budgperiode='" + Get_PeriodeSQL() + "' and cartdeleted = false group by cartnum,budgdetbudact,budgdetcptact,budgdetbudm1,budgdetcptm1,budgdetbudm2,budgdetcptm2,cartnamebudfr,cartcha,carttype order by carttype,cartnum";
                 }
 
@@ -226,12 +226,12 @@ namespace MILELIN
                 // ------------------------
                 if (myGlobals.CurrentLanguage.ToUpper().CompareTo("NL") == 0)
                 {
-                    rpdEditions.Load(myGlobals.AppParam.appReportPath + @"\Report_Budget_Saisies_NL.rpt");
+                    rpdEditions.Load(myGlobals.AppParam.appReportPath + @"Report_Budget_Saisies_NL.rpt");
                     strSQL = "select budgdetbudact,budgdetbudm1,budgdetbudm2,budgdetcptact,budgdetcptm1,budgdetcptm2,carttype,cartcha,cartnum,cartnamebudnl as cartname, cartid from budgets_items_details,items where cartid = budgdetiteid and budgdetperiode = '" + Get_PeriodeSQL() + "' order by cartnum asc";
                 }
                 else
                 {
-                    rpdEditions.Load(myGlobals.AppParam.appReportPath + @"\Report_Budget_Saisies_FR.rpt");
+                    rpdEditions.Load(myGlobals.AppParam.appReportPath + @"Report_Budget_Saisies_FR.rpt");
                     strSQL = "select budgdetbudact,budgdetbudm1,budgdetbudm2,budgdetcptact,budgdetcptm1,budgdetcptm2,carttype,cartcha,cartnum,cartnamebudfr as cartname, cartid from budgets_items_details,items where cartid = budgdetiteid and budgdetperiode = '" + Get_PeriodeSQL() + "' order by cartnum asc";
                 }
 
@@ -300,11 +300,11 @@ namespace MILELIN
                 // ------------------------
                 if (myGlobals.CurrentLanguage.ToUpper().CompareTo("NL") == 0)
                 {
-                    rpdEditions.Load(myGlobals.AppParam.appReportPath + @"\Report_Budget_Modif_NL.rpt");
+                    rpdEditions.Load(myGlobals.AppParam.appReportPath + @"Report_Budget_Modif_NL.rpt");
                 }
                 else
                 {
-                    rpdEditions.Load(myGlobals.AppParam.appReportPath + @"\Report_Budget_Modif_FR.rpt"); 
+                    rpdEditions.Load(myGlobals.AppParam.appReportPath + @"Report_Budget_Modif_FR.rpt"); 
                 }
 
                 // --------------------------

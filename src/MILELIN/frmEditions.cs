@@ -69,13 +69,13 @@ namespace MILELIN
 
                     break;
                 case 1:
-                    rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Comptes_Officiels03.rpt");
+                    rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Comptes_Officiels03.rpt");
                     break;
                 case 2:
-                    rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Comptes_Officiels01.rpt");
+                    rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Comptes_Officiels01.rpt");
                     break;
                 default:
-                    rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Comptes_Officiels02.rpt");
+                    rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Comptes_Officiels02.rpt");
                     break;
             }
 

@@ -23,12 +23,12 @@ namespace MILELIN
 
                 if (Thread.CurrentThread.CurrentUICulture == VariablesGlobales.Globales.DutchCulture)
                 {
-                    this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Journal_Date_NL.rpt");
+                    this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Journal_Date_NL.rpt");
                     this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Financieel dagboek gesorteerd per datum - Boekjaar " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                 }
                 else
                 {
-                    this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Journal_Date.rpt");
+                    this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Journal_Date.rpt");
                     this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Journaux bancaires triés par dates - Exercice " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                 }
                 this.rpdEditions.DataDefinition.FormulaFields["Formule_NomFabrique"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrName.Replace("'", "''") + "'";
@@ -62,12 +62,12 @@ namespace MILELIN
 
                 if (Thread.CurrentThread.CurrentUICulture == VariablesGlobales.Globales.DutchCulture)
                 {
-                    this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Journal_Off_Date_NL.rpt");
+                    this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Journal_Off_Date_NL.rpt");
                     this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Boekjaar " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                 }
                 else
                 {
-                    this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Journal_Off_Date.rpt");
+                    this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Journal_Off_Date.rpt");
                     this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Exercice " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                 }
                 this.rpdEditions.DataDefinition.FormulaFields["Formule_NomFabrique"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrName.Replace("'", "''") + "'";
@@ -103,25 +103,25 @@ namespace MILELIN
                     switch (VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion)
                     {
                         case 1:
-                            this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Journal_Date.rpt");
+                            this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Journal_Date.rpt");
                             this.rpdEditions.DataDefinition.FormulaFields["Formule_NomFabrique"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrNameFR.Replace("'", "''") + "'";
                             this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Trié par dates - Exercice " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                             break;
                         case 2:
                             if (Thread.CurrentThread.CurrentUICulture == VariablesGlobales.Globales.DutchCulture)
                             {
-                                this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Journal_Date_NL.rpt");
+                                this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Journal_Date_NL.rpt");
                                 this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Gesorteerd per datum - Boekjaar " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                             }
                             else
                             {
-                                this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Journal_Date.rpt");
+                                this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Journal_Date.rpt");
                                 this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Trié par dates - Exercice " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                             }
                             this.rpdEditions.DataDefinition.FormulaFields["Formule_NomFabrique"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrName.Replace("'", "''") + "'";
                             break;
                         case 3:
-                            this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Journal_Date_NL.rpt");
+                            this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Journal_Date_NL.rpt");
                             this.rpdEditions.DataDefinition.FormulaFields["Formule_NomFabrique"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrNameNL.Replace("'", "''") + "'";
                             this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Gesorteerd per datum - Boekjaar " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                             break;
@@ -131,12 +131,12 @@ namespace MILELIN
                 {
                     if (Thread.CurrentThread.CurrentUICulture == VariablesGlobales.Globales.DutchCulture)
                     {
-                        this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Journal_Date_NL.rpt");
+                        this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Journal_Date_NL.rpt");
                         this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Gesorteerd per datum - Boekjaar " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                     }
                     else
                     {
-                        this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Journal_Date.rpt");
+                        this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Journal_Date.rpt");
                         this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Trié par dates - Exercice " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                     }
                     this.rpdEditions.DataDefinition.FormulaFields["Formule_NomFabrique"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrName.Replace("'", "''") + "'";
@@ -168,7 +168,7 @@ namespace MILELIN
                 string valsolde = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalar("select sum(entrttc) as solde from entries_items where entrdiaid = " + this.paramid + " and entrperiod < '" + EscapeSqlLiteral(this.paramperiode) + "'");
                 if (valsolde.Length == 0) valsolde = 0.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
 
-                this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Financier_Multiple.rpt");
+                this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Financier_Multiple.rpt");
                 this.rpdEditions.DataDefinition.FormulaFields["Formule_NomFabrique"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrName.Replace("'", "''") + "'";
                 this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Extrait bancaire - Exercice " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                 requete = "select * from entries_items,diaries where entrdiaid = diaryid and entrperiod < '" + EscapeSqlLiteral(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'";
@@ -198,13 +198,13 @@ namespace MILELIN
                 if (valsolde.Length == 0) valsolde = 0.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                 if (Thread.CurrentThread.CurrentUICulture == VariablesGlobales.Globales.DutchCulture)
                 {
-                    this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Financier_Single_NL.rpt");
+                    this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Financier_Single_NL.rpt");
                     this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Bankuittreksel  - Boekjaar " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                     this.rpdEditions.DataDefinition.FormulaFields["Formule_FinNom"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Get_DatasetScalar("select diarynamenl from diaries where diaryid = " + paramid).Replace("'", "''") + "'";
                 }
                 else
                 {
-                    this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Financier_Single.rpt");
+                    this.rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Financier_Single.rpt");
                     this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Extrait bancaire - Exercice " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                     this.rpdEditions.DataDefinition.FormulaFields["Formule_FinNom"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Get_DatasetScalar("select diarynamefr from diaries where diaryid = " + paramid).Replace("'", "''") + "'";
                 }

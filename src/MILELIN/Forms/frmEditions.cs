@@ -22,8 +22,8 @@ namespace MILELIN {
 
             Globales.Set_Items_Comptes(Globales.dbFAEG.Signaletique.SignPeriode);
 
-            clsOptions Options = new clsOptions((System.Data.SqlClient.SqlConnection)Globales.dbFAEG.connection);
-            clsDeliberation clsDelib = new clsDeliberation((System.Data.SqlClient.SqlConnection)Globales.dbFAEG.connection, Globales.dbFAEG.Signaletique.SignPeriode, 0);
+            clsOptions Options = new clsOptions(Globales.dbFAEG.connection);
+            clsDeliberation clsDelib = new clsDeliberation(Globales.dbFAEG.connection, Globales.dbFAEG.Signaletique.SignPeriode, 0);
             var rptSelDelib = "";
 
             DataSet ds = Globales.dbFAEG.Get_Dataset("select * from signaletique order by signid");
@@ -55,11 +55,11 @@ namespace MILELIN {
             clsExcedent clsExcedent;
             if (Globales.dbFAEG.Signaletique.SignDiocSocId != 10)
             {
-                clsExcedent = new clsExcedent((System.Data.SqlClient.SqlConnection)Globales.dbFAEG.connection, Globales.dbFAEG.Signaletique.SignPeriode, Globales.Art19, Globales.ArtR20, Globales.ArtD51, Globales.ArtD52);
+                clsExcedent = new clsExcedent(Globales.dbFAEG.connection, Globales.dbFAEG.Signaletique.SignPeriode, Globales.Art19, Globales.ArtR20, Globales.ArtD51, Globales.ArtD52);
             }
             else
             {
-                clsExcedent = new clsExcedent((System.Data.SqlClient.SqlConnection)Globales.dbFAEG.connection, Globales.dbFAEG.Signaletique.SignPeriode, Globales.Art19, Globales.ArtR12002, Globales.ArtD51, Globales.ArtD23002);
+                clsExcedent = new clsExcedent(Globales.dbFAEG.connection, Globales.dbFAEG.Signaletique.SignPeriode, Globales.Art19, Globales.ArtR12002, Globales.ArtD51, Globales.ArtD23002);
             }
 
             clsExcedent.Load();

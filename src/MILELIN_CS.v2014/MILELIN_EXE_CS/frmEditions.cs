@@ -45,7 +45,7 @@ namespace MILELIN
 					// Mandats Province FR
 					// ===================
 					case 0:
-						rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Mandats_Single_FR.rpt");
+						rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Single_FR.rpt");
 						rpdEditions.SetDataSource(ds_mandats.Tables[0]);
 
 						rpdEditions.DataDefinition.FormulaFields["MandProvince"].Text		= "'" + VariablesGlobales.Globales.Get_ParamProvince(System.Convert.ToInt64(ds_signaletique.Tables[0].Rows[0]["signfabrprovid"].ToString()), "FR").Replace("'","''").ToString() + "'";
@@ -61,7 +61,7 @@ namespace MILELIN
 					// Mandats Province NL
 					// ===================
 					case 1:
-						rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Mandats_Single_NL.rpt");
+						rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Single_NL.rpt");
 						rpdEditions.SetDataSource(ds_mandats.Tables[0]);
 
 						rpdEditions.DataDefinition.FormulaFields["MandProvince"].Text		= "'" + VariablesGlobales.Globales.Get_ParamProvince(System.Convert.ToInt64(ds_signaletique.Tables[0].Rows[0]["signfabrprovid"].ToString()), "NL").Replace("'","''").ToString() + "'";
@@ -79,7 +79,7 @@ namespace MILELIN
 					case 2:
 						if (VariablesGlobales.Globales.CurrentLanguage.ToUpper().CompareTo("NL") == 0)
 						{
-							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Mandats_Single_NL.rpt");
+							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Single_NL.rpt");
 							rpdEditions.SetDataSource(ds_mandats.Tables[0]);
 
 							rpdEditions.DataDefinition.FormulaFields["MandProvince"].Text		= "'" + VariablesGlobales.Globales.dbSys.Get_DatasetScalar("select provnamenl from provinces where provid = " + ds_signaletique.Tables[0].Rows[0]["signfabrprovid"]).Replace("'","''") + "'";
@@ -94,7 +94,7 @@ namespace MILELIN
 						else // ===========
 						{	 // FRENCH !! 
 							 // ===========
-							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Mandats_Single_FR.rpt");
+							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Single_FR.rpt");
 							rpdEditions.SetDataSource(ds_mandats.Tables[0]);
 
 							rpdEditions.DataDefinition.FormulaFields["MandProvince"].Text		= "'" + VariablesGlobales.Globales.dbSys.Get_DatasetScalar("select provnamefr from provinces where provid = " + ds_signaletique.Tables[0].Rows[0]["signfabrprovid"]).Replace("'","''") + "'";
@@ -152,11 +152,11 @@ namespace MILELIN
 					case 0:
 						if (paramMulti)
 						{
-							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Mandats_Multi_FR.rpt");
+							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Multi_FR.rpt");
 						}
 						else
 						{
-							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Mandats_Single_FR.rpt");
+							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Single_FR.rpt");
 						}
 						rpdEditions.SetDataSource(ds_mandats.Tables[0]);
 
@@ -172,7 +172,7 @@ namespace MILELIN
 					// Mandats Province NL
 					// ===================
 					case 1:
-						rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Mandats_Single_NL.rpt");
+						rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Single_NL.rpt");
 						rpdEditions.SetDataSource(ds_mandats.Tables[0]);
 
 						rpdEditions.DataDefinition.FormulaFields["MandProvince"].Text		= "'" + VariablesGlobales.Globales.Get_ParamProvince(System.Convert.ToInt64(ds_signaletique.Tables[0].Rows[0]["signfabrprovid"].ToString()), "NL").Replace("'","''").ToString() + "'";
@@ -189,7 +189,7 @@ namespace MILELIN
 					case 2:
 						if (VariablesGlobales.Globales.CurrentLanguage.ToUpper().CompareTo("NL") == 0)
 						{
-							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Mandats_Single_NL.rpt");
+							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Single_NL.rpt");
 							rpdEditions.SetDataSource(ds_mandats.Tables[0]);
 
 							rpdEditions.DataDefinition.FormulaFields["MandProvince"].Text		= "'" + VariablesGlobales.Globales.dbSys.Get_DatasetScalar("select provnamenl from provinces where provid = " + ds_signaletique.Tables[0].Rows[0]["signfabrprovid"]).Replace("'","''") + "'";
@@ -205,11 +205,11 @@ namespace MILELIN
 							 // ===========
 							if (Get_DioceseId() == 10)
 							{
-								rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Mandats_Executif_FR.rpt");
+								rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Executif_FR.rpt");
 							}
 							else
 							{
-								rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Mandats_Single_FR.rpt");
+								rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Single_FR.rpt");
 							}
 							rpdEditions.SetDataSource(ds_mandats.Tables[0]);
 
@@ -250,12 +250,12 @@ namespace MILELIN
 
 				if (System.Threading.Thread.CurrentThread.CurrentUICulture == VariablesGlobales.Globales.DutchCulture)
 				{
-					rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Journal_Code_NL.rpt");
+					rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Journal_Code_NL.rpt");
 					rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text		= "'Financieel dagboek gesorteerd per dagboek - Boekjaar " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 				}
 				else
 				{
-					rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Journal_Code.rpt");
+					rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Journal_Code.rpt");
 					rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text		= "'Journaux bancaires triés par journaux - Exercice " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 				}
 				rpdEditions.DataDefinition.FormulaFields["Formule_NomFabrique"].Text		= "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrName.Replace("'","''") + "'";
@@ -312,12 +312,12 @@ namespace MILELIN
 				
 				if (System.Threading.Thread.CurrentThread.CurrentUICulture == VariablesGlobales.Globales.DutchCulture)
 				{
-					rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Journal_Code_NL.rpt");
+					rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Journal_Code_NL.rpt");
 					rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text		= "'Gesorteerd per dagboek - Boekjaar " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 				}
 				else
 				{
-					rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"\Report_Journal_Code.rpt");
+					rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Journal_Code.rpt");
 					rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text		= "'Trié par journal - Exercice " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 				}
 				rpdEditions.DataDefinition.FormulaFields["Formule_NomFabrique"].Text		= "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrName.Replace("'","''") + "'";

@@ -43,7 +43,7 @@ namespace MILELIN
 							"' and entries_items.[entrperiod]='" +
 							VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode.Replace("'","''") + "'";
 						
-						rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Comptes_Simplified_FR.rpt");
+						rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Comptes_Simplified_FR.rpt");
 						rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Grand livre - Exercice " +
 							VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 
@@ -75,7 +75,7 @@ namespace MILELIN
 							VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode.Replace("'","''") + "'";
 						
 						
-							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Comptes_Simplified_NL.rpt");
+							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Comptes_Simplified_NL.rpt");
 							rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Grootboek - Boekjaar " +
 								VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 						
@@ -104,7 +104,7 @@ namespace MILELIN
 								VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode.Replace("'","''") + "'";
 						
 						
-							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Comptes_Simplified_FR.rpt");
+							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Comptes_Simplified_FR.rpt");
 							rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Grand livre - Exercice " +
 								VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 
@@ -134,7 +134,7 @@ namespace MILELIN
 							VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode.Replace("'","''") + "'";
 						
 						
-						rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Comptes_Simplified_NL.rpt");
+						rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Comptes_Simplified_NL.rpt");
 						rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Grootboek - Boekjaar " +
 							VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 
@@ -204,7 +204,7 @@ namespace MILELIN
 						"and entrdetiteid = cartid and entrsupid = custid and entrperiod= '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode.Replace("'","''") + 
 						"' order by entrdate,entrdocnum,entrdetdoclin,entrdetdoccol" ;
 				
-					rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Comptes_Chrono_NL.rpt");
+					rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Comptes_Chrono_NL.rpt");
 					rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Chronologisch grootboek - Boekjaar " +
 						VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 					rpdEditions.DataDefinition.FormulaFields["FormulePrintDate"].Text = "'" + System.DateTime.Now.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.DateFormat) + " - " + System.DateTime.Now.ToString("HH:mm:ss") + "'";
@@ -225,7 +225,7 @@ namespace MILELIN
 						"and entrdetiteid = cartid and entrsupid = custid and entrperiod= '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode.Replace("'","''") + 
 						"' order by entrdate,entrdocnum,entrdetdoclin,entrdetdoccol" ;
 				
-					rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Comptes_Chrono_FR.rpt");
+					rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Comptes_Chrono_FR.rpt");
 					rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Grand livre chronologique - Exercice " +
 						VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 					rpdEditions.DataDefinition.FormulaFields["FormulePrintDate"].Text = "'" + System.DateTime.Now.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.DateFormat) + " - " + System.DateTime.Now.ToString("HH:mm:ss") + "'";
@@ -281,7 +281,7 @@ namespace MILELIN
 					"' order by entrdocnum";
 					
 				DS=VariablesGlobales.Globales.dbFAEG.Get_Dataset(szreq);
-				rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Comptes_Simplified_FR.rpt");
+				rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Comptes_Simplified_FR.rpt");
 				rpdEditions.SetDataSource(DS.Tables[0]);
 				rpdEditions.DataDefinition.FormulaFields["Formule_NomFabrique"].Text="'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrName.Replace("'","''") + "'";
 				rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text="'Comptes complets - Exercice " +

@@ -401,13 +401,13 @@ namespace MILELIN
 				//Prepare the report
 				if (Thread.CurrentThread.CurrentUICulture == VariablesGlobales.Globales.DutchCulture)
 				{
-					rpdEditions.Load(MyGlobals.AppParam.appReportPath + "\\Report_Comptes_Simplified01_NL.rpt");
+					rpdEditions.Load(MyGlobals.AppParam.appReportPath + "Report_Comptes_Simplified01_NL.rpt");
 					rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormulePage"].Text = "'Pagina'";
 					rpdEditions.Subreports["Page_01"].DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Grootboek over het jaar " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 				}
 				else
 				{
-					rpdEditions.Load(MyGlobals.AppParam.appReportPath + "\\Report_Comptes_Simplified01_FR.rpt");
+					rpdEditions.Load(MyGlobals.AppParam.appReportPath + "Report_Comptes_Simplified01_FR.rpt");
 					rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormulePage"].Text = "'Page'";
 					rpdEditions.Subreports["Page_01"].DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Grand livre pour l''année " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 				}
@@ -454,7 +454,7 @@ namespace MILELIN
 				VariablesGlobales.Globales.Set_Items_GrandLivreDetail(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode);
 				
 				//Prepare the report
-				rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "\\Report_Comptes_Simplified02_FR.rpt");
+				rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Comptes_Simplified02_FR.rpt");
 				rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormulePage"].Text = "'Page'";
 				rpdEditions.Subreports["Page_01"].DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Grand livre pour l''année " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 
