@@ -57,7 +57,7 @@ namespace MILELIN.Tests
         static readonly List<KeyValuePair<Type, Action<Form>>> dialogs = new List<KeyValuePair<Type, Action<Form>>>();
         [ThreadStatic] static System.Windows.Forms.Timer timer;
 
-        public static string BinFolder => Path.GetDirectoryName(typeof(Globales).Assembly.Location);
+        public static string BinFolder => AppDomain.CurrentDomain.BaseDirectory;
 
         public static string Template
         {
