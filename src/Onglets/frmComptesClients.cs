@@ -5,8 +5,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
-using MILELIN.VariablesGlobales;
-using MILELIN.WF_ClientWS;
+using VariablesGlobales;
 using System.Resources;
 
 

@@ -70,7 +70,7 @@ namespace MILELIN
 
         public frmComptesArticlesGen(int paramArtType)
         {
-            RM = new System.Resources.ResourceManager("MILELIN.frmComptesArticles", typeof(frmComptesArticles).Assembly);
+            RM = new System.Resources.ResourceManager("MILELIN.frmComptesArticles", typeof(frmComptesArticlesGen).Assembly);
             this.artType = paramArtType;
 
             InitializeComponent();
