@@ -388,7 +388,7 @@ namespace MILELIN
 		{
 			//Titre de la fiche
 			this.Text = "";
-			if (DiaType == 1)
+			if (DiaType == 3)
 			{
 				this.Text += Globales.Get_Translation(this.RM, "msgLab001", "Gestion des financiers");
 			}
@@ -434,6 +434,7 @@ namespace MILELIN
 			{
 				string strSql = "delete * from diaries where diaryid = " + diarID;
 				Globales.dbFAEG.Save_DataSet(strSql);
+				Globales.dbFAEG.Save_DataSet("delete * from entries_items where entrtype = 3 and entrperiod = '0000' and entrdiaid = " + diarID);
 				TblDiaries = Globales.dbFAEG.Get_Dataset("select * from diaries where diarytype = " + DiaType.ToString() + " order by diarycode").Tables[0];
 				dtgDiaries.DataSource = TblDiaries;
 				Diaries_New();
@@ -476,7 +477,7 @@ namespace MILELIN
 				lgDiaID = Convert.ToInt64(dtgDiaries.SelectedRows[0].Cells["DIARYID"].Value.ToString().Trim());
 				
 				this.Text = "";
-				if (DiaType == 1)
+				if (DiaType == 3)
 				{
 					this.Text += "Gestion des financiers";
 				}
@@ -620,7 +621,7 @@ namespace MILELIN
 		{
 			bool bResult_OK = true;
 			
-			string strResult = Globales.dbFAEG.Get_DatasetScalar("select entrdiaid from entries_items where entrdiaid = " + paramID);
+			string strResult = Globales.dbFAEG.Get_DatasetScalar("select entrdiaid from entries_items where entrdiaid = " + paramID + " and entrperiod <> '0000'");
 			
 			if (strResult.Length != 0)
 			{

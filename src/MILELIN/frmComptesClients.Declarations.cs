@@ -13,10 +13,10 @@ namespace MILELIN
         private bool bCliModif = false;
         private bool bCliNew = false;
         private bool bCliLoad = false;
-        private bool bCliEnabled = false;
+        private bool bCliEnabled = true;
         private bool bCliContModif = false;
         private bool bCliContNew = false;
-        private bool bCliContEnabled = false;
+        private bool bCliContEnabled = true;
         private long lgCliID = 0;
         private int listRowNum = 0;
         private System.ComponentModel.IContainer components = null;
