@@ -7,7 +7,7 @@ using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 
-using MILELIN.VariablesGlobales;
+using VariablesGlobales;
 
 namespace MILELIN
 {

@@ -2,10 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using CrystalDecisions.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions;
-using CrystalDecisions.Shared;
 using System.Globalization;
 
 namespace MILELIN
@@ -962,7 +958,7 @@ namespace MILELIN
 
         private void dtgStage03_Account_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.ColumnIndex == dtgStage03_Account.Columns["cartnum"].Index && e.Value != null)
+            if (e.ColumnIndex == dtgStage03_Account.Columns["CARTNUM"].Index && e.Value != null)
             {
                 DataGridViewCell cell =
                   dtgStage03_Account.Rows[e.RowIndex].Cells[e.ColumnIndex];

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using CrystalDecisions.CrystalReports;
 
 namespace MILELIN
 {

@@ -21,10 +21,6 @@ namespace MILELIN
         private System.Windows.Forms.DataGridView dtgStage03;
         private System.Windows.Forms.Label lblStage03_TotRepart;
         private VariablesGlobales.Globales.EntryData EntryData;
-        private int TypeSaisie;
-        private System.Resources.ResourceManager RM;
-        private bool DocModif;
-        private bool DocInit;
         private void Entries_Mandats()
         {
             System.Int64 NumMan = 0;
@@ -34,7 +30,7 @@ namespace MILELIN
                 if (DocModif == false)
                 {
                     System.Data.DataSet EntriesTemp;
-                    EntriesTemp = VariablesGlobales.Globales.dbIXLALIO.Get_Dataset("select * from entries_items,entries_items_details where entrid = entrdetdocid and entrid = " + EntryData.entryid + " and entrdetiteid = " + dtgStage03.Rows[dtgStage03.SelectedCells[0].RowIndex].Cells["itemid"].Value.ToString() + " and entrdetdoclin = " + (dtgStage03.SelectedCells[0].RowIndex + 1));
+                    EntriesTemp = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from entries_items,entries_items_details where entrid = entrdetdocid and entrid = " + EntryData.entryid + " and entrdetiteid = " + dtgStage03.Rows[dtgStage03.SelectedCells[0].RowIndex].Cells["itemid"].Value.ToString() + " and entrdetdoclin = " + (dtgStage03.SelectedCells[0].RowIndex + 1));
 
                     if (EntriesTemp.Tables[0].Rows.Count > 0)
                     {
@@ -48,16 +44,16 @@ namespace MILELIN
                                 }
                                 else
                                 {
-                                    VariablesGlobales.Globales.dbIXLALIO.Save_DataSet("delete * from mandats where mandentrid = " + EntriesTemp.Tables[0].Rows[0]["entrdetid"].ToString());
-                                    string SaveQuery = "insert into mandats (manddatecrea,manddatemodif,mandexerc,manddate,manditeid,mandmont,mandsupid,mandentrid,mandcomment) values('" + System.DateTime.Now + "','" + System.DateTime.Now + "'," + VariablesGlobales.Globales.dbIXLALIO.Signaletique.SignPeriode + ",'" + txtDate.Text.Replace("'", "''") + "'," + EntriesTemp.Tables[0].Rows[0]["entrdetiteid"].ToString() + "," + EntriesTemp.Tables[0].Rows[0]["entrdetbaseaff"].ToString() + "," + EntriesTemp.Tables[0].Rows[0]["entrsupid"].ToString() + "," + EntriesTemp.Tables[0].Rows[0]["entrdetid"].ToString() + ",'" + EntriesTemp.Tables[0].Rows[0]["entrvcstxt"].ToString().Trim().Replace("'", "''") + "')";
+                                    VariablesGlobales.Globales.dbFAEG.Save_DataSet("delete * from mandats where mandentrid = " + EntriesTemp.Tables[0].Rows[0]["entrdetid"].ToString());
+                                    string SaveQuery = "insert into mandats (manddatecrea,manddatemodif,mandexerc,manddate,manditeid,mandmont,mandsupid,mandentrid,mandcomment) values('" + System.DateTime.Now + "','" + System.DateTime.Now + "'," + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + ",'" + txtDate.Text.Replace("'", "''") + "'," + EntriesTemp.Tables[0].Rows[0]["entrdetiteid"].ToString() + "," + EntriesTemp.Tables[0].Rows[0]["entrdetbaseaff"].ToString() + "," + EntriesTemp.Tables[0].Rows[0]["entrsupid"].ToString() + "," + EntriesTemp.Tables[0].Rows[0]["entrdetid"].ToString() + ",'" + EntriesTemp.Tables[0].Rows[0]["entrvcstxt"].ToString().Trim().Replace("'", "''") + "')";
                                     try
                                     {
-                                        VariablesGlobales.Globales.dbIXLALIO.Save_DataSet(SaveQuery, true);
-                                        VariablesGlobales.Globales.dbIXLALIO.Save_DataSet(SaveQuery);
-                                        NumMan = VariablesGlobales.Globales.dbIXLALIO.Get_LastID("mandats", "mandid");
-                                        VariablesGlobales.Globales.dbIXLALIO.Save_DataSet("update entries_items_details set entrdetmandid = " + NumMan + " where entrdetid = " + EntriesTemp.Tables[0].Rows[0]["entrdetid"].ToString());
+                                        VariablesGlobales.Globales.dbFAEG.Save_DataSet(SaveQuery, true);
+                                        VariablesGlobales.Globales.dbFAEG.Save_DataSet(SaveQuery);
+                                        NumMan = VariablesGlobales.Globales.dbFAEG.Get_LastID("mandats", "mandid");
+                                        VariablesGlobales.Globales.dbFAEG.Save_DataSet("update entries_items_details set entrdetmandid = " + NumMan + " where entrdetid = " + EntriesTemp.Tables[0].Rows[0]["entrdetid"].ToString());
                                         SaveQuery = "insert into traces (tracedtcrea,tracetype,tracetxt) values('" + System.DateTime.Now + "',3,'Mandats - Saisies - Save :" + EntriesTemp.Tables[0].Rows[0]["entrdetmandid"].ToString() + "')";
-                                        VariablesGlobales.Globales.dbIXLALIO.Save_DataSet(SaveQuery);
+                                        VariablesGlobales.Globales.dbFAEG.Save_DataSet(SaveQuery);
                                         frmEditions frmEditions = new frmEditions("MANDSINGLE", NumMan, "", "", true);
                                         frmEditions.ShowDialog();
                                     }
@@ -71,7 +67,7 @@ namespace MILELIN
                         else
                         {
                             string SaveQuery = "insert into traces (tracedtcrea,tracetype,tracetxt) values('" + System.DateTime.Now + "',3,'Mandats - Saisies - Print : " + EntriesTemp.Tables[0].Rows[0]["entrdetmandid"].ToString() + "')";
-                            VariablesGlobales.Globales.dbIXLALIO.Save_DataSet(SaveQuery);
+                            VariablesGlobales.Globales.dbFAEG.Save_DataSet(SaveQuery);
                             frmEditions frmEditions = new frmEditions("MANDSINGLE", System.Convert.ToInt64(EntriesTemp.Tables[0].Rows[0]["entrdetmandid"].ToString()), "", "", true);
                             frmEditions.ShowDialog();
                         }
@@ -85,7 +81,7 @@ namespace MILELIN
         }
         private void Entries_MaintToolbar(bool paramEnabled)
         {
-            if (VariablesGlobales.Globales.Get_Exercice_Statut(VariablesGlobales.Globales.dbIXLALIO.Signaletique.SignPeriode) != 99)
+            if (VariablesGlobales.Globales.Get_Exercice_Statut(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) != 99)
             {
                 tstEntries_Save.Enabled = paramEnabled && dtgStage03.Rows.Count != 0;
             }
@@ -101,7 +97,7 @@ namespace MILELIN
 
             if (isEntries == true)
             {
-                Cat = VariablesGlobales.Globales.dbIXLALIO.Get_Dataset("select budgperiode from budgets_items where budgperiode = '" + (System.Convert.ToInt32(VariablesGlobales.Globales.dbIXLALIO.Signaletique.SignPeriode) + 2).ToString() + "' and budgstatut < 3 order by budgperiode");
+                Cat = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select budgperiode from budgets_items where budgperiode = '" + (System.Convert.ToInt32(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + 2).ToString() + "' and budgstatut < 3 order by budgperiode");
                 if (Cat.Tables.Count > 0)
                 {
                     if (Cat.Tables[0].Rows.Count > 0)
@@ -119,7 +115,7 @@ namespace MILELIN
                             }
                             else
                             {
-                                VariablesGlobales.Globales.dbIXLALIO.Save_DataSet("update budgets_items set budgstatutdef = false where budgperiode = '" + rowCatego["budgperiode"].ToString() + "'");
+                                VariablesGlobales.Globales.dbFAEG.Save_DataSet("update budgets_items set budgstatutdef = false where budgperiode = '" + rowCatego["budgperiode"].ToString() + "'");
                                 IsFinished = false;
                             }
                         }
@@ -133,7 +129,7 @@ namespace MILELIN
 
             if (IsFinished == true)
             {
-                Cat = VariablesGlobales.Globales.dbIXLALIO.Get_Dataset("select budgperiode from budgets_items where budgstatutdef = false and budgstatut < 3 order by budgperiode");
+                Cat = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select budgperiode from budgets_items where budgstatutdef = false and budgstatut < 3 order by budgperiode");
                 if (Cat.Tables.Count > 0)
                 {
                     if (Cat.Tables[0].Rows.Count > 0)
@@ -273,7 +269,7 @@ namespace MILELIN
         {
             double MontantRestant = -1;
             double.TryParse(lblStage03_TotRepart.Text, out MontantRestant);
-            if (VariablesGlobales.Globales.dbIXLALIO.Get_DatasetScalarToLong("select custid from customers where custtype = " + TypeSaisie + " and custcode = '" + txtSuppCode.Text.Replace("'", "''") + "' and custmasked = false") == 0 || VariablesGlobales.Globales.referenceSearch.RefNum <= 0)
+            if (VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToLong("select custid from customers where custtype = " + TypeSaisie + " and custcode = '" + txtSuppCode.Text.Replace("'", "''") + "' and custmasked = false") == 0 || VariablesGlobales.Globales.referenceSearch.RefNum <= 0)
             {
                 System.Windows.Forms.MessageBox.Show(VariablesGlobales.Globales.Get_Translation(RM, "msgLab053", "Cette référence n'existe pas !"), this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 txtSuppCode.SelectAll();
@@ -330,7 +326,7 @@ namespace MILELIN
                     }
                     else
                     {
-                        if (VariablesGlobales.Globales.dbIXLALIO.Get_DatasetScalarToLong("select custid from customers where custtype = " + TypeSaisie + " and custcode = '" + txtSuppCode.Text.Replace("'", "''") + "' and custmasked = false") == 0 || VariablesGlobales.Globales.referenceSearch.RefNum <= 0)
+                        if (VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToLong("select custid from customers where custtype = " + TypeSaisie + " and custcode = '" + txtSuppCode.Text.Replace("'", "''") + "' and custmasked = false") == 0 || VariablesGlobales.Globales.referenceSearch.RefNum <= 0)
                         {
                             System.Windows.Forms.MessageBox.Show(VariablesGlobales.Globales.Get_Translation(RM, "msgLab053", "Cette référence n'existe pas !"), this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                             txtSuppCode.SelectAll();
@@ -474,9 +470,9 @@ namespace MILELIN
                     }
                     else
                     {
-                        txtMontant.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
-                        txtStage2_HTVA01.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
-                        txtStage03_HTVA.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+                        txtMontant.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
+                        txtStage2_HTVA01.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
+                        txtStage03_HTVA.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                         if (dtgStage03.Rows.Count > 0)
                         {
                             Entries_Stage03_Total();
@@ -484,7 +480,7 @@ namespace MILELIN
                         }
                         else
                         {
-                            lblStage03_TotRepart.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+                            lblStage03_TotRepart.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                         }
                         txtComment.SelectAll();
                         txtComment.Focus();
@@ -500,9 +496,9 @@ namespace MILELIN
                     }
                     else
                     {
-                        txtMontant.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
-                        txtStage2_HTVA01.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
-                        txtStage03_HTVA.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+                        txtMontant.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
+                        txtStage2_HTVA01.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
+                        txtStage03_HTVA.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                         txtDueDate.SelectAll();
                         txtDueDate.Focus();
                     }
@@ -520,7 +516,7 @@ namespace MILELIN
                     if (ValideDocDate(txtDate.Text, out Date))
                     {
                         txtDate.Text = Date;
-                        if (System.Convert.ToDateTime(txtDate.Text).ToString("yyyy").CompareTo(VariablesGlobales.Globales.dbIXLALIO.Signaletique.SignPeriode) != 0)
+                        if (System.Convert.ToDateTime(txtDate.Text).ToString("yyyy").CompareTo(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) != 0)
                         {
                             if (System.Windows.Forms.MessageBox.Show(VariablesGlobales.Globales.Get_Translation(RM, "msgLab062", "Cette date est en dehors de l'exercice en cours !") + "\n" + VariablesGlobales.Globales.Get_Translation(RM, "msgLab063", "Voulez-vous confirmer cette date ?"), this.Text, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
                             {
@@ -559,7 +555,7 @@ namespace MILELIN
                         if (txtDate.TextLength > 0)
                             txtDueDate.Text = txtDate.Text;
                         else
-                            txtDueDate.Text = System.DateTime.Now.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.DateFormat);
+                            txtDueDate.Text = System.DateTime.Now.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.DateFormat);
                     }
                     if (ValideDocDate(txtDueDate.Text, out Date))
                     {
