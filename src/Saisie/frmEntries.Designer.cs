@@ -294,7 +294,7 @@ namespace MILELIN
             // 
             this.grbDocument.Name = "grbDocument";
             this.grbDocument.Location = new System.Drawing.Point(12, 40);
-            this.grbDocument.Size = new System.Drawing.Size(600, 175);
+            this.grbDocument.Size = new System.Drawing.Size(760, 175);
             this.grbDocument.Text = "Pièce";
             this.pnlStage1.Controls.Add(this.grbDocument);
             // 
@@ -396,7 +396,7 @@ namespace MILELIN
             // 
             this.grpCommunic.Name = "grpCommunic";
             this.grpCommunic.Location = new System.Drawing.Point(12, 220);
-            this.grpCommunic.Size = new System.Drawing.Size(600, 80);
+            this.grpCommunic.Size = new System.Drawing.Size(760, 80);
             this.grpCommunic.Text = "Communication";
             this.pnlStage1.Controls.Add(this.grpCommunic);
             // 
@@ -450,7 +450,7 @@ namespace MILELIN
             // 
             this.grbSupp.Name = "grbSupp";
             this.grbSupp.Location = new System.Drawing.Point(12, 305);
-            this.grbSupp.Size = new System.Drawing.Size(600, 150);
+            this.grbSupp.Size = new System.Drawing.Size(760, 150);
             this.grbSupp.Text = "Fournisseur";
             this.pnlStage1.Controls.Add(this.grbSupp);
             // 
@@ -476,7 +476,7 @@ namespace MILELIN
             // 
             this.butSuppSearch.Name = "butSuppSearch";
             this.butSuppSearch.Location = new System.Drawing.Point(300, 23);
-            this.butSuppSearch.Size = new System.Drawing.Size(140, 26);
+            this.butSuppSearch.Size = new System.Drawing.Size(220, 26);
             this.butSuppSearch.Text = "Chercher";
             this.butSuppSearch.Click += new System.EventHandler(this.butSuppSearch_Click);
             this.grbSupp.Controls.Add(this.butSuppSearch);
@@ -484,8 +484,8 @@ namespace MILELIN
             // butSuppCreat
             // 
             this.butSuppCreat.Name = "butSuppCreat";
-            this.butSuppCreat.Location = new System.Drawing.Point(448, 23);
-            this.butSuppCreat.Size = new System.Drawing.Size(140, 26);
+            this.butSuppCreat.Location = new System.Drawing.Point(528, 23);
+            this.butSuppCreat.Size = new System.Drawing.Size(220, 26);
             this.butSuppCreat.Text = "Accéder";
             this.butSuppCreat.Click += new System.EventHandler(this.butSuppCreat_Click);
             this.grbSupp.Controls.Add(this.butSuppCreat);
@@ -544,7 +544,7 @@ namespace MILELIN
             // butStage1_02
             // 
             this.butStage1_02.Name = "butStage1_02";
-            this.butStage1_02.Location = new System.Drawing.Point(492, 462);
+            this.butStage1_02.Location = new System.Drawing.Point(652, 462);
             this.butStage1_02.Size = new System.Drawing.Size(120, 30);
             this.butStage1_02.Text = "Suivant >>";
             this.butStage1_02.Click += new System.EventHandler(this.butStage1_02_Click);
