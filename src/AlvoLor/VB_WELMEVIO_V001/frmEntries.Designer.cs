@@ -49,7 +49,6 @@ namespace MILELIN
                                     try
                                     {
                                         VariablesGlobales.Globales.dbFAEG.Save_DataSet(SaveQuery, true);
-                                        VariablesGlobales.Globales.dbFAEG.Save_DataSet(SaveQuery);
                                         NumMan = VariablesGlobales.Globales.dbFAEG.Get_LastID("mandats", "mandid");
                                         VariablesGlobales.Globales.dbFAEG.Save_DataSet("update entries_items_details set entrdetmandid = " + NumMan + " where entrdetid = " + EntriesTemp.Tables[0].Rows[0]["entrdetid"].ToString());
                                         SaveQuery = "insert into traces (tracedtcrea,tracetype,tracetxt) values('" + System.DateTime.Now + "',3,'Mandats - Saisies - Save :" + EntriesTemp.Tables[0].Rows[0]["entrdetmandid"].ToString() + "')";
