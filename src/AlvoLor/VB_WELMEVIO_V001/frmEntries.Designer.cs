@@ -277,7 +277,7 @@ namespace MILELIN
             else
             {
                 errorMain.SetError(txtSuppCode, null);
-                if (txtDate.TextLength != 0 && txtDueDate.TextLength != 0 && txtMontant.TextLength != 0 && lblNumber_.Text.Length != 0 && txtSuppCode.TextLength != 0 && (lblStage03_TotRepart.Text.Length == 0 || MontantRestant == 0))
+                if (txtDate.TextLength != 0 && txtDueDate.TextLength != 0 && txtMontant.TextLength != 0 && lblNumber_.Text.Length != 0 && txtSuppCode.TextLength != 0 && (dtgStage03.Rows.Count == 0 || MontantRestant == 0))
                 {
                     Entries_Stage02_Total();
                     DocInit = false;
