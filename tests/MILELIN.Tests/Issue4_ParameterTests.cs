@@ -313,5 +313,42 @@ namespace MILELIN.Tests
                 Assert.Equal(d.Scalar("select cartid from items where cartnum = 'D02'"), EntriesItems.ItemID.ToString());
             }
         }
+
+        static string Printed(Form f, string strip, string button)
+        {
+            string text = null;
+            TestSupport.WhenShown<frmEditions>(e =>
+            {
+                text = FindViewer(e).Text;
+                e.Close();
+            });
+            Click(f, strip, button);
+            return text;
+        }
+        static Control FindViewer(Control c) =>
+            c is CrystalDecisions.Windows.Forms.CrystalReportViewer ? c : c.Controls.Cast<Control>().Select(FindViewer).FirstOrDefault(x => x != null);
+
+        [Fact]
+        public void PrintButtonsOpenTheirEditions()
+        {
+            using (var d = new Dossier())
+            {
+                d.Exec("insert into diaries (diarycode, diarytype, diarynamefr, diarymasked) values ('BQ7', 3, 'Banque Sept', False)");
+                string id = d.Scalar("select diaryid from diaries where diarycode = 'BQ7'");
+                d.Exec("insert into entries_items (entrtype, entrdocnum, entrdiaid, entrperiod, entrdate, entrttc, entrcomment, entrdeleted) values (3, '0000/000000', " + id + ", '0000', '01/01/2000', 321, 'Solde', 0)");
+                var f = Open(new frmDiaries(3));
+                Select(TestSupport.Find<DataGridView>(f, "dtgDiaries"), "DIARYCODE", "BQ7");
+                string histo = Printed(f, "tstClients", "tstDiaries_Preview");
+                Assert.Contains("Formule_FinNom = 'Banque Sept'", histo);
+                Assert.Contains("Formule_FinAncienSolde = '321'", histo);
+
+                d.Exec("insert into customers (custtype, custcode, custname, custmasked, custsyst) values (1, 'DUP', 'Dupont Jean', False, False)");
+                string list = Printed(Open(new frmComptesClients(1, 0)), "tstClients", "tstClients_Preview");
+                Assert.Contains("ListTitre = 'Liste des débiteurs'", list);
+                Assert.Contains("custname=Dupont Jean", list);
+                Assert.Contains("Loyers de maisons", Printed(Open(new frmComptesArticles01(1)), "tstArticles", "tstArticles_Preview"));
+                Assert.Empty(TestSupport.Messages);
+            }
+        }
     }
 }
