@@ -34,23 +34,23 @@ namespace MILELIN
             // Init Groupe Recettes en Ordre
             dtgBudgets_ReOrd.Rows.Clear();
 
-            dtgBudgets_ReOrd.Columns["budrobudm2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_ReOrd.Columns["budrobudm2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROBUDM2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROBUDM2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
 
-            dtgBudgets_ReOrd.Columns["budrocptm2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_ReOrd.Columns["budrocptm2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROCPTM2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROCPTM2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
 
-            dtgBudgets_ReOrd.Columns["budrobudm1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_ReOrd.Columns["budrobudm1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROBUDM1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROBUDM1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
 
-            dtgBudgets_ReOrd.Columns["budrocptm1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_ReOrd.Columns["budrocptm1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROCPTM1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROCPTM1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
 
-            dtgBudgets_ReOrd.Columns["budrobudact"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_ReOrd.Columns["budrobudact"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROBUDACT"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROBUDACT"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
 
-            dtgBudgets_ReOrd.Columns["budrocptact"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_ReOrd.Columns["budrocptact"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROCPTACT"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROCPTACT"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
 
             grbBudgetRO_M2.Text = VariablesGlobales.Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
             grbBudgetRO_M1.Text = VariablesGlobales.Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
@@ -61,23 +61,23 @@ namespace MILELIN
             // Init Groupe Recettes Extraordinaires
             dtgBudgets_ReExt.Rows.Clear();
 
-            dtgBudgets_ReExt.Columns["budrebudm2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_ReExt.Columns["budrebudm2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReExt.Columns["BUDREBUDM2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReExt.Columns["BUDREBUDM2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
 
-            dtgBudgets_ReExt.Columns["budrecptm2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_ReExt.Columns["budrecptm2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReExt.Columns["BUDRECPTM2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReExt.Columns["BUDRECPTM2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
 
-            dtgBudgets_ReExt.Columns["budrebudm1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_ReExt.Columns["budrebudm1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReExt.Columns["BUDREBUDM1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReExt.Columns["BUDREBUDM1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
 
-            dtgBudgets_ReExt.Columns["budrecptm1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_ReExt.Columns["budrecptm1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReExt.Columns["BUDRECPTM1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReExt.Columns["BUDRECPTM1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
 
-            dtgBudgets_ReExt.Columns["budrebudact"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_ReExt.Columns["budrebudact"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReExt.Columns["BUDREBUDACT"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReExt.Columns["BUDREBUDACT"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
 
-            dtgBudgets_ReExt.Columns["budrecptact"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_ReExt.Columns["budrecptact"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReExt.Columns["BUDRECPTACT"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReExt.Columns["BUDRECPTACT"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
 
             grbBudgetRE_M2.Text = VariablesGlobales.Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
             grbBudgetRE_M1.Text = VariablesGlobales.Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
@@ -87,23 +87,23 @@ namespace MILELIN
             // Init Groupe Depenses en Ordre - 1
             dtgBudgets_DeOrd1.Rows.Clear();
 
-            dtgBudgets_DeOrd1.Columns["buddo1budm2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1budm2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1BUDM2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1BUDM2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
 
-            dtgBudgets_DeOrd1.Columns["buddo1cptm2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1cptm2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1CPTM2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1CPTM2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
 
-            dtgBudgets_DeOrd1.Columns["buddo1budm1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1budm1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1BUDM1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1BUDM1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
 
-            dtgBudgets_DeOrd1.Columns["buddo1cptm1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1cptm1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1CPTM1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1CPTM1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
 
-            dtgBudgets_DeOrd1.Columns["buddo1budact"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1budact"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1BUDACT"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1BUDACT"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
 
-            dtgBudgets_DeOrd1.Columns["buddo1cptact"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1cptact"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1CPTACT"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1CPTACT"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
 
             grbBudgetDO1_M2.Text = VariablesGlobales.Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
             grbBudgetDO1_M1.Text = VariablesGlobales.Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
@@ -113,23 +113,23 @@ namespace MILELIN
             // Init Groupe Depenses en Ordre - 2
             dtgBudgets_DeOrd2.Rows.Clear();
 
-            dtgBudgets_DeOrd2.Columns["buddo2budm2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2budm2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2BUDM2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2BUDM2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
 
-            dtgBudgets_DeOrd2.Columns["buddo2cptm2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2cptm2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2CPTM2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2CPTM2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
 
-            dtgBudgets_DeOrd2.Columns["buddo2budm1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2budm1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2BUDM1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2BUDM1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
 
-            dtgBudgets_DeOrd2.Columns["buddo2cptm1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2cptm1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2CPTM1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2CPTM1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
 
-            dtgBudgets_DeOrd2.Columns["buddo2budact"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2budact"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2BUDACT"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2BUDACT"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
 
-            dtgBudgets_DeOrd2.Columns["buddo2cptact"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2cptact"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2CPTACT"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2CPTACT"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
 
             grbBudgetDO2_M2.Text = VariablesGlobales.Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
             grbBudgetDO2_M1.Text = VariablesGlobales.Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
@@ -139,23 +139,23 @@ namespace MILELIN
             // Init Groupe Depenses Extraordinaires
             dtgBudgets_DeExt.Rows.Clear();
 
-            dtgBudgets_DeExt.Columns["buddebudm2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeExt.Columns["buddebudm2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeExt.Columns["BUDDEBUDM2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeExt.Columns["BUDDEBUDM2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
 
-            dtgBudgets_DeExt.Columns["buddecptm2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeExt.Columns["buddecptm2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeExt.Columns["BUDDECPTM2"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeExt.Columns["BUDDECPTM2"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
 
-            dtgBudgets_DeExt.Columns["buddebudm1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeExt.Columns["buddebudm1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeExt.Columns["BUDDEBUDM1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeExt.Columns["BUDDEBUDM1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
 
-            dtgBudgets_DeExt.Columns["buddecptm1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeExt.Columns["buddecptm1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeExt.Columns["BUDDECPTM1"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeExt.Columns["BUDDECPTM1"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
 
-            dtgBudgets_DeExt.Columns["buddebudact"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeExt.Columns["buddebudact"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeExt.Columns["BUDDEBUDACT"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeExt.Columns["BUDDEBUDACT"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + System.Convert.ToInt32(paramexercice).ToString();
 
-            dtgBudgets_DeExt.Columns["buddecptact"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeExt.Columns["buddecptact"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeExt.Columns["BUDDECPTACT"].HeaderText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeExt.Columns["BUDDECPTACT"].ToolTipText = VariablesGlobales.Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + System.Convert.ToInt32(paramexercice).ToString();
 
             grbBudgetDE_M2.Text = VariablesGlobales.Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (System.Convert.ToInt32(paramexercice) - 2).ToString();
             grbBudgetDE_M1.Text = VariablesGlobales.Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (System.Convert.ToInt32(paramexercice) - 1).ToString();
@@ -413,10 +413,5 @@ namespace MILELIN
                 tsbBudgets_Save.Enabled = paramEnabled;
         }
 
-        // Protection des valeurs texte insérées dans une requête SQL
-        private static string BudgetsModif_SqlText(string paramValue)
-        {
-            return paramValue == null ? null : paramValue.Replace("'", "''");
-        }
     }
 }

@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MILELIN.AlbatreDTFabricationService;
-using MILELIN.AlbatreDTService;
-using MILELIN.EDITIONS_V001;
-using MILELIN.RAPPORTS_V001;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace MILELIN

@@ -4,7 +4,6 @@ using System.Security.Cryptography;
 using System.Resources;
 using CrystalDecisions.CrystalReports.Engine;
 using VariablesGlobales;
-using MILELIN.FABRICREF;
 
 namespace MILELIN
 {
@@ -247,17 +246,17 @@ namespace MILELIN
         private void BudgetsModif_GridBloq(Boolean paramVisible)
         {
             int x2 = 355;
-            dtgBudgets_ReOrd.Columns["budroedit"].Visible = !paramVisible;
-            dtgBudgets_ReExt.Columns["budreedit"].Visible = !paramVisible;
-            dtgBudgets_DeOrd1.Columns["buddo1edit"].Visible = !paramVisible;
-            dtgBudgets_DeOrd2.Columns["buddo2edit"].Visible = !paramVisible;
-            dtgBudgets_DeExt.Columns["buddeedit"].Visible = !paramVisible;
+            dtgBudgets_ReOrd.Columns["BUDROEDIT"].Visible = !paramVisible;
+            dtgBudgets_ReExt.Columns["BUDREEDIT"].Visible = !paramVisible;
+            dtgBudgets_DeOrd1.Columns["BUDDO1EDIT"].Visible = !paramVisible;
+            dtgBudgets_DeOrd2.Columns["BUDDO2EDIT"].Visible = !paramVisible;
+            dtgBudgets_DeExt.Columns["BUDDEEDIT"].Visible = !paramVisible;
             if (paramVisible) { x2 = 380; } else { x2 = 355; }
-            dtgBudgets_ReOrd.Columns["budroitename"].Width = x2;
-            dtgBudgets_ReExt.Columns["budreitename"].Width = x2;
-            dtgBudgets_DeOrd1.Columns["buddo1itename"].Width = x2;
-            dtgBudgets_DeOrd2.Columns["buddo2itename"].Width = x2;
-            dtgBudgets_DeExt.Columns["buddeitename"].Width = x2;
+            dtgBudgets_ReOrd.Columns["BUDROITENAME"].Width = x2;
+            dtgBudgets_ReExt.Columns["BUDREITENAME"].Width = x2;
+            dtgBudgets_DeOrd1.Columns["BUDDO1ITENAME"].Width = x2;
+            dtgBudgets_DeOrd2.Columns["BUDDO2ITENAME"].Width = x2;
+            dtgBudgets_DeExt.Columns["BUDDEITENAME"].Width = x2;
         }
 
         private bool BudgetsModif_Valide()

@@ -12,7 +12,6 @@ namespace MILELIN
 
         ResourceManager RM = new ResourceManager("MILELIN.frmBudgetsModif", typeof(frmBudgetsModif).Assembly);
 
-        private System.ComponentModel.IContainer components = null;
 
         private bool CellModif = false;
         private bool BudModif = false;

@@ -11,7 +11,7 @@ namespace MILELIN
     {
         public void BudgetsSaisie_Load(string paramexercice)
         {
-            BudgetsSaisie_MaintainBudM1OnLoad(Globales.dbIXLALIO.Signaletique.SignPeriode);
+            BudgetsSaisie_MaintainBudM1OnLoad(Globales.dbFAEG.Signaletique.SignPeriode);
             BudgetsSaisie_Maintain(paramexercice);
             toolTip1.SetToolTip(butRO_Help, "");
             BudInit = false;
@@ -20,108 +20,108 @@ namespace MILELIN
             // init A
             DataSet DSBudget = null;
             dtgBudgets_ReOrd.Rows.Clear();
-            dtgBudgets_ReOrd.Columns["budrobudm2"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_ReOrd.Columns["budrobudm2"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_ReOrd.Columns["budrocptm2"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_ReOrd.Columns["budrocptm2"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_ReOrd.Columns["budrobudm1"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_ReOrd.Columns["budrobudm1"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_ReOrd.Columns["budrocptm1"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_ReOrd.Columns["budrocptm1"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_ReOrd.Columns["budrobudact"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_ReOrd.Columns["budrobudact"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_ReOrd.Columns["budrocptact"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_ReOrd.Columns["budrocptact"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROBUDM2"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROBUDM2"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROCPTM2"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROCPTM2"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROBUDM1"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROBUDM1"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROCPTM1"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROCPTM1"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROBUDACT"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROBUDACT"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROCPTACT"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReOrd.Columns["BUDROCPTACT"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
             grbBudgetRO_M2.Text = Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
             grbBudgetRO_M1.Text = Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
             BudgetsSaisie_RO_NewRow();
             // init B
             dtgBudgets_ReExt.Rows.Clear();
-            dtgBudgets_ReExt.Columns["budrebudm2"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_ReExt.Columns["budrebudm2"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_ReExt.Columns["budrecptm2"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_ReExt.Columns["budrecptm2"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_ReExt.Columns["budrebudm1"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_ReExt.Columns["budrebudm1"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_ReExt.Columns["budrecptm1"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_ReExt.Columns["budrecptm1"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_ReExt.Columns["budrebudact"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_ReExt.Columns["budrebudact"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_ReExt.Columns["budrecptact"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_ReExt.Columns["budrecptact"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReExt.Columns["BUDREBUDM2"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReExt.Columns["BUDREBUDM2"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReExt.Columns["BUDRECPTM2"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReExt.Columns["BUDRECPTM2"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_ReExt.Columns["BUDREBUDM1"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReExt.Columns["BUDREBUDM1"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReExt.Columns["BUDRECPTM1"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReExt.Columns["BUDRECPTM1"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_ReExt.Columns["BUDREBUDACT"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReExt.Columns["BUDREBUDACT"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReExt.Columns["BUDRECPTACT"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_ReExt.Columns["BUDRECPTACT"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
             grbBudgetRE_M2.Text = Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
             grbBudgetRE_M1.Text = Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
             BudgetsSaisie_RE_NewRow();
             // init C
             dtgBudgets_DeOrd1.Rows.Clear();
-            dtgBudgets_DeOrd1.Columns["buddo1budm2"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1budm2"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1cptm2"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1cptm2"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1budm1"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1budm1"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1cptm1"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1cptm1"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1budact"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1budact"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1cptact"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeOrd1.Columns["buddo1cptact"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1BUDM2"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1BUDM2"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1CPTM2"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1CPTM2"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1BUDM1"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1BUDM1"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1CPTM1"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1CPTM1"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1BUDACT"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1BUDACT"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1CPTACT"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd1.Columns["BUDDO1CPTACT"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
             grbBudgetDO1_M2.Text = Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
             grbBudgetDO1_M1.Text = Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
             BudgetsSaisie_DO1_NewRow();
             // init D
             dtgBudgets_DeOrd2.Rows.Clear();
-            dtgBudgets_DeOrd2.Columns["buddo2budm2"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2budm2"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2cptm2"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2cptm2"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2budm1"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2budm1"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2cptm1"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2cptm1"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2budact"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2budact"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2cptact"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeOrd2.Columns["buddo2cptact"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2BUDM2"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2BUDM2"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2CPTM2"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2CPTM2"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2BUDM1"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2BUDM1"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2CPTM1"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2CPTM1"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2BUDACT"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2BUDACT"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2CPTACT"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeOrd2.Columns["BUDDO2CPTACT"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
             grbBudgetDO2_M2.Text = Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
             grbBudgetDO2_M1.Text = Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
             BudgetsSaisie_DO2_NewRow();
             // init E
             dtgBudgets_DeExt.Rows.Clear();
-            dtgBudgets_DeExt.Columns["buddebudm2"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeExt.Columns["buddebudm2"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeExt.Columns["buddecptm2"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeExt.Columns["buddecptm2"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
-            dtgBudgets_DeExt.Columns["buddebudm1"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeExt.Columns["buddebudm1"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeExt.Columns["buddecptm1"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeExt.Columns["buddecptm1"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
-            dtgBudgets_DeExt.Columns["buddebudact"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeExt.Columns["buddebudact"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeExt.Columns["buddecptact"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
-            dtgBudgets_DeExt.Columns["buddecptact"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeExt.Columns["BUDDEBUDM2"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeExt.Columns["BUDDEBUDM2"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeExt.Columns["BUDDECPTM2"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeExt.Columns["BUDDECPTM2"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
+            dtgBudgets_DeExt.Columns["BUDDEBUDM1"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeExt.Columns["BUDDEBUDM1"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeExt.Columns["BUDDECPTM1"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeExt.Columns["BUDDECPTM1"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
+            dtgBudgets_DeExt.Columns["BUDDEBUDACT"].HeaderText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeExt.Columns["BUDDEBUDACT"].ToolTipText = Globales.Get_Translation(RM, "msgLab011", "Budget") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeExt.Columns["BUDDECPTACT"].HeaderText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
+            dtgBudgets_DeExt.Columns["BUDDECPTACT"].ToolTipText = Globales.Get_Translation(RM, "msgLab012", "Compte") + " " + Convert.ToInt32(paramexercice).ToString();
             grbBudgetDE_M2.Text = Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (Convert.ToInt32(paramexercice) - 2).ToString();
             grbBudgetDE_M1.Text = Globales.Get_Translation(RM, "msgLab013", "Exercice antérieur") + " " + (Convert.ToInt32(paramexercice) - 1).ToString();
             BudgetsSaisie_DE_NewRow();
 
             // chargement des détails
-            DSBudget = Globales.dbIXLALIO.Get_Dataset("select * from budgets_items where budgperiode = '" + BudgetsSaisie_SqlText(paramexercice) + "'");
+            DSBudget = Globales.dbFAEG.Get_Dataset("select * from budgets_items where budgperiode = '" + BudgetsSaisie_SqlText(paramexercice) + "'");
             if (DSBudget.Tables[0].Rows.Count > 0)
             {
                 txtBudget_Just01.Text = DSBudget.Tables[0].Rows[0]["budgjust01"].ToString();
                 txtBudget_Just02.Text = DSBudget.Tables[0].Rows[0]["budgjust02"].ToString();
                 txtBudget_Just03.Text = DSBudget.Tables[0].Rows[0]["budgjust03"].ToString();
                 txtBudget_Just04.Text = DSBudget.Tables[0].Rows[0]["budgjust04"].ToString();
-                txtBudget_Sld01.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgsubspen"].ToString()).ToString(Globales.dbIXLALIO.Signaletique.AmountFormat);
-                txtBudget_Sld02.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgsubsant"].ToString()).ToString(Globales.dbIXLALIO.Signaletique.AmountFormat);
-                txtBudget_Sld03.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgreliq"].ToString()).ToString(Globales.dbIXLALIO.Signaletique.AmountFormat);
-                txtBudget_Art20.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgart20"].ToString()).ToString(Globales.dbIXLALIO.Signaletique.AmountFormat);
-                txtBudget_Art52.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgart52"].ToString()).ToString(Globales.dbIXLALIO.Signaletique.AmountFormat);
-                lblTotRecettes.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgtotrec"].ToString()).ToString(Globales.dbIXLALIO.Signaletique.AmountFormat);
-                lblTotDepenses.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgtotdep"].ToString()).ToString(Globales.dbIXLALIO.Signaletique.AmountFormat);
+                txtBudget_Sld01.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgsubspen"].ToString()).ToString(Globales.dbFAEG.Signaletique.AmountFormat);
+                txtBudget_Sld02.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgsubsant"].ToString()).ToString(Globales.dbFAEG.Signaletique.AmountFormat);
+                txtBudget_Sld03.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgreliq"].ToString()).ToString(Globales.dbFAEG.Signaletique.AmountFormat);
+                txtBudget_Art20.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgart20"].ToString()).ToString(Globales.dbFAEG.Signaletique.AmountFormat);
+                txtBudget_Art52.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgart52"].ToString()).ToString(Globales.dbFAEG.Signaletique.AmountFormat);
+                lblTotRecettes.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgtotrec"].ToString()).ToString(Globales.dbFAEG.Signaletique.AmountFormat);
+                lblTotDepenses.Text = Convert.ToDouble(DSBudget.Tables[0].Rows[0]["budgtotdep"].ToString()).ToString(Globales.dbFAEG.Signaletique.AmountFormat);
                 cmbBudgets_Statut.SelectedIndex = Convert.ToInt32(DSBudget.Tables[0].Rows[0]["budgstatut"].ToString());
                 BudgetsSaisie_LoadDetail(paramexercice);
-                if (Globales.Get_Exercice_Statut(Globales.dbIXLALIO.Signaletique.SignPeriode) == 99)
+                if (Globales.Get_Exercice_Statut(Globales.dbFAEG.Signaletique.SignPeriode) == 99)
                 {
                     tsbBudgets_New.Enabled = false; tsbBudgets_Save.Enabled = false; tsbBudgets_Initial.Enabled = false;
                     tslStatut.Visible = true;
@@ -169,28 +169,28 @@ namespace MILELIN
         public void BudgetsSaisie_InsertItem(string paramExercice)
         {
             string strSql = "select * from items order by cartnum";
-            DataSet DSItem = Globales.dbIXLALIO.Get_Dataset(strSql);
+            DataSet DSItem = Globales.dbFAEG.Get_Dataset(strSql);
             if (DSItem.Tables[0].Rows.Count > 0)
             {
-                long numBGT = Globales.dbIXLALIO.Get_DatasetScalarToLong("select budgid from budgets_items where budgperiode = '" + BudgetsSaisie_SqlText(paramExercice) + "'");
+                long numBGT = Globales.dbFAEG.Get_DatasetScalarToLong("select budgid from budgets_items where budgperiode = '" + BudgetsSaisie_SqlText(paramExercice) + "'");
                 foreach (DataRow dr in DSItem.Tables[0].Rows)
                 {
                     // insertion dans les budgets
-                    if (Globales.dbIXLALIO.Get_DatasetScalarToLong("select budgdetiteid from budgets_items,budgets_items_details where budgid = budgdetbudid and budgperiode = '" + BudgetsSaisie_SqlText(paramExercice) + "' and budgdetiteid = " + dr["cartid"].ToString()) == 0)
+                    if (Globales.dbFAEG.Get_DatasetScalarToLong("select budgdetiteid from budgets_items,budgets_items_details where budgid = budgdetbudid and budgperiode = '" + BudgetsSaisie_SqlText(paramExercice) + "' and budgdetiteid = " + dr["cartid"].ToString()) == 0)
                     {
                         strSql = "insert into budgets_items_details(budgdetbudid,budgdetiteid,budgdetperiode,budgdetbudact,budgdetcptact,budgdetbudm1,budgdetcptm1,budgdetbudm2,budgdetcptm2,budgdetmod01,budgdetmod02) values(" +
                             numBGT + "," +
                             dr["cartid"].ToString() + ",'" +
                             BudgetsSaisie_SqlText(paramExercice) + "',0,0,0,0,0,0,0,0)";
-                        Globales.dbIXLALIO.Save_DataSet(strSql);
+                        Globales.dbFAEG.Save_DataSet(strSql);
                     }
                     // insertion dans les reprises
-                    if (Globales.dbIXLALIO.Get_DatasetScalarToLong("select repriteid from tempo_reprises where repriteid = " + dr["cartid"].ToString()) == 0)
+                    if (Globales.dbFAEG.Get_DatasetScalarToLong("select repriteid from tempo_reprises where repriteid = " + dr["cartid"].ToString()) == 0)
                     {
                         strSql = "insert into tempo_reprises(reprdtcrea,repriteid,reprcptm1,reprcptm2,reprbudm1,reprbudm2) values('" +
                             DateTime.Now + "'," +
                             dr["cartid"].ToString() + ",0,0,0,0)";
-                        Globales.dbIXLALIO.Save_DataSet(strSql);
+                        Globales.dbFAEG.Save_DataSet(strSql);
                     }
                 }
             }
@@ -200,20 +200,20 @@ namespace MILELIN
         public string BudgetsSaisie_GetInfoBulle(long paramID, string paramInfoField)
         {
             if (!Regex.IsMatch(paramInfoField ?? "", "^[A-Za-z0-9_]*$")) return "";
-            return Globales.dbIXLALIO.Get_DatasetScalar("select " + paramInfoField + " from items where cartid = " + paramID);
+            return Globales.dbFAEG.Get_DatasetScalar("select " + paramInfoField + " from items where cartid = " + paramID);
         }
 
         public double BudgetsSaisie_GetBudget(long paramID, int paramAnnee)
         {
             double dblMontant = 0;
             string strSql = "select sum(budgdetbudact) as total from budgets_items,budgets_items_details where budgid = budgdetbudid and budgdetiteid = " + paramID + " and budgperiode = '" + paramAnnee.ToString() + "'";
-            DataSet DS = Globales.dbIXLALIO.Get_Dataset(strSql);
+            DataSet DS = Globales.dbFAEG.Get_Dataset(strSql);
             if (DS.Tables[0].Rows.Count > 0)
             {
                 if (DS.Tables[0].Rows[0]["total"].ToString().Length > 0) dblMontant = Convert.ToDouble(DS.Tables[0].Rows[0]["total"]);
             }
             strSql = "select sum(budgmodmont) as total from budgets_items_modif where budgmoditeid = " + paramID + " and budgmodperiode = '" + paramAnnee.ToString() + "'";
-            DS = Globales.dbIXLALIO.Get_Dataset(strSql);
+            DS = Globales.dbFAEG.Get_Dataset(strSql);
             if (DS.Tables[0].Rows.Count > 0)
             {
                 if (DS.Tables[0].Rows[0]["total"].ToString().Length > 0) dblMontant += Convert.ToDouble(DS.Tables[0].Rows[0]["total"]);
@@ -248,7 +248,7 @@ namespace MILELIN
             }
             if (strSql.Length > 0)
             {
-                DataSet DS = Globales.dbIXLALIO.Get_Dataset(strSql);
+                DataSet DS = Globales.dbFAEG.Get_Dataset(strSql);
                 if (DS.Tables[0].Rows.Count > 0)
                 {
                     if (DS.Tables[0].Rows[0]["total"].ToString().Length > 0) dblMontant = Convert.ToDouble(DS.Tables[0].Rows[0]["total"]);
@@ -261,7 +261,7 @@ namespace MILELIN
         {
             double dblMontant = 0;
             string strSql = "select sum(entrdetbaseaff) as total from entries_items,entries_items_details where entrid = entrdetdocid and entrdetiteid = " + paramID + " and entrperiod = '" + paramAnnee.ToString() + "'";
-            DataSet DS = Globales.dbIXLALIO.Get_Dataset(strSql);
+            DataSet DS = Globales.dbFAEG.Get_Dataset(strSql);
             if (DS.Tables[0].Rows.Count > 0)
             {
                 if (DS.Tables[0].Rows[0]["total"].ToString().Length > 0) dblMontant = Convert.ToDouble(DS.Tables[0].Rows[0]["total"]);
@@ -271,12 +271,12 @@ namespace MILELIN
 
         public double BudgetsSaisie_GetModifBudgetaire(long paramID, string paramAnnee, int paramType)
         {
-            return Globales.dbIXLALIO.Get_DatasetScalarToDouble("select sum(budgmodmont) as total from budgets_items_modif where budgmoditeid = " + paramID + " and budgmodperiode = '" + BudgetsSaisie_SqlText(paramAnnee) + "' and budgmodtype = " + paramType);
+            return Globales.dbFAEG.Get_DatasetScalarToDouble("select sum(budgmodmont) as total from budgets_items_modif where budgmoditeid = " + paramID + " and budgmodperiode = '" + BudgetsSaisie_SqlText(paramAnnee) + "' and budgmodtype = " + paramType);
         }
 
         private void BudgetsSaisie_MaintToolbar(bool paramEnabled)
         {
-            if (Globales.Get_Exercice_Statut(Globales.dbIXLALIO.Signaletique.SignPeriode) != 99 && cmbBudgets_Statut.SelectedIndex != 3) tsbBudgets_Save.Enabled = paramEnabled;
+            if (Globales.Get_Exercice_Statut(Globales.dbFAEG.Signaletique.SignPeriode) != 99 && cmbBudgets_Statut.SelectedIndex != 3) tsbBudgets_Save.Enabled = paramEnabled;
         }
 
         private static string BudgetsSaisie_SqlText(string paramValue)

@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using System.Globalization;
 
 using VariablesGlobales;
-using ApplicationDatabases;
-using ApplicationUsers;
-using clsFAEG;
 
 namespace MILELIN {
     public partial class frmBudgetsSaisie : Form

@@ -363,11 +363,11 @@ namespace MILELIN
 			int WiNameWidth = 355;
 			
 			// On cache la colonne 'Editer ...'
-			dtgBudgets_ReOrd.Columns["budroedit"].Visible = !paramVisible;
-			dtgBudgets_ReExt.Columns["budreedit"].Visible = !paramVisible;
-			dtgBudgets_DeOrd1.Columns["buddo1edit"].Visible = !paramVisible;
-			dtgBudgets_DeOrd2.Columns["buddo2edit"].Visible = !paramVisible;
-			dtgBudgets_DeExt.Columns["buddeedit"].Visible = !paramVisible;
+			dtgBudgets_ReOrd.Columns["BUDROEDIT"].Visible = !paramVisible;
+			dtgBudgets_ReExt.Columns["BUDREEDIT"].Visible = !paramVisible;
+			dtgBudgets_DeOrd1.Columns["BUDDO1EDIT"].Visible = !paramVisible;
+			dtgBudgets_DeOrd2.Columns["BUDDO2EDIT"].Visible = !paramVisible;
+			dtgBudgets_DeExt.Columns["BUDDEEDIT"].Visible = !paramVisible;
 			
 			// On défini la largeur de la colonne intitulés
 			if (paramVisible == true)
@@ -378,11 +378,11 @@ namespace MILELIN
 			{
 				WiNameWidth = 355;
 			}
-			dtgBudgets_ReOrd.Columns["budroitename"].Width = WiNameWidth;;
-			dtgBudgets_ReExt.Columns["budreitename"].Width = WiNameWidth;;
-			dtgBudgets_DeOrd1.Columns["buddo1itename"].Width = WiNameWidth;;
-			dtgBudgets_DeOrd2.Columns["buddo2itename"].Width = WiNameWidth;;
-			dtgBudgets_DeExt.Columns["buddeitename"].Width = WiNameWidth;
+			dtgBudgets_ReOrd.Columns["BUDROITENAME"].Width = WiNameWidth;;
+			dtgBudgets_ReExt.Columns["BUDREITENAME"].Width = WiNameWidth;;
+			dtgBudgets_DeOrd1.Columns["BUDDO1ITENAME"].Width = WiNameWidth;;
+			dtgBudgets_DeOrd2.Columns["BUDDO2ITENAME"].Width = WiNameWidth;;
+			dtgBudgets_DeExt.Columns["BUDDEITENAME"].Width = WiNameWidth;
 		}
 		#endregion
 			
