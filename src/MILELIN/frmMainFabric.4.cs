@@ -41,7 +41,7 @@ namespace MILELIN
         }
         private void tsmSystem_Exercices_Click(object sender, EventArgs e)
         {
-            frmExercicesWL frm = new frmExercicesWL(this);
+            frmExercices frm = new frmExercices(this);
             frm.ShowDialog();
             tsmOutilReprise.Visible = IsFirstExercice(Globales.dbFAEG.Signaletique.SignPeriode);
         }
@@ -57,6 +57,7 @@ namespace MILELIN
 
         private void tsmOutilPrepaComptes_Click(object sender, EventArgs e)
         {
+            tsmPrepaComptes_Click(sender, e);
 
         }
 
@@ -68,6 +69,7 @@ namespace MILELIN
         }
         private void tsmOutilObservations_Click(object sender, EventArgs e)
         {
+            observationsToolStripMenuItem_Click(sender, e);
 
         }
 
@@ -112,7 +114,7 @@ namespace MILELIN
             clsModifBudget cBudget = new clsModifBudget(Globales.dbFAEG.connection, Globales.dbFAEG.Signaletique.SignPeriode, 0);
             if (cBudget.IsAllConsolidate())
             {
-                frmExcedentWL frm = new frmExcedentWL();
+                frmExcedent frm = new frmExcedent();
                 frm.ShowDialog();
             }
             else
@@ -123,7 +125,7 @@ namespace MILELIN
 
         private void spcMain_Panel1_DoubleClick(object sender, EventArgs e)
         {
-            DateTime dtm = File.GetLastWriteTime(Application.StartupPath.ToString() + "\\" + Globales.AppParam.appName + ".EXE");
+            DateTime dtm = File.GetLastWriteTime(Path.Combine(Application.StartupPath.ToString(), Globales.AppParam.appName + ".exe"));
             MessageBox.Show("Version du programme : \n" + Globales.AppParam.appVersion + "\n" + Application.ProductVersion + "\n" + dtm);
         }
 

@@ -216,20 +216,20 @@ namespace MILELIN
             else
                 this.Text = Globales.AppParam.appTitle + " (" + Globales.AppParam.appVersion + ")";
 
-            Globales.AppParam.appDataPath = Application.StartupPath;
-            Globales.AppParam.appReportPath = Application.StartupPath;
+            Globales.AppParam.appDataPath = ProgramFolder;
+            Globales.AppParam.appReportPath = ProgramFolder;
 
             //   Modifie le répertoire des DATA en fonction de la version.
             int t_pos = Globales.AppParam.appDataPath.IndexOf(@"bin");
             if (t_pos > 0)
             {
-                Globales.AppParam.appDataPath = Globales.AppParam.appDataPath.Substring(0, t_pos) + @"DATA\";
-                Globales.AppParam.appReportPath = Globales.AppParam.appReportPath.Substring(0, t_pos) + @"REPORTS\";
+                Globales.AppParam.appDataPath = Path.Combine(Globales.AppParam.appDataPath.Substring(0, t_pos), "DATA") + Path.DirectorySeparatorChar;
+                Globales.AppParam.appReportPath = Path.Combine(Globales.AppParam.appReportPath.Substring(0, t_pos), "REPORTS") + Path.DirectorySeparatorChar;
             }
             else
             {
-                Globales.AppParam.appDataPath = Globales.AppParam.appDataPath + @"\DATA\";
-                Globales.AppParam.appReportPath = Globales.AppParam.appReportPath + @"\REPORTS\";
+                Globales.AppParam.appDataPath = Path.Combine(Globales.AppParam.appDataPath, "DATA") + Path.DirectorySeparatorChar;
+                Globales.AppParam.appReportPath = Path.Combine(Globales.AppParam.appReportPath, "REPORTS") + Path.DirectorySeparatorChar;
             }
             Globales.AppParam.appMultiLang = true;
 
@@ -237,7 +237,7 @@ namespace MILELIN
             if (Valide_LicenceInDat())
             {
                 // Lit le fichier de sytème
-                Globales.dbSys = new Globales.DatabaseCysaTro(Application.StartupPath + "\\FABREGL.SYS");
+                Globales.dbSys = new Globales.DatabaseCysaTro(Path.Combine(ProgramFolder, "FABREGL.SYS"));
 
                 // Recherche les fichiers
 

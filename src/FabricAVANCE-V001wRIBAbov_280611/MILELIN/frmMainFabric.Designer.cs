@@ -5,7 +5,6 @@ using System.Resources;
 using System.Net.Mail;
 
 
-using Utilitaires;
 
 namespace MILELIN
 {

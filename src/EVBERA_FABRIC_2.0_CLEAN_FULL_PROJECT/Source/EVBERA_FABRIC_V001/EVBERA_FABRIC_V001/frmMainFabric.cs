@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using MILELIN.VariablesGlobales;
+using VariablesGlobales;
 
 namespace MILELIN
 {
