@@ -12,7 +12,7 @@ namespace MILELIN.Tests
     {
         static string Year => Globales.dbFAEG.Signaletique.SignPeriode;
 
-        // A bank account as frmDiaries creates it (with its opening balance), and a customer/supplier.
+        // A bank account as frmDiaries creates it, with its opening balance.
         static long Diary(Dossier d, string code, double opening)
         {
             d.Exec("insert into diaries (diarydatecrea, diarydatemodif, diarytype, diarycode, diarynamefr, diarynamenl, diaryamount, diarymasked) values ('" + DateTime.Now + "','" + DateTime.Now + "',3,'" + code + "','Banque " + code + "','Bank " + code + "'," + opening + ",False)");
@@ -21,6 +21,7 @@ namespace MILELIN.Tests
             return id;
         }
 
+        // A customer (1) or supplier (2) as frmComptesClients saves it.
         static void Customer(Dossier d, int type, string code, string name)
         {
             d.Exec("insert into customers (custdatecrea, custtype, custcode, custname, custcountry, custvatnum, custmasked) values ('" + DateTime.Now + "'," + type + ",'" + code + "','" + name + "','BE','',False)");
