@@ -397,5 +397,25 @@ namespace MILELIN.Tests
                 if (r.Cells[column].Value.ToString() == value) { grid.CurrentCell = r.Cells[column]; r.Selected = true; }
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
         }
+
+        [Fact]
+        public void OpeningTheEntriesOffersToBringTheNextBudgetsActualsUpToDate()
+        {
+            using (var d = new Dossier())
+            {
+                Diary(d, "BQ1", 0);
+                Expense(d, "Facture 12");
+                string next = (Convert.ToInt32(Year) + 1).ToString();
+                d.Exec("insert into budgets_items (budgdatecrea, budgperiode, budgstatut, budgstatutdef) values ('" + DateTime.Now + "','" + next + "',1,False)");
+                d.Exec("insert into budgets_items_details (budgdetbudid, budgdetiteid, budgdetperiode, budgdetbudact) select " + Globales.dbFAEG.Get_LastID("budgets_items", "budgid") + ", cartid, '" + next + "', 100 from items where cartnum = 'D01'");
+                TestSupport.Answers.Enqueue(DialogResult.Yes);
+                var f = new frmEntries(2, false);
+                f.Show();
+                TestSupport.Pump();
+                Assert.Contains("doivent être mis à jour : " + next, Assert.Single(TestSupport.Messages));
+                Assert.Equal("75", d.Scalar("select budgdetcptm1 from budgets_items_details"));
+                Assert.True(Convert.ToBoolean(Row("select budgstatutdef from budgets_items")[0]));
+            }
+        }
     }
 }
