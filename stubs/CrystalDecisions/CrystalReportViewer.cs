@@ -7,22 +7,17 @@ using CrystalDecisions.CrystalReports.Engine;
 
 namespace CrystalDecisions.Windows.Forms
 {
-    public class CrystalReportViewer : Control
+    public class CrystalReportViewer : TextBox
     {
-        private readonly TextBox txtReport = new TextBox();
-
         public CrystalReportViewer()
         {
-            txtReport.Multiline = true;
-            txtReport.ReadOnly = true;
-            txtReport.ScrollBars = ScrollBars.Both;
-            txtReport.WordWrap = false;
-            txtReport.Dock = DockStyle.Fill;
-            Controls.Add(txtReport);
+            Multiline = true;
+            ReadOnly = true;
+            ScrollBars = ScrollBars.Both;
+            WordWrap = false;
         }
 
         public int ActiveViewIndex { get; set; }
-        public BorderStyle BorderStyle { get { return txtReport.BorderStyle; } set { txtReport.BorderStyle = value; } }
         public string SelectionFormula { get; set; }
         public string ViewTimeSelectionFormula { get; set; }
         public object ReportSource { get; set; }
@@ -34,15 +29,14 @@ namespace CrystalDecisions.Windows.Forms
             if (report != null)
             {
                 sb.Append("Report: ").Append(report.Name).Append("\r\n");
-                Show(sb, "", report);
-                foreach (ReportDocument sub in report.Subreports.List) Show(sb, sub.Name, sub);
+                Write(sb, "", report);
+                foreach (ReportDocument sub in report.Subreports.List) Write(sb, sub.Name, sub);
             }
-            txtReport.Text = sb.ToString();
-            Text = txtReport.Text;
+            Text = sb.ToString();
             base.Refresh();
         }
 
-        private static void Show(StringBuilder sb, string prefix, ReportDocument report)
+        private static void Write(StringBuilder sb, string prefix, ReportDocument report)
         {
             foreach (FormulaFieldDefinition field in report.DataDefinition.FormulaFields.List)
                 sb.Append("[").Append(prefix).Append("] ").Append(field.Name).Append(" = ").Append(field.Text).Append("\r\n");
