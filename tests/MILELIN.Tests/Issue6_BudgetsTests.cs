@@ -124,6 +124,9 @@ namespace MILELIN.Tests
                 Assert.Equal(150.0, Mod01("R17"));
                 Assert.Equal("1", d.Scalar("select budgmodorig from budgets_items_modif where budgmodmont = 200"));
                 Assert.Equal(2, TestSupport.Find<DataGridView>(f, "dtg_ListModif").Rows.Count);
+                string shown = Edition(() => Click(TestSupport.Find<ToolStrip>(f, "tstEntriesInternes"), "tstEntries_Internes_Preview"));
+                Assert.Contains("Corrections de la tutelle pour l''année " + Year, shown);
+                Assert.Contains("budgmodmont=-50", shown);
                 Assert.Empty(TestSupport.Messages);
             }
         }
@@ -208,6 +211,69 @@ namespace MILELIN.Tests
                 Assert.Equal(id.ToString(), d.Scalar("select budgmodbudid from budgets_items_modif"));
                 Assert.Equal(75.0, Mod01("R17"));
                 Assert.Equal(d.Scalar("select count(*) from items where cartdeleted = false and cartdiavis = true and cartcha between 1 and 5"), d.Scalar("select count(*) from budgets_items_details where budgdetbudid = " + id));
+            }
+        }
+
+
+        // The text the report viewer of frmEditions shows when the code opens it.
+        static string Edition(Action open)
+        {
+            string shown = null;
+            TestSupport.WhenShown<frmEditions>(e =>
+            {
+                TestSupport.Pump();
+                shown = Viewer(e).Text;
+                e.Close();
+            });
+            open();
+            return shown;
+        }
+
+        static Control Viewer(Control c) =>
+            c is CrystalDecisions.Windows.Forms.CrystalReportViewer ? c : c.Controls.Cast<Control>().Select(Viewer).FirstOrDefault(v => v != null);
+
+        [Fact]
+        public void BudgetPrintedAndArticleHistoryShown()
+        {
+            using (var d = new Dossier())
+            {
+                SavedBudget(d, Year);
+                d.Exec("insert into customers (custname) values ('Commune')");
+                d.Exec("insert into entries_items (entrtype, entrdocnum, entrperiod, entrdate, entrsupid, entrttc, entrdeleted) select 1, '" + Prev + "/000001', '" + Prev + "', '15/03/" + Prev + "', max(custid), 400, 0 from customers");
+                d.Exec("insert into entries_items_details (entrdetdocid, entrdetiteid, entrdetbase, entrdetbaseaff) select max(entrid), 23, 400, 400 from entries_items");
+                var f = Open<frmBudgetsSaisie>();
+                Assert.Contains("Budget_Saisies", Edition(() => Click(TestSupport.Find<ToolStrip>(f, "tstBudgets"), "tsbBudgets_Print")));
+                Assert.Contains("Budget simplifié - Exercice " + Year, Edition(() => Key(f, Keys.F9)));
+                var g = TestSupport.Find<DataGridView>(f, "dtgBudgets_ReOrd");
+                int row = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[3].Value.ToString() == "R17").Index;
+                string hist = Edition(() => CellClick(g, 2, row));
+                Assert.Contains("cartnum=R17", hist);
+                Assert.Contains("entrdetbaseaff=400 custname=Commune", hist);
+            }
+        }
+
+        [Fact]
+        public void SavingABudgetUpdatesTheBudgetMinusOneColumnOfTheNextYear()
+        {
+            using (var d = new Dossier())
+            {
+                SavedBudget(d, Year);
+                d.Exec("insert into budgets_items_modif (budgmodtype, budgmoditeid, budgmodmont, budgmodperiode) values (1, 23, 50, '" + Year + "')");
+                string next = (Prev + 2).ToString();
+                SavedBudget(d, next, 0);
+                var f = Open<frmBudgetsSaisie>();
+                EnterBudget(f, "dtgBudgets_ReOrd", "txtBudgetRO_Bud", "R17", "1200");
+                // not balanced: saved only when the user confirms
+                TestSupport.Answers.Enqueue(DialogResult.No);
+                Click(TestSupport.Find<ToolStrip>(f, "tstBudgets"), "tsbBudgets_Save");
+                Assert.Contains("Le budget n'est pas équilibré !", TestSupport.Messages.Last());
+                Assert.Equal(1000.0, Budact(Year, "R17"));
+                TestSupport.Answers.Enqueue(DialogResult.Yes);
+                Click(TestSupport.Find<ToolStrip>(f, "tstBudgets"), "tsbBudgets_Save");
+                TestSupport.Pump();
+                Assert.Equal(1200.0, Budact(Year, "R17"));
+                Assert.Contains("vont être mis à jour. " + next, TestSupport.Messages.Last());
+                Assert.Equal(1250.0, Globales.dbFAEG.Get_DatasetScalarToDouble("select budgdetbudm1 from budgets_items_details where budgdetiteid = 23 and budgdetperiode = '" + next + "'"));
             }
         }
 
