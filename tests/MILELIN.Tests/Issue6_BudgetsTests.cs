@@ -122,6 +122,11 @@ namespace MILELIN.Tests
                 Correct(f, "R17", "200");
                 Correct(f, "R17", "-50");
                 Assert.Equal(150.0, Mod01("R17"));
+                // the article looked up shows its own modifications
+                var txtRef = TestSupport.Find<TextBox>(f, "txtRef");
+                txtRef.Text = "D01";
+                Key(txtRef, Keys.Enter);
+                Assert.Equal(0, TestSupport.Find<DataGridView>(f, "dtg_List").Rows.Count);
                 Assert.Equal("1", d.Scalar("select budgmodorig from budgets_items_modif where budgmodmont = 200"));
                 Assert.Equal(2, TestSupport.Find<DataGridView>(f, "dtg_ListModif").Rows.Count);
                 string shown = Edition(() => Click(TestSupport.Find<ToolStrip>(f, "tstEntriesInternes"), "tstEntries_Internes_Preview"));

@@ -725,7 +725,7 @@ namespace MILELIN
                                     // CHARGEMENT DE LA LIST DES ECRITURES
                                     reqSql = "select * from budgets_items_modif where budgmoditeid = " + dtg_Account.Rows[0].Cells["CARTID"].Value.ToString() + " and budgmodbudid = " + dtg_Account.Rows[0].Cells["BUDGDETBUDID"].Value.ToString() + " and budgmodperiode = '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "' order by budgmoddate,budgmodid";
                                     TblEntries = VariablesGlobales.Globales.dbFAEG.Get_Dataset(reqSql).Tables[0];
-                                    dtg_Account.DataSource = TblEntries;
+                                    dtg_List.DataSource = TblEntries;
                                     dtg_Account.Visible = false;
 
                                     txtComment.Focus();
