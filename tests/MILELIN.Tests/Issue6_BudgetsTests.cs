@@ -282,6 +282,25 @@ namespace MILELIN.Tests
             }
         }
 
+
+        [Fact]
+        public void OpeningABudgetWithOutdatedRealisedColumnsRefreshesThemOnRequest()
+        {
+            using (var d = new Dossier())
+            {
+                SavedBudget(d, Year);
+                d.Exec("update budgets_items set budgstatutdef = false");
+                d.Exec("insert into entries_items (entrtype, entrdocnum, entrperiod, entrdate, entrttc, entrdeleted) values (1, '" + Prev + "/000001', '" + Prev + "', '15/03/" + Prev + "', 400, 0)");
+                d.Exec("insert into entries_items_details (entrdetdocid, entrdetiteid, entrdetbaseaff) select max(entrid), 23, 400 from entries_items");
+                TestSupport.Answers.Enqueue(DialogResult.Yes);
+                var f = Open<frmBudgetsSaisie>();
+                Assert.Contains("Les montants réalisés renseignés dans le budget doivent être mis à jour :", TestSupport.Messages.First());
+                var g = TestSupport.Find<DataGridView>(f, "dtgBudgets_ReOrd");
+                Assert.Equal("400.00", g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[3].Value.ToString() == "R17").Cells["BUDROCPTM1"].Value);
+                Assert.Equal("True", d.Scalar("select budgstatutdef from budgets_items"));
+            }
+        }
+
         static string Year => Globales.dbFAEG.Signaletique.SignPeriode;
         static int Prev => Convert.ToInt32(Year) - 1;
     }
