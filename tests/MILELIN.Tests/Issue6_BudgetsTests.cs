@@ -146,12 +146,23 @@ namespace MILELIN.Tests
                 Correct(f, "D01", "300");
                 Assert.Equal(300.0, Mod01("D01"));
                 Assert.Equal("1 300.00", TestSupport.Find<Label>(f, "lblNouv").Text);
-                // 1000 + 300 is less than 2000: asked twice (amount, then save), refused the second time
+                // the line reopened from the list by a double-click and changed
+                var list = TestSupport.Find<DataGridView>(f, "dtg_List");
+                list.Rows[0].Selected = true;
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                var mont = TestSupport.Find<TextBox>(f, "txtMont");
+                Assert.Equal("300.00", mont.Text);
+                mont.Text = "250";
+                Key(mont, Keys.Enter);
+                Click(TestSupport.Find<ToolStrip>(f, "tstEntriesInternes"), "tstEntries_Internes_Save");
+                Assert.Equal(250.0, Mod01("D01"));
+                Assert.Equal(1, list.Rows.Count);
+                // 1000 + 250 is less than 2000: asked twice (amount, then save), refused the second time
                 TestSupport.Answers.Enqueue(DialogResult.Yes);
                 TestSupport.Answers.Enqueue(DialogResult.No);
                 Correct(f, "D01", "-2000");
                 Assert.Contains("Le montant porté au budget de cet article n'est pas suffisant !", TestSupport.Messages.Last());
-                Assert.Equal(300.0, Mod01("D01"));
+                Assert.Equal(250.0, Mod01("D01"));
             }
         }
 
