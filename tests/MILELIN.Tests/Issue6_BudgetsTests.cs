@@ -40,7 +40,6 @@ namespace MILELIN.Tests
             Key(txt, Keys.Enter);
         }
 
-
         [Fact]
         public void BudgetEnteredSavedReloadedAndApprovedLocksIt()
         {
@@ -81,7 +80,6 @@ namespace MILELIN.Tests
                 Assert.False(TestSupport.Find<TextBox>(f, "txtBudget_Just01").Enabled);
             }
         }
-
 
         // Budget of the year as frmBudgetsSaisie saves it: R17 and D01 at 1000.
         static long SavedBudget(Dossier d, string year, int statut = 1)
@@ -166,7 +164,6 @@ namespace MILELIN.Tests
             }
         }
 
-
         static void Detail(Dossier d, long budget, string num, double amount) =>
             d.Exec("insert into budgets_items_details (budgdetbudid,budgdetiteid,budgdetperiode,budgdetbudact,budgdetmod01,budgdetmod02) select " + budget + ",cartid,budgperiode," + amount + ",0,0 from items, budgets_items where cartnum = '" + num + "' and budgid = " + budget);
 
@@ -209,7 +206,6 @@ namespace MILELIN.Tests
             }
         }
 
-
         [Fact]
         public void ModifiedBudgetSavedWithCtrlSKeepsItsStatusAndItsModifications()
         {
@@ -229,7 +225,6 @@ namespace MILELIN.Tests
                 Assert.Equal(d.Scalar("select count(*) from items where cartdeleted = false and cartdiavis = true and cartcha between 1 and 5"), d.Scalar("select count(*) from budgets_items_details where budgdetbudid = " + id));
             }
         }
-
 
         // The text the report viewer of frmEditions shows when the code opens it.
         static string Edition(Action open)
@@ -292,7 +287,6 @@ namespace MILELIN.Tests
                 Assert.Equal(1250.0, Globales.dbFAEG.Get_DatasetScalarToDouble("select budgdetbudm1 from budgets_items_details where budgdetiteid = 23 and budgdetperiode = '" + next + "'"));
             }
         }
-
 
         [Fact]
         public void OpeningABudgetWithOutdatedRealisedColumnsRefreshesThemOnRequest()
