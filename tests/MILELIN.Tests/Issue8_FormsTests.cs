@@ -1,0 +1,159 @@
+using System;
+using System.Windows.Forms;
+using VariablesGlobales;
+using Xunit;
+
+namespace MILELIN.Tests
+{
+    public class Issue8_FormsTests
+    {
+        static T Find<T>(Control parent, string name) where T : Control => TestSupport.Find<T>(parent, name);
+
+        // Types an article number in a grid cell as the user does (the cell's end of edit looks the article up).
+        static void TypeCell(DataGridView grid, int row, string column, string text)
+        {
+            if (grid.Rows[row].IsNewRow) grid.Rows.Add();
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
+        }
+
+        static void Click(Form form, string toolStrip, string button)
+        {
+            ((ToolStripButton)Find<ToolStrip>(form, toolStrip).Items[button]).PerformClick();
+        }
+
+        // Shows the form modally as its menu handler does, and runs the action on it before closing it.
+        static void Show<T>(T form, Action<T> action) where T : Form
+        {
+            Exception error = null;
+            TestSupport.WhenShown<T>(f => f.BeginInvoke(new Action(() =>
+            {
+                try { action(f); } catch (Exception ex) { error = ex; }
+                f.Close();
+            })));
+            form.ShowDialog();
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        [Fact]
+        public void DeliberationOfTheBudgetIsSavedAndReloaded()
+        {
+            using (var d = new Dossier())
+            {
+                string year = Globales.dbFAEG.Signaletique.SignPeriode;
+                Show(new frmDeleberations(0), f =>
+                {
+                    Find<DateTimePicker>(f, "dtpDate").Value = new DateTime(2025, 3, 12);
+                    Find<TextBox>(f, "txtTexte").Text = "Le conseil approuve le budget.";
+                    DataGridView pres = Find<DataGridView>(f, "dtgPresences");
+                    pres.Rows[0].Cells["LIBELLE"].Value = "Jean Dupont";
+                    pres.Rows[1].Cells["PRESENCE"].Value = "Excusé";
+                    Find<TextBox>(f, "txtVoixPour").Text = "5";
+                    Find<TextBox>(f, "txtVoixAbst").Text = "1";
+                    Find<CheckBox>(f, "chkJust02").Checked = true;
+                    Assert.False(Find<CheckBox>(f, "chkJust06").Visible);
+                    DataGridView items = Find<DataGridView>(f, "dtgItems");
+                    TypeCell(items, 0, "Numero", "R02");
+                    items.Rows[0].Cells["MontOld"].Value = 100.0;
+                    items.Rows[0].Cells["MontNew"].Value = 250.0;
+                    Click(f, "tstDelib", "tsbDelib_Save");
+                });
+                Assert.Empty(TestSupport.Messages);
+                Assert.Equal("Le conseil approuve le budget.", d.Scalar("select delibtexte from deliberations_memo where delibtype = 0 and delibperiode = '" + year + "'"));
+                Assert.Equal("Jean Dupont|1|5|1|1|0", d.Scalar("select delibpreslib & '|' & delibsecrpres & '|' & delibvoixpour & '|' & delibvoixabstention & '|' & delibjust02 & '|' & delibjust01 from deliberations_memo"));
+                Assert.Equal("250", d.Scalar("select montnew from deliberations_items, items where cartid = itemid and cartnum = 'R02' and type = 0 and periode = '" + year + "'"));
+
+                Show(new frmDeleberations(0), f =>
+                {
+                    Assert.Equal(new DateTime(2025, 3, 12), Find<DateTimePicker>(f, "dtpDate").Value.Date);
+                    Assert.Equal("Excusé", Find<DataGridView>(f, "dtgPresences").Rows[1].Cells["PRESENCE"].Value);
+                    Assert.True(Find<CheckBox>(f, "chkJust02").Checked);
+                    DataGridView items = Find<DataGridView>(f, "dtgItems");
+                    Assert.Equal("R02", items.Rows[0].Cells["Numero"].Value);
+                    Assert.Equal("Fermages de biens en argent", items.Rows[0].Cells["Libel"].Value);
+                });
+            }
+        }
+
+        [Fact]
+        public void DeliberationRefusesUnknownArticleAndVotesThatAreNoNumber()
+        {
+            using (var d = new Dossier())
+            {
+                Show(new frmDeleberations(1), f =>
+                {
+                    Assert.True(Find<CheckBox>(f, "chkJust07").Visible);
+                    DataGridView items = Find<DataGridView>(f, "dtgItems");
+                    TypeCell(items, 0, "Numero", "X999");
+                    Assert.Null(items.Rows[0].Cells["ItemId"].Value);
+                    Find<TextBox>(f, "txtVoixContre").Text = "deux";
+                    Click(f, "tstDelib", "tsbDelib_Save");
+                });
+                Assert.Contains(TestSupport.Messages, m => m.EndsWith("Ce numéro d'article n'existe pas !"));
+                Assert.Contains(TestSupport.Messages, m => m.EndsWith("Le nombre de voix n'est pas valide !"));
+                Assert.Equal("0", d.Scalar("select count(*) from deliberations_memo"));
+            }
+        }
+
+        [Fact]
+        public void ObservationsOfTheExerciseAreSavedAndReloaded()
+        {
+            using (var d = new Dossier())
+            {
+                string year = Globales.dbFAEG.Signaletique.SignPeriode;
+                Show(new frmObservations(), f =>
+                {
+                    Find<TextBox>(f, "txtObservations").Text = "Compte conforme.";
+                    Click(f, "tstObservations", "tsbObservations_Save");
+                    Find<TextBox>(f, "txtObservations").Text = "Compte conforme aux pièces.";
+                    Click(f, "tstObservations", "tsbObservations_Save");
+                });
+                Assert.Equal("1", d.Scalar("select count(*) from observations"));
+                Assert.Equal("Compte conforme aux pièces.", d.Scalar("select observations from observations where obsperiode = '" + year + "'order by obsid"));
+                Show(new frmObservations(), f => Assert.Equal("Compte conforme aux pièces.", Find<TextBox>(f, "txtObservations").Text));
+            }
+        }
+
+        [Fact]
+        public void OptionMultiCommuneIsSavedAndReloaded()
+        {
+            using (var d = new Dossier())
+            {
+                Show(new frmOptions(), f =>
+                {
+                    Assert.False(Find<CheckBox>(f, "chkMultiCommune").Checked);
+                    Find<CheckBox>(f, "chkMultiCommune").Checked = true;
+                    Click(f, "tstOptions", "tsbOptions_Save");
+                });
+                Show(new frmOptions(), f => Assert.True(Find<CheckBox>(f, "chkMultiCommune").Checked));
+                Assert.Equal("1", d.Scalar("select description from options where name = 'MULTICOM'"));
+                Assert.Empty(TestSupport.Messages);
+            }
+        }
+
+        [Fact]
+        public void LicenceRefusesACodeThatDoesNotDecodeAndAnEmptyEnterpriseNumber()
+        {
+            using (var d = new Dossier())
+            {
+                // as the menu handler opens it (tsmSystem_Licence_Click)
+                var frm = new frmSaisieLic(0);
+                Show(frm, f =>
+                {
+                    Find<TextBox>(f, "txtEntrNum").Text = "0417.497.106";
+                    Find<TextBox>(f, "txtCode").Text = "1234567-1234567-1234567";
+                    Find<Button>(f, "butValide").PerformClick();
+                    Assert.False(f.ValRet);
+                    Find<TextBox>(f, "txtEntrNum").Text = "";
+                    Find<Button>(f, "butValide").PerformClick();
+                });
+                Assert.Equal(new[] { "Code licence: Veuillez saisir un code licence valide !", "Code licence: Impossible de continuer, cetraines zone ne sont pas valides !" }, TestSupport.Messages);
+                Assert.Equal("", d.Scalar("select signfabrlicence from signaletique"));
+                Assert.Equal("", Globales.dbDat.Get_DatasetScalar("select paramid from licences"));
+            }
+        }
+    }
+}
