@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using VariablesGlobales;
 using Xunit;
@@ -38,6 +39,20 @@ namespace MILELIN.Tests
             if (error != null) throw new Exception(error.Message, error);
         }
 
+        // Clicks a print button and returns what the report viewer of frmEditions shows.
+        static string Print(Form form, string toolStrip, string button)
+        {
+            string shown = null;
+            TestSupport.WhenShown<frmEditions>(e =>
+            {
+                TestSupport.Pump();
+                shown = Find<Control>(e, "crvEditions").Text;
+                e.Close();
+            });
+            Click(form, toolStrip, button);
+            return shown;
+        }
+
         [Fact]
         public void DeliberationOfTheBudgetIsSavedAndReloaded()
         {
@@ -74,6 +89,9 @@ namespace MILELIN.Tests
                     DataGridView items = Find<DataGridView>(f, "dtgItems");
                     Assert.Equal("R02", items.Rows[0].Cells["Numero"].Value);
                     Assert.Equal("Fermages de biens en argent", items.Rows[0].Cells["Libel"].Value);
+                    string shown = Print(f, "tstDelib", "tsbDelib_Print");
+                    Assert.Contains("Report_Delibe_Compte", shown);
+                    Assert.Contains("Le conseil approuve le budget.", shown);
                 });
             }
         }
@@ -95,6 +113,68 @@ namespace MILELIN.Tests
                 Assert.Contains(TestSupport.Messages, m => m.EndsWith("Ce numéro d'article n'existe pas !"));
                 Assert.Contains(TestSupport.Messages, m => m.EndsWith("Le nombre de voix n'est pas valide !"));
                 Assert.Equal("0", d.Scalar("select count(*) from deliberations_memo"));
+            }
+        }
+
+        [Fact]
+        public void BudgetModificationWithTwoArticleLinesIsSavedReloadedAndPrinted()
+        {
+            using (var d = new Dossier())
+            {
+                string year = Globales.dbFAEG.Signaletique.SignPeriode;
+                d.Exec("insert into budgets_items_details (budgdetbudid, budgdetiteid, budgdetperiode, budgdetbudact, budgdetmod01) values (1, 1, '" + year + "', 100, 20)");
+                Show(new frmBudgetsModifFormulaire(), f =>
+                {
+                    Find<TextBox>(f, "txtTexte").Text = "Première modification.";
+                    Find<TextBox>(f, "txtVoixPour").Text = "4";
+                    Find<DataGridView>(f, "dtgPresences").Rows[2].Cells["PRESENCE"].Value = "Absent";
+                    DataGridView items = Find<DataGridView>(f, "dtgItems");
+                    TypeCell(items, 0, "Numero", "R01");
+                    Assert.Equal(120.0, items.Rows[0].Cells["MontOld"].Value);
+                    items.Rows[0].Cells["MontNew"].Value = 150.0;
+                    TypeCell(items, 1, "Numero", "R02");
+                    items.Rows[1].Cells["MontNew"].Value = 30.0;
+                    items.Rows[1].Cells["Comment"].Value = "Nouveau fermage";
+                    Click(f, "tstModif", "tsbModif_Save");
+                });
+                Assert.Empty(TestSupport.Messages);
+                Assert.Equal("1|0|4|2|Première modification.", d.Scalar("select modifnum & '|' & modifstatut & '|' & modifvoixpour & '|' & modiftrespres & '|' & modiftexte from modificationform_head where modiftype = 0 and modifperiode = '" + year + "'"));
+                Assert.Equal("60.0|60.0", d.Scalar("select sum(montmodif) & '|' & sum(montnew - montold) from modificationform_items where modiftype = 0"));
+
+                Show(new frmBudgetsModifFormulaire(), f =>
+                {
+                    ComboBox numero = Find<ComboBox>(f, "cmbNumero");
+                    Assert.Equal(new object[] { 1, 2 }, numero.Items.Cast<object>());
+                    numero.SelectedItem = 1;
+                    Assert.Equal("Première modification.", Find<TextBox>(f, "txtTexte").Text);
+                    DataGridView items = Find<DataGridView>(f, "dtgItems");
+                    Assert.Equal("Nouveau fermage", items.Rows[1].Cells["Comment"].Value);
+                    string shown = Print(f, "tstModif", "tsbModif_Print");
+                    Assert.Contains("Report_Budgets_Modifications", shown);
+                    Assert.Contains("Première modification.", shown);
+                });
+            }
+        }
+
+        [Fact]
+        public void BudgetReallocationIsKeptApartFromModifications()
+        {
+            using (var d = new Dossier())
+            {
+                Show(new frmBudgetsReafectation(), f =>
+                {
+                    Assert.StartsWith("Réaffectations budgétaires", f.Text);
+                    DataGridView items = Find<DataGridView>(f, "dtgItems");
+                    TypeCell(items, 0, "Numero", "R02");
+                    items.Rows[0].Cells["MontNew"].Value = 10.0;
+                    TypeCell(items, 1, "Numero", "R999");
+                    Assert.Null(items.Rows[1].Cells["ItemId"].Value);
+                    Assert.Contains("Report_Budget_Reaffectation", Print(f, "tstModif", "tsbModif_Print"));
+                });
+                Assert.Equal(new[] { "Réaffectations budgétaires de l'exercice 2025: Ce numéro d'article n'existe pas !" }, TestSupport.Messages);
+                Assert.Equal("1|1", d.Scalar("select modifnum & '|' & modiftype from modificationform_head"));
+                Assert.Equal("1", d.Scalar("select count(*) from modificationform_items where modiftype = 1"));
+                Show(new frmBudgetsModifFormulaire(), f => Assert.Equal(1, Find<ComboBox>(f, "cmbNumero").Items.Count));
             }
         }
 
