@@ -260,21 +260,21 @@ namespace MILELIN
             // 
             // Libel
             // 
-            this.Libel.Width = 150;
+            this.Libel.Width = 130;
             this.Libel.ReadOnly = true;
             resources.ApplyResources(this.Libel, "Libel");
             this.Libel.Name = "Libel";
             // 
             // MontOld
             // 
-            this.MontOld.Width = 75;
+            this.MontOld.Width = 85;
             this.MontOld.ValueType = typeof(double);
             resources.ApplyResources(this.MontOld, "MontOld");
             this.MontOld.Name = "MontOld";
             // 
             // MontNew
             // 
-            this.MontNew.Width = 75;
+            this.MontNew.Width = 85;
             this.MontNew.ValueType = typeof(double);
             resources.ApplyResources(this.MontNew, "MontNew");
             this.MontNew.Name = "MontNew";
