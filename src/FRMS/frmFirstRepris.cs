@@ -187,38 +187,38 @@ namespace MILELIN
             //RECETTES ORDINAIRES
             lblROCptM1.Text = Param.CptM1; lblROCptM2.Text = Param.CptM2;
             lblROBudM1.Text = Param.BudM1; lblROBudM2.Text = Param.BudM2;
-            dtg_ReOrd.Columns["rocptm2"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM2;
-            dtg_ReOrd.Columns["rocptm1"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM1;
-            dtg_ReOrd.Columns["robudm2"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM2;
-            dtg_ReOrd.Columns["robudm1"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM1;
+            dtg_ReOrd.Columns["ROCPTM2"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM2;
+            dtg_ReOrd.Columns["ROCPTM1"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM1;
+            dtg_ReOrd.Columns["ROBUDM2"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM2;
+            dtg_ReOrd.Columns["ROBUDM1"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM1;
             //RECETTES EXTRAORDINAIRES
             lblRECptM1.Text = Param.CptM1; lblRECptM2.Text = Param.CptM2;
             lblREBudM1.Text = Param.BudM1; lblREBudM2.Text = Param.BudM2;
-            dtg_ReExt.Columns["recptm2"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM2;
-            dtg_ReExt.Columns["recptm1"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM1;
-            dtg_ReExt.Columns["rebudm2"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM2;
-            dtg_ReExt.Columns["rebudm1"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM1;
+            dtg_ReExt.Columns["RECPTM2"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM2;
+            dtg_ReExt.Columns["RECPTM1"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM1;
+            dtg_ReExt.Columns["REBUDM2"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM2;
+            dtg_ReExt.Columns["REBUDM1"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM1;
             //DEPENSES ORDINAIRES 1
             lblDO1CptM1.Text = Param.CptM1; lblDO1CptM2.Text = Param.CptM2;
             lblDO1BudM1.Text = Param.BudM1; lblDO1BudM2.Text = Param.BudM2;
-            dtg_DeOrd1.Columns["do1cptm2"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM2;
-            dtg_DeOrd1.Columns["do1cptm1"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM1;
-            dtg_DeOrd1.Columns["do1budm2"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM2;
-            dtg_DeOrd1.Columns["do1budm1"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM1;
+            dtg_DeOrd1.Columns["DO1CPTM2"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM2;
+            dtg_DeOrd1.Columns["DO1CPTM1"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM1;
+            dtg_DeOrd1.Columns["DO1BUDM2"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM2;
+            dtg_DeOrd1.Columns["DO1BUDM1"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM1;
             //DEPENSES ORDINAIRES 2
             lblDO2CptM1.Text = Param.CptM1; lblDO2CptM2.Text = Param.CptM2;
             lblDO2BudM1.Text = Param.BudM1; lblDO2BudM2.Text = Param.BudM2;
-            dtg_DeOrd2.Columns["do2cptm2"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM2;
-            dtg_DeOrd2.Columns["do2cptm1"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM1;
-            dtg_DeOrd2.Columns["do2budm2"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM2;
-            dtg_DeOrd2.Columns["do2budm1"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM1;
+            dtg_DeOrd2.Columns["DO2CPTM2"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM2;
+            dtg_DeOrd2.Columns["DO2CPTM1"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM1;
+            dtg_DeOrd2.Columns["DO2BUDM2"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM2;
+            dtg_DeOrd2.Columns["DO2BUDM1"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM1;
             //DEPENSES EXTRAORDINAIRES
             lblDECptM1.Text = Param.CptM1; lblDECptM2.Text = Param.CptM2;
             lblDEBudM1.Text = Param.BudM1; lblDEBudM2.Text = Param.BudM2;
-            dtg_DeExt.Columns["decptm2"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM2;
-            dtg_DeExt.Columns["decptm1"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM1;
-            dtg_DeExt.Columns["debudm2"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM2;
-            dtg_DeExt.Columns["debudm1"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM1;
+            dtg_DeExt.Columns["DECPTM2"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM2;
+            dtg_DeExt.Columns["DECPTM1"].HeaderText = Globales.Get_Translation(RM, "msgLab001", "Compte") + " " + Param.CptM1;
+            dtg_DeExt.Columns["DEBUDM2"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM2;
+            dtg_DeExt.Columns["DEBUDM1"].HeaderText = Globales.Get_Translation(RM, "msgLab002", "Budget") + " " + Param.BudM1;
             //NOTE: Recettes ordinaires
             txtROCptM1.Text = "0.00"; txtROCptM2.Text = "0.00"; txtROBudM1.Text = "0.00"; txtROBudM2.Text = "0.00";
             txtROCptM1.Enabled = false; txtROCptM2.Enabled = false; txtROBudM1.Enabled = false; txtROBudM2.Enabled = false;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Resources;
 
 using VariablesGlobales;
-using GRules;
 
 namespace MILELIN
 {

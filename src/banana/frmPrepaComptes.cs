@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports;
-using CrystalDecisions.CrystalReports.Engine;
 using VariablesGlobales;
 
 namespace MILELIN

@@ -87,7 +87,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtROCptM2.Text, out dblbudget);
-               txtROCptM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtROCptM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
             }
             else
             {
@@ -118,7 +118,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtROCptM1.Text, out dblbudget);
-               txtROCptM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtROCptM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                FirstRepris_RO_AddRow(false);
             }
             else
@@ -149,7 +149,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtROBudM2.Text, out dblbudget);
-               txtROBudM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtROBudM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                FirstRepris_RO_AddRow(false);
             }
             else
@@ -180,7 +180,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtROBudM1.Text, out dblbudget);
-               txtROBudM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtROBudM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
             }
             else
             {
@@ -230,7 +230,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtRECptM2.Text, out dblbudget);
-               txtRECptM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtRECptM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
             }
             else
             {
@@ -261,7 +261,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtRECptM1.Text, out dblbudget);
-               txtRECptM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtRECptM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                FirstRepris_RE_AddRow(false);
             }
             else
@@ -292,7 +292,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtREBudM2.Text, out dblbudget);
-               txtREBudM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtREBudM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                FirstRepris_RE_AddRow(false);
             }
             else
@@ -323,7 +323,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtREBudM1.Text, out dblbudget);
-               txtREBudM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtREBudM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
             }
             else
             {
@@ -373,7 +373,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtDO1CptM2.Text, out dblbudget);
-               txtDO1CptM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtDO1CptM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
             }
             else
             {
@@ -404,7 +404,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtDO1CptM1.Text, out dblbudget);
-               txtDO1CptM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtDO1CptM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                FirstRepris_DO1_AddRow(false);
             }
             else
@@ -435,7 +435,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtDO1BudM2.Text, out dblbudget);
-               txtDO1BudM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtDO1BudM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                FirstRepris_DO1_AddRow(false);
             }
             else
@@ -466,7 +466,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtDO1BudM1.Text, out dblbudget);
-               txtDO1BudM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtDO1BudM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
             }
             else
             {
@@ -516,7 +516,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtDO2CptM2.Text, out dblbudget);
-               txtDO2CptM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtDO2CptM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
             }
             else
             {
@@ -547,7 +547,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtDO2CptM1.Text, out dblbudget);
-               txtDO2CptM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtDO2CptM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                FirstRepris_DO2_AddRow(false);
             }
             else
@@ -578,7 +578,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtDO2BudM2.Text, out dblbudget);
-               txtDO2BudM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtDO2BudM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                FirstRepris_DO2_AddRow(false);
             }
             else
@@ -609,7 +609,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtDO2BudM1.Text, out dblbudget);
-               txtDO2BudM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtDO2BudM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
             }
             else
             {
@@ -659,7 +659,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtDECptM2.Text, out dblbudget);
-               txtDECptM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtDECptM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
             }
             else
             {
@@ -690,7 +690,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtDECptM1.Text, out dblbudget);
-               txtDECptM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtDECptM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                FirstRepris_DE_AddRow(false);
             }
             else
@@ -721,7 +721,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtDEBudM2.Text, out dblbudget);
-               txtDEBudM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtDEBudM2.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                FirstRepris_DE_AddRow(false);
             }
             else
@@ -752,7 +752,7 @@ namespace MILELIN
                // Formatage du montant avec séparateur de décimales even if a local is does not take decimales into account (exemple fr-CH)
                double dblbudget;
                double.TryParse(txtDEBudM1.Text, out dblbudget);
-               txtDEBudM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbIXLALIO.Signaletique.AmountFormat);
+               txtDEBudM1.Text = dblbudget.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
             }
             else
             {

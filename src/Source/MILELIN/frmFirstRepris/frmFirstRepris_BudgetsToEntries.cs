@@ -2,10 +2,6 @@ using System;
 using System.Data.OleDb;
 using System.Resources;
 using System.Windows.Forms;
-using CrystalDecisions;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Windows;
-using cTools;
 using VariablesGlobales;
 
 
@@ -221,7 +217,7 @@ namespace MILELIN
                     {
                         sqlQuery = "insert into entries_items (entrdatecrea, entrdatemodif, entrtype, entrdocnum, entrsupid, entrperiod, entrdate, entrduedate, entrttcaff, entrttc, entrvcstype, entrvcstxt, entrcomment,entreprise) values('" +
                             System.DateTime.Now + "','" + DateTime.Now + "',2,'" + str_DocNum + "'," + lgr_CustID + "," + Param.CptM2 + ",'31/12/" + Param.CptM2 + "','31/12/" + Param.CptM2 + "'," +
-                            Convert.ToDouble(lblTotRecettesCptM2.Text) + "," + Convert.ToDouble(lblTotRecettesCptM2.Text) + ",0,'','Reprise " + Param.CptM2 + "',0)";
+                            Convert.ToDouble(lblTotDepensesCptM2.Text) + "," + Convert.ToDouble(lblTotDepensesCptM2.Text) + ",0,'','Reprise " + Param.CptM2 + "',0)";
                         Globales.dbFAEG.Save_DataSet(sqlQuery);
 
                         lgr_BudLastID = Globales.dbFAEG.Get_LastID("entries_items", "entrid");
@@ -305,7 +301,7 @@ namespace MILELIN
                     {
                         sqlQuery = "insert into entries_items (entrdatecrea, entrdatemodif, entrtype, entrdocnum, entrsupid, entrperiod, entrdate, entrduedate, entrttcaff, entrttc, entrvcstype, entrvcstxt, entrcomment,entreprise) values('" +
                             System.DateTime.Now + "','" + DateTime.Now + "',2,'" + str_DocNum + "'," + lgr_CustID + "," + Param.CptM1 + ",'31/12/" + Param.CptM1 + "','31/12/" + Param.CptM1 + "'," +
-                            Convert.ToDouble(lblTotRecettesCptM1.Text) + "," + Convert.ToDouble(lblTotRecettesCptM1.Text) + ",0,'','Reprise " + Param.CptM1 + "',0)";
+                            Convert.ToDouble(lblTotDepensesCptM1.Text) + "," + Convert.ToDouble(lblTotDepensesCptM1.Text) + ",0,'','Reprise " + Param.CptM1 + "',0)";
                         Globales.dbFAEG.Save_DataSet(sqlQuery);
 
                         lgr_BudLastID = Globales.dbFAEG.Get_LastID("entries_items", "entrid");

@@ -23,9 +23,9 @@ namespace MILELIN
             // ARTICLE 19 : RECETTES COURANTES ET DEPENSES COURANTES
             //
             // Recettes
-            Double dblLig001Rec = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble("select entrdetbase from entries_items,entries_items_details,items where entrdetdocid = entrid and entrdetiteid = cartid and carttype = 1 and entrperiod = '" + Sql_Texte(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'");
+            Double dblLig001Rec = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble("select sum(entrdetbase) from entries_items,entries_items_details,items where entrdetdocid = entrid and entrdetiteid = cartid and carttype = 1 and entrperiod = '" + Sql_Texte(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'");
             // Dépenses
-            Double dblLig001Dep = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble("select entrdetbase from entries_items,entries_items_details,items where entrdetdocid = entrid and entrdetiteid = cartid and carttype = 2 and entrperiod = '" + Sql_Texte(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'");
+            Double dblLig001Dep = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble("select sum(entrdetbase) from entries_items,entries_items_details,items where entrdetdocid = entrid and entrdetiteid = cartid and carttype = 2 and entrperiod = '" + Sql_Texte(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'");
             //
             Double dblArt19Resultat = dblLig001Rec + dblLig001Dep;
 
@@ -33,8 +33,8 @@ namespace MILELIN
             lblExced_Art19Dep.Text = (-dblLig001Dep).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
             txtExced_Art19Resultat.Text = dblArt19Resultat.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
             //
-            Double dblArt20 = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble("select entrdetbase from entries_items,entries_items_details,items where entrdetdocid = entrid and entrdetiteid = cartid and cartnum = '" + Sql_Texte(VariablesGlobales.Globales.ArtR20) + "' and entrperiod = '" + Sql_Texte(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'");
-            Double dblArt52 = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble("select entrdetbase from entries_items,entries_items_details,items where entrdetdocid = entrid and entrdetiteid = cartid and cartnum = '" + Sql_Texte(VariablesGlobales.Globales.ArtD52) + "' and entrperiod = '" + Sql_Texte(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'");
+            Double dblArt20 = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble("select sum(entrdetbase) from entries_items,entries_items_details,items where entrdetdocid = entrid and entrdetiteid = cartid and cartnum = '" + Sql_Texte(VariablesGlobales.Globales.ArtR20) + "' and entrperiod = '" + Sql_Texte(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'");
+            Double dblArt52 = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble("select sum(entrdetbase) from entries_items,entries_items_details,items where entrdetdocid = entrid and entrdetiteid = cartid and cartnum = '" + Sql_Texte(VariablesGlobales.Globales.ArtD52) + "' and entrperiod = '" + Sql_Texte(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'");
             Double dblArt20Bud = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble("select budgdetbudact from budgets_items,budgets_items_details,items where budgdetbudid = budgid and budgdetiteid = cartid and cartnum = '" + Sql_Texte(VariablesGlobales.Globales.ArtR20) + "' and budgperiode = '" + Sql_Texte(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'");
             Double dblArt52Bud = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble("select budgdetbudact from budgets_items,budgets_items_details,items where budgdetbudid = budgid and budgdetiteid = cartid and cartnum = '" + Sql_Texte(VariablesGlobales.Globales.ArtD52) + "' and budgperiode = '" + Sql_Texte(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'");
             //
