@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using VariablesGlobales;
@@ -217,13 +218,30 @@ namespace MILELIN.Tests
             return file;
         }
 
+        static frmConsolidationConsolidate Consolidation(int type)
+        {
+            var f = new frmConsolidationConsolidate();
+            f.ConsolidationConsolidate_Init(Globales.dbFAEG.Signaletique.SignFabrName, Globales.dbFAEG.Signaletique.SignPeriode, type);
+            f.Show();
+            return f;
+        }
+
         [Fact]
-        public void TwoDossiersChosenForTheConsolidation()
+        public void TwoDossiersChosenThenTheirBudgetsAndAccountsConsolidated()
         {
             using (var d = new Dossier())
             {
                 string a = OtherDossier(d, "Fabrique A", 100), b = OtherDossier(d, "Fabrique B", 200);
+                string year = Globales.dbFAEG.Signaletique.SignPeriode, r01 = Item("R01");
+                d.Exec("insert into budgets_items (budgperiode, budgstatut) values ('" + year + "', 3)");
+                d.Exec("insert into budgets_items_details (budgdetbudid, budgdetiteid, budgdetperiode, budgdetbudact) values (" + Globales.dbFAEG.Get_LastID("budgets_items", "budgid") + ", " + r01 + ", '" + year + "', 50)");
+                Entry(d, year, "R01", 10);
+                var other = new Globales.DatabaseFAEG(a);
+                other.Save_DataSet("insert into entries_items (entrperiod) values ('" + year + "')", true);
+                other.Save_DataSet("insert into entries_items_details (entrdetdocid, entrdetiteid, entrdetbaseaff) values (" + other.Get_LastID("entries_items", "entrid") + ", " + r01 + ", 30)", true);
+                other.Close();
                 Globales.AppParam.appFilesName = Directory.GetFiles(Globales.AppParam.appDataPath, "*.FAEG");
+
                 var f = new frmConsolidationParam();
                 f.Consolidation_Init(Globales.AppParam.appFilesName, Globales.dbFAEG.connection.DataSource.ToString());
                 f.Show();
@@ -232,11 +250,24 @@ namespace MILELIN.Tests
                 foreach (DataGridViewRow row in grid.Rows) row.Cells["ChoixIn"].Value = true;
                 Click(f, "tstConsolidation", "tstConsolidation_Save");
                 f.Close();
-
-                string consol = d.Scalar("select consolid from consolidation where consolperiode = '" + Globales.dbFAEG.Signaletique.SignPeriode + "'");
+                string consol = d.Scalar("select consolid from consolidation where consolperiode = '" + year + "'");
                 Assert.Equal("2", d.Scalar("select count(*) from consolidation_details where consoldetconsid = " + consol));
                 Assert.Equal("Fabrique A ()", d.Scalar("select consoldetdbname from consolidation_details where consoldetdbfile = '" + a + "'"));
                 Assert.Contains(TestSupport.Messages, m => m.EndsWith("Les paramètres de la consolidation ont été enregistrés."));
+
+                TestSupport.Answers.Enqueue(DialogResult.Yes);
+                Click(Consolidation(1), "tstConsolidation", "tstConsolidation_Start");
+                Assert.Equal(350, Amount("select budgdetconsolbud from budgets_items_details where budgdetiteid = " + r01));
+                TestSupport.Answers.Enqueue(DialogResult.Yes);
+                Click(Consolidation(2), "tstConsolidation", "tstConsolidation_Start");
+                Assert.Equal(40, Amount("select budgdetconsolcpt from budgets_items_details where budgdetiteid = " + r01));
+                Assert.Contains(TestSupport.Messages, m => m.EndsWith("Consolidation terminée !"));
+
+                // a chosen dossier moved away: shown in red, with a warning
+                File.Delete(b);
+                DataGridViewRow moved = Get<DataGridView>(Consolidation(1), "dtgIn").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DossierIn"].Value == b);
+                Assert.Equal("Dossier supprimé ou déplacé", moved.Cells["StatutIn"].Value);
+                Assert.Contains(TestSupport.Messages, m => m.EndsWith("Attention, certains dossiers ont été supprimés ou déplacés !"));
             }
         }
     }

@@ -34,7 +34,7 @@ namespace MILELIN
 
 		public frmConsolidationConsolidate()
 		{
-			RM = new System.Resources.ResourceManager("MILELIN.frmConsolidationConsolidate", typeof(frmEntries).Assembly);
+			RM = new System.Resources.ResourceManager("MILELIN.frmConsolidationConsolidate", typeof(frmConsolidationConsolidate).Assembly);
 
 			//
 			// Requis pour la prise en charge du Concepteur Windows Forms
@@ -221,7 +221,7 @@ namespace MILELIN
 
 			consolType = consoltype;
 
-			consolStatut = Globales.dbFAEG.Get_DatasetScalarToInt("select " + sqlrequest
+			consolStatut = (int)Globales.dbFAEG.Get_DatasetScalarToInt("select " + sqlrequest
 				+ " as consolstatut from consolidation where consolperiode = '" + SqlText(periode) + "'");
 
 
