@@ -49,25 +49,21 @@ namespace MILELIN.Tests
             {
                 int budM1 = Convert.ToDateTime(d.Scalar("select exerstart from exercices where exeropened <> 99 order by exerid")).Year;
                 string r01 = Item("R01"), d01 = Item("D01");
-                {
-                    var f = new frmFirstRepris();
-                    f.Show();
-                    Assert.Equal("Compte " + (budM1 - 2), Get<DataGridView>(f, "dtg_ReOrd").Columns["ROCPTM2"].HeaderText);
-                    TypeRow(f, "dtg_ReOrd", "RO", 0, "1250.5", "1100", "900", "1000");
-                    TypeRow(f, "dtg_DeOrd1", "DO1", 0, "800", "700", "900", "1000");
-                    Assert.Equal("0.00", Get<Label>(f, "lblSoldeBudM1").Text);
-                    Assert.Equal("450.50", Get<Label>(f, "lblSoldeCptM2").Text);
-                    Click(f, "tstReprises", "tsbReprises_Save");
-                    f.Close();
-                }
+                var f = new frmFirstRepris();
+                f.Show();
+                Assert.Equal("Compte " + (budM1 - 2), Get<DataGridView>(f, "dtg_ReOrd").Columns["ROCPTM2"].HeaderText);
+                TypeRow(f, "dtg_ReOrd", "RO", 0, "1250.5", "1100", "900", "1000");
+                TypeRow(f, "dtg_DeOrd1", "DO1", 0, "800", "700", "900", "1000");
+                Assert.Equal("0.00", Get<Label>(f, "lblSoldeBudM1").Text);
+                Assert.Equal("450.50", Get<Label>(f, "lblSoldeCptM2").Text);
+                Click(f, "tstReprises", "tsbReprises_Save");
+                f.Close();
                 Assert.Equal(1250.5, Amount("select reprcptm2 from tempo_reprises where repriteid = " + r01));
 
-                {
-                    var f = new frmFirstRepris();
-                    f.Show();
-                    Assert.Equal("1 250.50", Get<DataGridView>(f, "dtg_ReOrd").Rows[0].Cells["ROCPTM2"].Value);
-                    Click(f, "tstReprises", "tsbReprises_Work");
-                }
+                f = new frmFirstRepris();
+                f.Show();
+                Assert.Equal("1 250.50", Get<DataGridView>(f, "dtg_ReOrd").Rows[0].Cells["ROCPTM2"].Value);
+                Click(f, "tstReprises", "tsbReprises_Work");
 
                 string budget = " from budgets_items_details where budgdetperiode = '" + budM1 + "' and budgdetiteid = ";
                 Assert.Equal(1000, Amount("select budgdetbudact" + budget + r01));
@@ -87,17 +83,15 @@ namespace MILELIN.Tests
         {
             using (var d = new Dossier())
             {
-                {
-                    var f = new frmFirstRepris();
-                    f.Show();
-                    TypeRow(f, "dtg_ReOrd", "RO", 0, "10", "20", "30", "40");
-                    TestSupport.Answers.Enqueue(DialogResult.No);
-                    Click(f, "tstReprises", "tsbReprises_Save");
-                    TestSupport.Answers.Enqueue(DialogResult.No);
-                    Click(f, "tstReprises", "tsbReprises_Work");
-                    TestSupport.Answers.Enqueue(DialogResult.Yes);
-                    f.Close();
-                }
+                var f = new frmFirstRepris();
+                f.Show();
+                TypeRow(f, "dtg_ReOrd", "RO", 0, "10", "20", "30", "40");
+                TestSupport.Answers.Enqueue(DialogResult.No);
+                Click(f, "tstReprises", "tsbReprises_Save");
+                TestSupport.Answers.Enqueue(DialogResult.No);
+                Click(f, "tstReprises", "tsbReprises_Work");
+                TestSupport.Answers.Enqueue(DialogResult.Yes);
+                f.Close();
                 Assert.Equal("0", d.Scalar("select count(*) from tempo_reprises"));
                 Assert.Equal("0", d.Scalar("select count(*) from budgets_items"));
                 Assert.Contains(TestSupport.Messages, m => m.EndsWith("Les soldes à porter aux budgets ne sont pas égaux à zéro."));
@@ -121,19 +115,17 @@ namespace MILELIN.Tests
                 int year = Convert.ToInt32(Globales.dbFAEG.Signaletique.SignPeriode);
                 Entry(d, (year - 1).ToString(), "R01", 5000);
                 Entry(d, (year - 1).ToString(), "D01", -3000);
-                {
-                    var f = new frmPrepaComptes();
-                    f.Show();
-                    Assert.Equal("5 000.00", Get<Label>(f, "lblRecettes").Text);
-                    Assert.Equal("Boni du compte " + (year - 1), Get<Label>(f, "lblBoniCompte").Text);
-                    Assert.Equal("2 000.00", Get<Label>(f, "lblTotal").Text);
-                    Get<TextBox>(f, "lblMontCorrect").Text = "-150";
-                    Press(Get<TextBox>(f, "lblMontCorrect"), Keys.Enter);
-                    Assert.Equal("1 850.00", Get<Label>(f, "lblReport").Text);
-                    Click(f, "tstSignal", "tsbExcedent_Save");
-                    Click(f, "tstSignal", "toolStripButton1");
-                    f.Close();
-                }
+                var f = new frmPrepaComptes();
+                f.Show();
+                Assert.Equal("5 000.00", Get<Label>(f, "lblRecettes").Text);
+                Assert.Equal("Boni du compte " + (year - 1), Get<Label>(f, "lblBoniCompte").Text);
+                Assert.Equal("2 000.00", Get<Label>(f, "lblTotal").Text);
+                Get<TextBox>(f, "lblMontCorrect").Text = "-150";
+                Press(Get<TextBox>(f, "lblMontCorrect"), Keys.Enter);
+                Assert.Equal("1 850.00", Get<Label>(f, "lblReport").Text);
+                Click(f, "tstSignal", "tsbExcedent_Save");
+                Click(f, "tstSignal", "toolStripButton1");
+                f.Close();
                 Assert.Equal(-150, Amount("select correction from comptes_prepa where periode = '" + (year - 1) + "'"));
                 Assert.Equal(Item("R19"), d.Scalar("select item from comptes_prepa"));
                 Assert.Equal(1850, Amount("select entrdetbase from entries_items, entries_items_details where entrdetdocid = entrid and entrtype = 4 and entrdocnum = '" + year + "/000000' and entrdetiteid = " + Item("R19")));
@@ -141,13 +133,11 @@ namespace MILELIN.Tests
 
                 // opened again: the saved figures, not the entries
                 Entry(d, (year - 1).ToString(), "R01", 100);
-                {
-                    var f = new frmPrepaComptes();
-                    f.Show();
-                    Assert.Equal("5 000.00", Get<Label>(f, "lblRecettes").Text);
-                    Assert.Equal("-150.00", Get<TextBox>(f, "lblMontCorrect").Text);
-                    f.Close();
-                }
+                f = new frmPrepaComptes();
+                f.Show();
+                Assert.Equal("5 000.00", Get<Label>(f, "lblRecettes").Text);
+                Assert.Equal("-150.00", Get<TextBox>(f, "lblMontCorrect").Text);
+                f.Close();
             }
         }
 
@@ -160,14 +150,12 @@ namespace MILELIN.Tests
                 Entry(d, (year - 1).ToString(), "R01", 1000);
                 Entry(d, (year - 1).ToString(), "D01", -1600);
                 d.Exec("update exercices set exeropened = 0 where exerstart like '" + year + "%'");
-                {
-                    var f = new frmPrepaComptes();
-                    f.Show();
-                    Assert.Equal("Déficit du compte " + (year - 1), Get<Label>(f, "lblBoniCompte").Text);
-                    Assert.Equal("A porter à l’article D51 du compte de " + year, Get<Label>(f, "lblResultat").Text);
-                    Click(f, "tstSignal", "toolStripButton1");
-                    f.Close();
-                }
+                var f = new frmPrepaComptes();
+                f.Show();
+                Assert.Equal("Déficit du compte " + (year - 1), Get<Label>(f, "lblBoniCompte").Text);
+                Assert.Equal("A porter à l’article D51 du compte de " + year, Get<Label>(f, "lblResultat").Text);
+                Click(f, "tstSignal", "toolStripButton1");
+                f.Close();
                 Assert.Contains(TestSupport.Messages, m => m.EndsWith("Vous devez d'abord ouvrir l'exercice suivant : " + year));
                 Assert.Equal("0", d.Scalar("select count(*) from entries_items where entrtype = 4"));
             }
@@ -185,18 +173,16 @@ namespace MILELIN.Tests
                 Entry(d, year, "D01", -700);
                 d.Exec("insert into budgets_items (budgperiode, budgstatut) values ('" + year + "', 3)");
                 d.Exec("insert into budgets_items_details (budgdetbudid, budgdetiteid, budgdetperiode, budgdetbudact) values (" + Globales.dbFAEG.Get_LastID("budgets_items", "budgid") + ", " + Item("R20") + ", '" + year + "', 300)");
-                {
-                    var f = new frmExcedent();
-                    f.Show();
-                    Assert.Equal("1 250.00", Get<Label>(f, "lblExced_Art19Rec").Text);
-                    Assert.Equal("700.00", Get<Label>(f, "lblExced_Art19Dep").Text);
-                    Assert.Equal("550.00", Get<TextBox>(f, "txtExced_Art19Resultat").Text);
-                    Assert.Equal("250.00", Get<Label>(f, "lblExced_Art20Cpt").Text);
-                    Assert.Equal("50.00", Get<TextBox>(f, "txtExced_Art20Dif").Text);
-                    Get<TextBox>(f, "txtExced_Art19Resultat").Text = "";
-                    Press(Get<TextBox>(f, "txtExced_Art19Resultat"), Keys.Enter);
-                    f.Close();
-                }
+                var f = new frmExcedent();
+                f.Show();
+                Assert.Equal("1 250.00", Get<Label>(f, "lblExced_Art19Rec").Text);
+                Assert.Equal("700.00", Get<Label>(f, "lblExced_Art19Dep").Text);
+                Assert.Equal("550.00", Get<TextBox>(f, "txtExced_Art19Resultat").Text);
+                Assert.Equal("250.00", Get<Label>(f, "lblExced_Art20Cpt").Text);
+                Assert.Equal("50.00", Get<TextBox>(f, "txtExced_Art20Dif").Text);
+                Get<TextBox>(f, "txtExced_Art19Resultat").Text = "";
+                Press(Get<TextBox>(f, "txtExced_Art19Resultat"), Keys.Enter);
+                f.Close();
                 Assert.Contains(TestSupport.Messages, m => m.EndsWith("Le champ 'Montant' ne peut pas être vide !"));
             }
         }
@@ -218,6 +204,9 @@ namespace MILELIN.Tests
             return file;
         }
 
+        static Control Viewer(Control c) =>
+            c is CrystalDecisions.Windows.Forms.CrystalReportViewer ? c : c.Controls.Cast<Control>().Select(Viewer).FirstOrDefault(v => v != null);
+
         static frmConsolidationConsolidate Consolidation(int type)
         {
             var f = new frmConsolidationConsolidate();
@@ -234,7 +223,8 @@ namespace MILELIN.Tests
                 string a = OtherDossier(d, "Fabrique A", 100), b = OtherDossier(d, "Fabrique B", 200);
                 string year = Globales.dbFAEG.Signaletique.SignPeriode, r01 = Item("R01");
                 d.Exec("insert into budgets_items (budgperiode, budgstatut) values ('" + year + "', 3)");
-                d.Exec("insert into budgets_items_details (budgdetbudid, budgdetiteid, budgdetperiode, budgdetbudact) values (" + Globales.dbFAEG.Get_LastID("budgets_items", "budgid") + ", " + r01 + ", '" + year + "', 50)");
+                foreach (string article in new[] { r01, Item("D01") })
+                    d.Exec("insert into budgets_items_details (budgdetbudid, budgdetiteid, budgdetperiode, budgdetbudact) values (" + Globales.dbFAEG.Get_LastID("budgets_items", "budgid") + ", " + article + ", '" + year + "', 50)");
                 Entry(d, year, "R01", 10);
                 var other = new Globales.DatabaseFAEG(a);
                 other.Save_DataSet("insert into entries_items (entrperiod) values ('" + year + "')", true);
@@ -256,12 +246,18 @@ namespace MILELIN.Tests
                 Assert.Contains(TestSupport.Messages, m => m.EndsWith("Les paramètres de la consolidation ont été enregistrés."));
 
                 TestSupport.Answers.Enqueue(DialogResult.Yes);
-                Click(Consolidation(1), "tstConsolidation", "tstConsolidation_Start");
+                var budgets = Consolidation(1);
+                Click(budgets, "tstConsolidation", "tstConsolidation_Start");
                 Assert.Equal(350, Amount("select budgdetconsolbud from budgets_items_details where budgdetiteid = " + r01));
+                Assert.Equal("Consolidation des budgets: Consolidation terminée !", TestSupport.Messages.Last());
+                string shown = null;
+                TestSupport.WhenShown<frmEditions>(e => { TestSupport.Pump(); shown = Viewer(e).Text; e.Close(); });
+                Click(budgets, "tstConsolidation", "tstConsolidation_Print");
+                Assert.Contains("cartnum=R01 cartpageco=11 cartnamefr=Loyers de maisons cartnamenl=Huishuren cartrealact=0 cartbudgact=350", shown);
                 TestSupport.Answers.Enqueue(DialogResult.Yes);
                 Click(Consolidation(2), "tstConsolidation", "tstConsolidation_Start");
                 Assert.Equal(40, Amount("select budgdetconsolcpt from budgets_items_details where budgdetiteid = " + r01));
-                Assert.Contains(TestSupport.Messages, m => m.EndsWith("Consolidation terminée !"));
+                Assert.Equal("Consolidation des comptes: Consolidation terminée !", TestSupport.Messages.Last());
 
                 // a chosen dossier moved away: shown in red, with a warning
                 File.Delete(b);
