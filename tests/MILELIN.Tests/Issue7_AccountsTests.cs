@@ -154,6 +154,11 @@ namespace MILELIN.Tests
                 f.Show();
                 Assert.Equal("Déficit du compte " + (year - 1), Get<Label>(f, "lblBoniCompte").Text);
                 Assert.Equal("A porter à l’article D51 du compte de " + year, Get<Label>(f, "lblResultat").Text);
+                // recomputed from the articles' realised amounts
+                Entry(d, (year - 1).ToString(), "D02", -400);
+                Click(f, "tstSignal", "tsbExcedent_Calcul");
+                Assert.Equal("2 000.00", Get<Label>(f, "lblDepenses").Text);
+                Assert.Equal("1 000.00", Get<Label>(f, "lblTotal").Text);
                 Click(f, "tstSignal", "toolStripButton1");
                 f.Close();
                 Assert.Contains(TestSupport.Messages, m => m.EndsWith("Vous devez d'abord ouvrir l'exercice suivant : " + year));
