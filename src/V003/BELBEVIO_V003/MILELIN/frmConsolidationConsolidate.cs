@@ -34,7 +34,7 @@ namespace MILELIN
 
 		public frmConsolidationConsolidate()
 		{
-			RM = new System.Resources.ResourceManager("MILELIN.frmConsolidationConsolidate", typeof(frmConsolidationConsolidate).Assembly);
+			RM = new System.Resources.ResourceManager("MILELIN.frmConsolidationConsolidate", typeof(frmEntries).Assembly);
 
 			//
 			// Requis pour la prise en charge du Concepteur Windows Forms
