@@ -221,7 +221,7 @@ namespace MILELIN
 
 			consolType = consoltype;
 
-			consolStatut = Globales.dbFAEG.Get_DatasetScalarToInt("select " + sqlrequest
+			consolStatut = (int)Globales.dbFAEG.Get_DatasetScalarToInt("select " + sqlrequest
 				+ " as consolstatut from consolidation where consolperiode = '" + SqlText(periode) + "'");
 
 
