@@ -142,6 +142,42 @@ namespace MILELIN.Tests
         }
 
         [Fact]
+        public void StartOnAnExerciseNotOpenedAsksForOne()
+        {
+            using (var s = new Start("A.FAEG"))
+            {
+                s.Exec("A.FAEG", "update signaletique set signperiod = '2027'");
+                TestSupport.WhenShown<frmDefaultExerc>(f =>
+                {
+                    TestSupport.Find<ComboBox>(f, "cmbExercices").SelectedItem = "2025";
+                    TestSupport.Find<Button>(f, "but_Cmd01").PerformClick();
+                });
+                s.Show();
+                Assert.Equal("2025", Globales.dbFAEG.Get_DatasetScalar("select signperiod from signaletique"));
+                Assert.EndsWith("Exercice en cours : 2025", s.Main.Text);
+            }
+        }
+
+        [Fact]
+        public void SignaletiqueRenamesTheOpenDossier()
+        {
+            using (var s = new Start("A.FAEG"))
+            {
+                s.Show();
+                TestSupport.WhenShown<frmNewDoss>(f =>
+                {
+                    TestSupport.Find<TextBox>(f, "txtName").Text = "Saint-Lambert";
+                    TestSupport.Find<TextBox>(f, "txtLoc").Text = "Huy";
+                    TestSupport.Find<Button>(f, "butValide").PerformClick();
+                });
+                s.Item("tsmParamGen_Signal").PerformClick();
+                Assert.Equal("Saint-Lambert|Huy", Globales.dbFAEG.Get_Dataset("select signfabrnamefr, signfabrloc from signaletique").Tables[0].Rows[0].ItemArray.Aggregate((x, y) => x + "|" + y));
+                Assert.Equal("FabriSoft (1.98) - Saint-Lambert (Huy) - Exercice en cours : 2025", s.Main.Text);
+                Assert.Single(Directory.GetFiles(Start.Data, "*.FAEG"));
+            }
+        }
+
+        [Fact]
         public void ChoosingAmongTwoDossiersOpensTheChosenOne()
         {
             using (var s = new Start("A.FAEG", "B.FAEG"))
