@@ -319,15 +319,12 @@ namespace MILELIN.Tests
             string text = null;
             TestSupport.WhenShown<frmEditions>(e =>
             {
-                text = FindViewer(e).Text;
+                text = TestSupport.Find<Control>(e, "crvEditions").Text;
                 e.Close();
             });
             Click(f, strip, button);
             return text;
         }
-        static Control FindViewer(Control c) =>
-            c is CrystalDecisions.Windows.Forms.CrystalReportViewer ? c : c.Controls.Cast<Control>().Select(FindViewer).FirstOrDefault(x => x != null);
-
         [Fact]
         public void PrintButtonsOpenTheirEditions()
         {

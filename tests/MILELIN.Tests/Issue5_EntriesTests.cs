@@ -291,14 +291,6 @@ namespace MILELIN.Tests
             return id;
         }
 
-        // The text the report viewer of the edition shows.
-        static string Viewer(Control c)
-        {
-            if (c is CrystalDecisions.Windows.Forms.CrystalReportViewer) return c.Text;
-            foreach (Control x in c.Controls) { string t = Viewer(x); if (t != null) return t; }
-            return null;
-        }
-
         [Fact]
         public void MandateMadeForAnExpenseLineAndPrintedFromTheList()
         {
@@ -319,7 +311,7 @@ namespace MILELIN.Tests
                 Assert.Equal(m["entrdetid"].ToString(), m["mandentrid"].ToString());
                 Assert.Equal("Facture 12", m["mandcomment"].ToString());
                 string shown = null;
-                TestSupport.WhenShown<frmEditions>(e => { shown = Viewer(e); e.Close(); });
+                TestSupport.WhenShown<frmEditions>(e => { shown = TestSupport.Find<Control>(e, "crvEditions").Text; e.Close(); });
                 Tool(f, "tstMandats", "tstMandats_Preview");
                 Assert.Contains("Mandats", shown);
                 Assert.Contains("Facture 12", shown);
@@ -348,7 +340,7 @@ namespace MILELIN.Tests
 
                 d.Exec("update entries_items set entrvcstxt = 'Facture 13'");
                 string shown = null;
-                TestSupport.WhenShown<frmEditions>(e => { shown = Viewer(e); e.Close(); });
+                TestSupport.WhenShown<frmEditions>(e => { shown = TestSupport.Find<Control>(e, "crvEditions").Text; e.Close(); });
                 TestSupport.Answers.Enqueue(DialogResult.Yes);
                 typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { new DataGridViewCellEventArgs(2, 0) });
                 Assert.Equal("1", d.Scalar("select count(*) from mandats"));

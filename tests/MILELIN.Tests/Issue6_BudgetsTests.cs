@@ -233,15 +233,12 @@ namespace MILELIN.Tests
             TestSupport.WhenShown<frmEditions>(e =>
             {
                 TestSupport.Pump();
-                shown = Viewer(e).Text;
+                shown = TestSupport.Find<Control>(e, "crvEditions").Text;
                 e.Close();
             });
             open();
             return shown;
         }
-
-        static Control Viewer(Control c) =>
-            c is CrystalDecisions.Windows.Forms.CrystalReportViewer ? c : c.Controls.Cast<Control>().Select(Viewer).FirstOrDefault(v => v != null);
 
         [Fact]
         public void BudgetPrintedAndArticleHistoryShown()

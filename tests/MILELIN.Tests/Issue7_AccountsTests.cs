@@ -209,9 +209,6 @@ namespace MILELIN.Tests
             return file;
         }
 
-        static Control Viewer(Control c) =>
-            c is CrystalDecisions.Windows.Forms.CrystalReportViewer ? c : c.Controls.Cast<Control>().Select(Viewer).FirstOrDefault(v => v != null);
-
         static frmConsolidationConsolidate Consolidation(int type)
         {
             var f = new frmConsolidationConsolidate();
@@ -256,7 +253,7 @@ namespace MILELIN.Tests
                 Assert.Equal(350, Amount("select budgdetconsolbud from budgets_items_details where budgdetiteid = " + r01));
                 Assert.Equal("Consolidation des budgets: Consolidation terminée !", TestSupport.Messages.Last());
                 string shown = null;
-                TestSupport.WhenShown<frmEditions>(e => { TestSupport.Pump(); shown = Viewer(e).Text; e.Close(); });
+                TestSupport.WhenShown<frmEditions>(e => { TestSupport.Pump(); shown = TestSupport.Find<Control>(e, "crvEditions").Text; e.Close(); });
                 Click(budgets, "tstConsolidation", "tstConsolidation_Print");
                 Assert.Contains("cartnum=R01 cartpageco=11 cartnamefr=Loyers de maisons cartnamenl=Huishuren cartrealact=0 cartbudgact=350", shown);
                 TestSupport.Answers.Enqueue(DialogResult.Yes);
