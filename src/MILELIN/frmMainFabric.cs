@@ -319,7 +319,7 @@ namespace MILELIN
                     else
                     {
                         Param.ValideExit = false;
-                        Application.Exit();
+                        BeginInvoke(new MethodInvoker(Application.Exit));
                     }
                 }
                 if (Globales.DutchCulture.ToString().ToUpper() == Thread.CurrentThread.CurrentUICulture.ToString().ToUpper())

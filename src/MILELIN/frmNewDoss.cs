@@ -98,8 +98,10 @@ namespace MILELIN
             db.Save_DataSet("update signaletique set signfabrnamefr = '" + name + "', signfabrnamenl = '" + name + "', signfabrloc = '" + loc + "', signperiod = '" + year +
                             "', signstartex = '" + Convert.ToDateTime("01/01/" + year) + "', signendex = '" + Convert.ToDateTime("31/12/" + year) + "' where signid > 0");
             db.Save_DataSet("delete * from exercices");
-            for (int i = 0; i < 2; i++)
-                db.Save_DataSet("insert into exercices (exerstart, exerend, exeropened) values ('" + Convert.ToDateTime("01/01/" + (year + i)) + "','" + Convert.ToDateTime("31/12/" + (year + i)) + "'," + (1 - i) + ")");
+            // comme le modèle : deux exercices avant le premier (non ouverts), le premier (ouvert) et les cinq suivants ;
+            // l'exercice précédent en premier : la reprise prend le premier exercice non bloqué comme budget - 1
+            foreach (int i in new[] { -1, 0, 1, 2, 3, 4, 5, -2 })
+                db.Save_DataSet("insert into exercices (exerstart, exerend, exeropened) values ('" + Convert.ToDateTime("01/01/" + (year + i)) + "','" + Convert.ToDateTime("31/12/" + (year + i)) + "'," + (i == 0 ? 1 : 0) + ")");
             db.Close();
             this.Close();
         }

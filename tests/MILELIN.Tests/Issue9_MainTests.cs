@@ -98,9 +98,91 @@ namespace MILELIN.Tests
                 Assert.Equal("Création d'un nouveau dossier: Veuillez saisir le nom, la localité et l'année du premier exercice.", TestSupport.Messages.Single());
                 Assert.Equal("FabriSoft (1.98) - Notre-Dame (Namur) - Exercice en cours : 2024", s.Main.Text);
                 Assert.Equal(Path.Combine(Start.Data, "FABRIQUE01.FAEG"), Globales.dbFAEG.connection.DataSource);
-                Assert.Equal("2024-01-01 00:00:00:1|2025-01-01 00:00:00:0", string.Join("|", Globales.dbFAEG.Get_Dataset("select exerstart, exeropened from exercices order by exerstart").Tables[0]
-                    .Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDateTime(r[0]).ToString("yyyy-MM-dd HH:mm:ss") + ":" + r[1])));
+                Assert.Equal("2022:0 2023:0 2024:1 2025:0 2026:0 2027:0 2028:0 2029:0", Exercises());
                 Assert.True(s.Item("tsmOutilReprise").Available);
+            }
+        }
+
+        static string Exercises() => string.Join(" ", Globales.dbFAEG.Get_Dataset("select exerstart, exeropened from exercices order by exerstart").Tables[0]
+            .Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDateTime(r[0]).Year + ":" + r[1]));
+
+        static void NewDossier(string year) => TestSupport.WhenShown<frmNewDoss>(f => f.BeginInvoke((Action)(() =>
+        {
+            TestSupport.Find<TextBox>(f, "txtName").Text = "Saint-Aubain";
+            TestSupport.Find<TextBox>(f, "txtLoc").Text = "Namur";
+            TestSupport.Find<TextBox>(f, "txtFirstEx").Text = year;
+            TestSupport.Find<Button>(f, "butValide").PerformClick();
+        })));
+
+        [Fact]
+        public void NewDossierTakenOverThenBudgetsItsFirstExercise()
+        {
+            using (var s = new Start())
+            {
+                NewDossier("2024");
+                s.Show();
+                TestSupport.WhenShown<frmFirstRepris>(f => f.BeginInvoke((Action)(() =>
+                {
+                    ToolStrip bar = TestSupport.Find<ToolStrip>(f, "tstReprises");
+                    bar.Items["tsbReprises_Save"].PerformClick();
+                    bar.Items["tsbReprises_Work"].PerformClick();
+                    f.Close();
+                })));
+                s.Item("tsmOutilReprise").PerformClick();
+                int lines = 0;
+                TestSupport.WhenShown<frmBudgetsSaisie>(f => f.BeginInvoke((Action)(() =>
+                {
+                    TestSupport.Find<ToolStrip>(f, "tstBudgets").Items["tsbBudgets_New"].PerformClick();
+                    lines = TestSupport.Find<DataGridView>(f, "dtgBudgets_ReOrd").RowCount;
+                    f.Close();
+                })));
+                s.Item("tsmBudget_Saisie").PerformClick();
+                Assert.Contains(TestSupport.Messages, m => m.Contains("Le transfert des données des reprises est terminé."));
+                Assert.DoesNotContain(TestSupport.Messages, m => m.Contains("Vous devez d'abord créer le budget de l'exercice précédent"));
+                Assert.True(lines > 0);
+            }
+        }
+
+        [Fact]
+        public void NewDossierOpensItsNextExercisesTwice()
+        {
+            using (var s = new Start())
+            {
+                NewDossier("2024");
+                s.Show();
+                TestSupport.WhenShown<frmExercices>(f => f.BeginInvoke((Action)(() =>
+                {
+                    TestSupport.Find<Button>(f, "butOpenNext").PerformClick();
+                    TestSupport.Find<Button>(f, "butOpenNext").PerformClick();
+                    f.Close();
+                })));
+                s.Item("tsmSystem_Exercices").PerformClick();
+                Assert.Equal("2022:0 2023:0 2024:2 2025:2 2026:1 2027:0 2028:0 2029:0", Exercises());
+            }
+        }
+
+        [Fact]
+        public void CancelAtTheFirstStartEndsTheProgram()
+        {
+            using (var s = new Start())
+            {
+                TestSupport.WhenShown<frmNewDoss>(f => f.BeginInvoke((Action)(() => TestSupport.Find<Button>(f, "butCancel").PerformClick())));
+                typeof(frmMainFabric).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+                Assert.Empty(Directory.GetFiles(Start.Data, "*.FAEG"));
+                Assert.Empty(Application.OpenForms.Cast<Form>());
+            }
+        }
+
+        [Fact]
+        public void LicenceFormClosedGivesTheMainWindowBack()
+        {
+            using (var s = new Start("A.FAEG"))
+            {
+                s.Show();
+                TestSupport.WhenShown<frmSaisieLic>(f => TestSupport.Find<Button>(f, "butEnd").PerformClick());
+                s.Item("tsmSystem_Licence").PerformClick();
+                Assert.True(s.Main.Enabled);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Visible && f != s.Main);
             }
         }
 
@@ -224,14 +306,20 @@ namespace MILELIN.Tests
             {
                 s.Show();
                 // a form: the dossier's description
+                ToolStripItemDisplayStyle descriptSave = ToolStripItemDisplayStyle.None, reouvSave = ToolStripItemDisplayStyle.None;
                 TestSupport.WhenShown<frmDescriptif>(f =>
                 {
+                    descriptSave = TestSupport.Find<ToolStrip>(f, "tstDescript").Items["tsbDescript_Save"].DisplayStyle;
                     TestSupport.Find<TextBox>(f, "txtDescript").Text = "Église du XIIe siècle";
                     ((ToolStrip)TestSupport.Find<ToolStrip>(f, "tstDescript")).Items["tsbDescript_Save"].PerformClick();
                     f.Close();
                 });
                 s.Item("tsmOutilDescript").PerformClick();
                 Assert.Equal("Église du XIIe siècle", Globales.dbFAEG.Get_DatasetScalar("select signdescript from signaletique"));
+                TestSupport.WhenShown<frmParamReouv>(f => { reouvSave = TestSupport.Find<ToolStrip>(f, "tstParamReouv").Items["tstParamReouv_Save"].DisplayStyle; f.Close(); });
+                s.Item("tsmSystem_Reouverture").PerformClick();
+                Assert.Equal(ToolStripItemDisplayStyle.Text, descriptSave);
+                Assert.Equal(ToolStripItemDisplayStyle.Text, reouvSave);
                 // a report, and the sub-items of the modifications, each printing its own
                 string shown = "";
                 TestSupport.WhenShown<frmEditions>(f => { shown = f.reportname; f.BeginInvoke((Action)f.Close); });

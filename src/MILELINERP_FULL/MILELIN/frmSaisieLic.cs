@@ -338,7 +338,7 @@ namespace MILELIN
                                 MessageBox.Show(Globales.Get_Translation(RM, "msgBox003", "La validité de votre code arrive bientôt à échéance."), Globales.Get_Translation(RM, "msgBox001", "Code licence"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 ValRet = true;
                                 Globales.dbDat.nbDossiers = Convert.ToInt32(strValidite.Substring(0, 3));
-                                this.Hide();
+                                this.Close();
                                 break;
                             }
                         case -1:
@@ -352,7 +352,7 @@ namespace MILELIN
                                 MessageBox.Show(Globales.Get_Translation(RM, "msgBox005", "Votre nouveau code licence a été enregistré."), Globales.Get_Translation(RM, "msgBox001", "Code licence"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 ValRet = true;
                                 Globales.dbDat.nbDossiers = Convert.ToInt32(strValidite.Substring(0, 3));
-                                this.Hide();
+                                this.Close();
                                 break;
                             }
                     }
@@ -514,7 +514,7 @@ namespace MILELIN
         private void butEnd_Click(System.Object sender, System.EventArgs e)
         {
             ValRet = false;
-            this.Hide();
+            this.Close();
         }
 
         private void txtNom_TextChanged(System.Object sender, System.EventArgs e)
