@@ -474,7 +474,7 @@ namespace MILELIN
             {
                 long DiaryUsesID = VariablesGlobales.Globales.Get_LastDiaryUsesID(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode);
                 this.cmbStage03_PaieFinancier.SelectedIndex = 0;
-                if (DiaryUsesID > 0) this.cmbStage03_PaieFinancier.SelectedValue = DiaryUsesID;
+                if (DiaryUsesID > 0) this.cmbStage03_PaieFinancier.SelectedValue = Convert.ToInt32(DiaryUsesID);
                 txtStage03_PaieExtrNum.Text = VariablesGlobales.Globales.Get_LastExtraitNum(3, Convert.ToInt32(this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex]["diaryid"].ToString())).ToString();
                 this.txtStage03_PaieOperNum.Text = VariablesGlobales.Globales.Get_LastOperationNum(3, Convert.ToInt32(this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex]["diaryid"].ToString())).ToString();
             }

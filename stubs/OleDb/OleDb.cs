@@ -139,7 +139,7 @@ namespace System.Data.OleDb
                         string name = reader.GetName(i);
                         for (int n = 1; Array.Exists(columns, c => c != null && c.ColumnName.Equals(name, StringComparison.OrdinalIgnoreCase)); n++)
                             name = reader.GetName(i) + n;
-                        columns[i] = table.Columns.Contains(name) ? table.Columns[name] : table.Columns.Add(name, reader.GetFieldType(i));
+                        columns[i] = table.Columns.Contains(name) ? table.Columns[name] : table.Columns.Add(name, JetSql.FieldType(reader, i));
                     }
                     int count = 0;
                     while (reader.Read())
@@ -262,10 +262,21 @@ namespace System.Data.OleDb
         }
 
         // A date column holding an empty or unreadable text reads as Null, as an empty Access date.
+        // Integers read as Access gives its Long Integer and counter columns: Int32 (SQLite gives Int64).
         internal static object Value(SqliteDataReader reader, int i)
         {
-            try { return reader.GetValue(i); }
+            try
+            {
+                object value = reader.GetValue(i);
+                return value is long ? (object)Convert.ToInt32(value) : value;
+            }
             catch (FormatException) { return DBNull.Value; }
+        }
+
+        internal static Type FieldType(SqliteDataReader reader, int i)
+        {
+            Type type = reader.GetFieldType(i);
+            return type == typeof(long) ? typeof(int) : type;
         }
 
         internal static object ChangeType(object value, Type type)

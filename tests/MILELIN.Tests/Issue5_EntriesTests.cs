@@ -153,6 +153,24 @@ namespace MILELIN.Tests
         }
 
         [Fact]
+        public void SavedTransferOpensFromTheList()
+        {
+            using (var d = new Dossier())
+            {
+                long bank = Diary(d, "BQ1", 1000);
+                d.Exec("insert into entries_items (entrdatecrea, entrdatemodif, entrtype, entrdocnum, entrsupid, entrdiaid, entrperiod, entrdate, entrduedate, entrttcaff, entrttc, entrvcstype, entrvcstxt, entrcomment, entrnumextr, entrnumoper, entrmatch, entrpaieid, entrdeleted) values ('" + DateTime.Now + "','" + DateTime.Now + "',3,'" + Year + "/000001',0," + bank + ",'" + Year + "','20/05/" + Year + "','20/05/" + Year + "',-50,-50,0,'','Dépôt','1','1','T-BQ1&" + Year + "/000001',-1,0)");
+                var f = new frmEntries_Transferts();
+                f.Show();
+                TestSupport.Pump();
+                Tool(f, "tstTransferts", "tstTransferts_List");
+                Tool(f, "tstTransferts", "tstTransferts_Open");
+                Assert.Equal(Year + "/000001", C<Label>(f, "lblStage03_PaieNum").Text);
+                Assert.Equal("-50.00", C<TextBox>(f, "txtStage03_PaieMont").Text);
+                Assert.Equal("950.00", C<Label>(f, "lblStage03_PaieNewSolde").Text);
+            }
+        }
+
+        [Fact]
         public void ReceiptIsSavedWithNegativeTotalAndPositiveLine()
         {
             using (var d = new Dossier())
