@@ -60,8 +60,9 @@ namespace MILELIN
 
             if (e.RowIndex >= 0)
             {
-                CelR = dtgStage03.SelectedCells[0].RowIndex;
-                CelI = dtgStage03.SelectedCells[0].ColumnIndex;
+                CelR = e.RowIndex;
+                CelI = e.ColumnIndex;
+                dtgStage03.CurrentCell = dtgStage03.Rows[CelR].Cells[CelI]; // la suite lit la sélection, que Mono ne pose qu'après CellClick
 
                 switch (CelI)
                 {
@@ -745,8 +746,9 @@ namespace MILELIN
 
             if (e.RowIndex >= 0)
             {
-                CelR = dtgStage03_PaieGrid.SelectedCells[0].RowIndex;
-                CelI = dtgStage03_PaieGrid.SelectedCells[0].ColumnIndex;
+                CelR = e.RowIndex;
+                CelI = e.ColumnIndex;
+                dtgStage03_PaieGrid.CurrentCell = dtgStage03_PaieGrid.Rows[CelR].Cells[CelI]; // la suite lit la sélection, que Mono ne pose qu'après CellClick
 
                 switch (CelI)
                 {

@@ -368,6 +368,30 @@ namespace MILELIN.Tests
         }
 
         [Fact]
+        public void MouseClickOnTheEditCellOfALineLoadsThatLine()
+        {
+            using (var d = new Dossier())
+            {
+                Diary(d, "BQ1", 0);
+                Expense(d, "Facture 12");
+                var f = new frmEntries(2, false);
+                f.Show();
+                TestSupport.Pump();
+                Tool(f, "tstEntries", "tstEntries_List");
+                Tool(f, "tstEntries", "tstEntries_Open");
+                var lines = C<DataGridView>(f, "dtgStage03");
+                lines.CurrentCell = lines.Rows[0].Cells[0]; // "X" (cancel the line) selected before
+                System.Drawing.Rectangle cell = lines.GetCellDisplayRectangle(1, 0, false); // "..." (load the line)
+                var e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { e });
+                TestSupport.Pump(20);
+                Assert.Empty(TestSupport.Messages);
+                Assert.Equal("Cierges", C<TextBox>(f, "txtStage03_Comment").Text);
+            }
+        }
+
+        [Fact]
         public void SupplierCreatedFromTheEntryThenPartyAndArticleChosenInTheSearchDialogs()
         {
             using (var d = new Dossier())
