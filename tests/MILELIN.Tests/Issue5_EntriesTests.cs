@@ -153,6 +153,24 @@ namespace MILELIN.Tests
         }
 
         [Fact]
+        public void SavedTransferOpensFromTheList()
+        {
+            using (var d = new Dossier())
+            {
+                long bank = Diary(d, "BQ1", 1000);
+                d.Exec("insert into entries_items (entrdatecrea, entrdatemodif, entrtype, entrdocnum, entrsupid, entrdiaid, entrperiod, entrdate, entrduedate, entrttcaff, entrttc, entrvcstype, entrvcstxt, entrcomment, entrnumextr, entrnumoper, entrmatch, entrpaieid, entrdeleted) values ('" + DateTime.Now + "','" + DateTime.Now + "',3,'" + Year + "/000001',0," + bank + ",'" + Year + "','20/05/" + Year + "','20/05/" + Year + "',-50,-50,0,'','Dépôt','1','1','T-BQ1&" + Year + "/000001',-1,0)");
+                var f = new frmEntries_Transferts();
+                f.Show();
+                TestSupport.Pump();
+                Tool(f, "tstTransferts", "tstTransferts_List");
+                Tool(f, "tstTransferts", "tstTransferts_Open");
+                Assert.Equal(Year + "/000001", C<Label>(f, "lblStage03_PaieNum").Text);
+                Assert.Equal("-50.00", C<TextBox>(f, "txtStage03_PaieMont").Text);
+                Assert.Equal("950.00", C<Label>(f, "lblStage03_PaieNewSolde").Text);
+            }
+        }
+
+        [Fact]
         public void ReceiptIsSavedWithNegativeTotalAndPositiveLine()
         {
             using (var d = new Dossier())
@@ -346,6 +364,30 @@ namespace MILELIN.Tests
                 Assert.Equal("1", d.Scalar("select count(*) from mandats"));
                 Assert.Equal(d.Scalar("select mandid from mandats"), d.Scalar("select entrdetmandid from entries_items_details"));
                 Assert.Contains("Facture 13", shown);
+            }
+        }
+
+        [Fact]
+        public void MouseClickOnTheEditCellOfALineLoadsThatLine()
+        {
+            using (var d = new Dossier())
+            {
+                Diary(d, "BQ1", 0);
+                Expense(d, "Facture 12");
+                var f = new frmEntries(2, false);
+                f.Show();
+                TestSupport.Pump();
+                Tool(f, "tstEntries", "tstEntries_List");
+                Tool(f, "tstEntries", "tstEntries_Open");
+                var lines = C<DataGridView>(f, "dtgStage03");
+                lines.CurrentCell = lines.Rows[0].Cells[0]; // "X" (cancel the line) selected before
+                System.Drawing.Rectangle cell = lines.GetCellDisplayRectangle(1, 0, false); // "..." (load the line)
+                var e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                foreach (string m in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lines, new object[] { e });
+                TestSupport.Pump(20);
+                Assert.Empty(TestSupport.Messages);
+                Assert.Equal("Cierges", C<TextBox>(f, "txtStage03_Comment").Text);
             }
         }
 
