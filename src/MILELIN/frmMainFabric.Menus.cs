@@ -37,13 +37,13 @@ namespace MILELIN
 
         private void tsmParamGen_Articles_Click(object sender, EventArgs e)
         {
-            frmComptesArticles01 frm = new frmComptesArticles01(1);
+            frmComptesArticlesGen frm = new frmComptesArticlesGen(1);
             frm.ShowDialog();
         }
 
         private void tsmParamGen_ArticlesDepense_Click(object sender, EventArgs e)
         {
-            frmComptesArticles01 frm = new frmComptesArticles01(2);
+            frmComptesArticlesGen frm = new frmComptesArticlesGen(2);
             frm.ShowDialog();
         }
 

@@ -187,6 +187,33 @@ namespace MILELIN.Tests
         }
 
         [Fact]
+        public void ShippedArticleOpenedFromTheMenuKeepsItsNumber()
+        {
+            using (var s = new Start("A.FAEG"))
+            {
+                s.Show();
+                string reopened = "";
+                TestSupport.WhenShown<Form>(f =>
+                {
+                    var grid = TestSupport.Find<DataGridView>(f, "dtgArticles");
+                    Select(grid, "CARTNUM", "R28d");
+                    Raise(grid, "OnClick");
+                    Txt(f, "txtArticles_NameBudFR").Text = "Fonds de réserve";
+                    Click(f, "tstArticles", "tstArticles_Save");
+                    Select(grid, "CARTNUM", "R28d");
+                    Raise(grid, "OnClick");
+                    reopened = Txt(f, "txtArticles_Code1").Text + Txt(f, "txtArticles_Code2").Text + " " + Txt(f, "txtArticles_NameBudFR").Text;
+                    f.Close();
+                });
+                s.Item("tsmParamGen_ArticlesRecette").PerformClick();
+                Assert.Equal("28d Fonds de réserve", reopened);
+                DataRow r = Globales.dbFAEG.Get_Dataset("select * from items where cartnamebudfr = 'Fonds de réserve'").Tables[0].Rows[0];
+                Assert.Equal("R28d R28 702804 2 2", r["cartnum"] + " " + r["cartnumgroup"] + " " + r["cartcode"] + " " + r["cartcla"] + " " + r["cartcha"]);
+                Assert.Empty(TestSupport.Messages);
+            }
+        }
+
+        [Fact]
         public void ArticleCreatedInEachType()
         {
             using (var d = new Dossier())

@@ -305,7 +305,7 @@ namespace MILELIN
             this.dtgArticles.Columns.Add(dgvCol16);
             //----------------------------------------------------------------
             //liste des classes
-            DataSet tblClasses = VariablesGlobales.Globales.dbSys.Get_Dataset("select * from items_classes where clastype = " + artType + " order by clascode");
+            DataSet tblClasses = VariablesGlobales.Globales.dbSys.Get_Dataset("select * from items_classes where clastype = " + (artType + 100) + " order by clascode");
             this.cmbArticles_Classes.DataSource = tblClasses.Tables[0];
             if (VariablesGlobales.Globales.CurrentLanguage.ToUpper().CompareTo("NL") == 0)
                 this.cmbArticles_Classes.DisplayMember = "clasnamenl";
@@ -315,13 +315,13 @@ namespace MILELIN
             this.cmbArticles_Classes.SelectedIndex = 0;
 
             //liste des chapitres
-            DataSet tblChapter = VariablesGlobales.Globales.dbSys.Get_Dataset("select * from items_chapters where chaptype = " + artType + " order by chapcode");
+            DataSet tblChapter = VariablesGlobales.Globales.dbSys.Get_Dataset("select * from items_chapters where chaptype = " + (artType + 100) + " order by chapcode");
             this.cmbArticles_Chapter.DataSource = tblChapter.Tables[0];
             if (VariablesGlobales.Globales.CurrentLanguage.ToUpper().CompareTo("NL") == 0)
                 this.cmbArticles_Chapter.DisplayMember = "chapnamenl";
             else
                 this.cmbArticles_Chapter.DisplayMember = "chapnamefr";
-            this.cmbArticles_Chapter.ValueMember = "chapid";
+            this.cmbArticles_Chapter.ValueMember = "chaptypeid";
             this.cmbArticles_Chapter.SelectedIndex = 0;
 
             DataSet tblData = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " and cartdeleted = false order by cartnum");
@@ -762,7 +762,7 @@ namespace MILELIN
             bool photocopyable = false;
             try
             {
-                photocopyable = Convert.ToBoolean(VariablesGlobales.Globales.dbFAEG.Get_DatasetScalar("select cartupdate from items where cartid = " + paramID));
+                photocopyable = VariablesGlobales.Globales.AppParam.appItemsModif || Convert.ToBoolean(VariablesGlobales.Globales.dbFAEG.Get_DatasetScalar("select cartupdate from items where cartid = " + paramID));
             }
             catch
             {
