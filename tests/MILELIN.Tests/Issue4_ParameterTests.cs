@@ -175,9 +175,9 @@ namespace MILELIN.Tests
             }
         }
 
-        static frmComptesArticles01 NewArticle(int type, string num, string name)
+        static frmComptesArticlesGen NewArticle(int type, string num, string name)
         {
-            var f = Open(new frmComptesArticles01(type));
+            var f = Open(new frmComptesArticlesGen(type));
             Click(f, "tstArticles", "tstArticles_New");
             Txt(f, "txtArticles_Code1").Text = num;
             foreach (string t in new[] { "txtArticles_NameFR", "txtArticles_NameNL", "txtArticles_NameBudFR", "txtArticles_NameBudNL" })
@@ -221,13 +221,13 @@ namespace MILELIN.Tests
                 NewArticle(1, "77", "Dons divers");
                 NewArticle(2, "78", "Frais divers");
                 Assert.Empty(TestSupport.Messages);
-                DataRow r = Globales.dbFAEG.Get_Dataset("select * from items where cartnum = 'R110.77'").Tables[0].Rows[0];
+                DataRow r = Globales.dbFAEG.Get_Dataset("select * from items where cartnum = 'R77'").Tables[0].Rows[0];
                 Assert.Equal(1, Convert.ToInt32(r["carttype"]));
-                Assert.Equal("701177", r["cartcode"]);
+                Assert.Equal("707700", r["cartcode"]);
                 Assert.Equal("Dons divers", r["cartnamebudnl"]);
-                DataRow e = Globales.dbFAEG.Get_Dataset("select * from items where cartnum = 'D210.78'").Tables[0].Rows[0];
+                DataRow e = Globales.dbFAEG.Get_Dataset("select * from items where cartnum = 'D78'").Tables[0].Rows[0];
                 Assert.Equal(2, Convert.ToInt32(e["carttype"]));
-                Assert.Equal("612178", e["cartcode"]);
+                Assert.Equal("617800", e["cartcode"]);
             }
         }
 
@@ -238,7 +238,7 @@ namespace MILELIN.Tests
             {
                 NewArticle(1, "77", "Dons divers");
                 var f = NewArticle(1, "77", "Autres dons");
-                string id = d.Scalar("select cartid from items where cartnum = 'R110.77'");
+                string id = d.Scalar("select cartid from items where cartnum = 'R77'");
                 d.Exec("insert into entries_items_details (entrdettype, entrdetiteid, entrdetbaseaff) values (1, " + id + ", 10)");
                 var grid = TestSupport.Find<DataGridView>(f, "dtgArticles");
                 Select(grid, "CARTID", id);
@@ -248,7 +248,7 @@ namespace MILELIN.Tests
                 Click(f, "tstArticles", "tstArticles_Delete");
                 Assert.Equal(new[] { "Impossible d'enregistrer cet article, le numéro existe déjà !", "Cet article ne peut être supprimé, il est utilisé dans les saisies.",
                     "Voulez-vous supprimer la fiche article ?" }, TestSupport.Messages.Select(m => m.Substring(m.IndexOf(": ") + 2)));
-                Assert.Equal("", d.Scalar("select cartid from items where cartnum = 'R110.77'"));
+                Assert.Equal("", d.Scalar("select cartid from items where cartnum = 'R77'"));
             }
         }
 
@@ -370,7 +370,7 @@ namespace MILELIN.Tests
                 string list = Printed(Open(new frmComptesClients(1, 0)), "tstClients", "tstClients_Preview");
                 Assert.Contains("ListTitre = 'Liste des débiteurs'", list);
                 Assert.Contains("custname=Dupont Jean", list);
-                Assert.Contains("Loyers de maisons", Printed(Open(new frmComptesArticles01(1)), "tstArticles", "tstArticles_Preview"));
+                Assert.Contains("Loyers de maisons", Printed(Open(new frmComptesArticlesGen(1)), "tstArticles", "tstArticles_Preview"));
                 Assert.Empty(TestSupport.Messages);
             }
         }
