@@ -31,6 +31,8 @@ namespace MILELIN.Tests
             row.Selected = true;
         }
 
+        static string Listed(DataGridView g, string column) => string.Join(" ", g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value));
+
         [Fact]
         public void FinancialJournalCreatedWithOpeningBalanceAndReadBack()
         {
@@ -228,6 +230,22 @@ namespace MILELIN.Tests
                 DataRow e = Globales.dbFAEG.Get_Dataset("select * from items where cartnum = 'D78'").Tables[0].Rows[0];
                 Assert.Equal(2, Convert.ToInt32(e["carttype"]));
                 Assert.Equal("617800", e["cartcode"]);
+            }
+        }
+
+        [Fact]
+        public void DeletedArticlesStayOutOfTheListAfterSaveAndDelete()
+        {
+            using (new Dossier())
+            {
+                var f = NewArticle(2, "77", "Frais divers");
+                var grid = TestSupport.Find<DataGridView>(f, "dtgArticles");
+                string saved = Listed(grid, "CARTNUM");
+                Select(grid, "CARTNUM", "D77");
+                TestSupport.Answers.Enqueue(DialogResult.Yes);
+                Click(f, "tstArticles", "tstArticles_Delete");
+                Assert.Contains("D11b D12", saved);
+                Assert.Contains("D11b D12", Listed(grid, "CARTNUM"));
             }
         }
 

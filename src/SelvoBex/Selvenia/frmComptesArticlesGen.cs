@@ -479,7 +479,7 @@ namespace MILELIN
 
                                     Articles_NewInBudget(newnuetude, artType, VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode);
 
-                                    DataSet tblData = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " order by cartnum");
+                                    DataSet tblData = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " and cartdeleted = false order by cartnum");
                                     TblArticles = tblData.Tables[0];
                                     this.dtgArticles.DataSource = TblArticles;
 
@@ -518,7 +518,7 @@ namespace MILELIN
 
                                 VariablesGlobales.Globales.dbFAEG.Save_DataSet(strSelect);
 
-                                DataSet tblData = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " order by cartnum");
+                                DataSet tblData = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " and cartdeleted = false order by cartnum");
                                 TblArticles = tblData.Tables[0];
                                 this.dtgArticles.DataSource = TblArticles;
 
@@ -583,7 +583,7 @@ namespace MILELIN
                     string strSelect = "delete * from items where cartid = " + artID;
                     VariablesGlobales.Globales.dbFAEG.Save_DataSet(strSelect);
 
-                    DataSet tblData = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " order by cartnum");
+                    DataSet tblData = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " and cartdeleted = false order by cartnum");
                     TblArticles = tblData.Tables[0];
                     this.dtgArticles.DataSource = TblArticles;
 

@@ -376,7 +376,7 @@ namespace MILELIN
                                     sSave = "insert into items (cartdatecrea, cartdatemodif, cartpageco, cartniv, carttype, cartnum, cartcode, cartnamefr, cartnamenl, cartnamebudfr, cartnamebudnl, cartdiavis, cartfinvis, cartdivvis, cartword, cartcla, cartcha, cartinfofr, cartinfonl, cartmemo,cartnumgroup) values('" + DateTime.Now + "','" + DateTime.Now + "'," + catRubri + "," + catNiNuge + "," + artType + ",'" + sCode + "','" + sLibel + "','" + txtArticles_NameFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameNL.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameBudFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameBudNL.Text.Replace("'", "''").Trim() + "'," + cbxArticle_01.Checked + "," + cbxArticle_02.Checked + "," + cbxArticle_03.Checked + ",'" + txtArticles_Words.Text.Replace("'", "''").Trim() + "'," + cmbArticles_Classes.SelectedValue.ToString() + "," + cmbArticles_Chapter.SelectedValue.ToString() + ",'" + txtArticles_InfosFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_InfosNL.Text.Replace("'", "''").Trim() + "','','" + sCode.Substring(0, 3) + "')";
                                     Globales.dbFAEG.Save_DataSet(sSave);
                                     Articles_NewInBudget(sCode, artType, Globales.dbFAEG.Signaletique.SignPeriode);
-                                    TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " order by cartnum").Tables[0];
+                                    TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " and cartdeleted = false order by cartnum").Tables[0];
                                     dtgArticles.DataSource = TblArticles;
                                     Articles_New();
                                     Articles_Enabled(false);
@@ -405,7 +405,7 @@ namespace MILELIN
                                 "',cartinfobudnl = '" + txtArticles_InfosBudNL.Text.Replace("'", "''").Trim() +
                                 "',cartmemo = '" + txtArticles_InfosFR.Text.Replace("'", "''").Trim() + "' where cartid = " + lgArtID;
                                 Globales.dbFAEG.Save_DataSet(sSave);
-                                TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " order by cartnum").Tables[0];
+                                TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " and cartdeleted = false order by cartnum").Tables[0];
                                 dtgArticles.DataSource = TblArticles;
                                 Articles_New();
                                 Articles_Enabled(false);
@@ -468,7 +468,7 @@ namespace MILELIN
                 {
                     string sDelete = "delete * from items where cartid = " + artID;
                     Globales.dbFAEG.Save_DataSet(sDelete);
-                    TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " order by cartnum").Tables[0];
+                    TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " and cartdeleted = false order by cartnum").Tables[0];
                     dtgArticles.DataSource = TblArticles;
                     Articles_MaintToolbar(false);
                 }
