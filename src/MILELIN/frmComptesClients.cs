@@ -87,7 +87,7 @@ namespace MILELIN
                                 VariablesGlobales.Globales.referenceSearch.BankIBAN  = txtClients_IBAN.Text.Trim();
                                 VariablesGlobales.Globales.referenceSearch.BankBIC = txtClients_BIC.Text.Trim();
                                 //fin maj
-                                TblClients = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from customers where custtype = " + CliType.ToString() + " order by custcode").Tables[0];
+                                TblClients = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from customers where custtype = " + CliType.ToString() + " and custsyst = false order by custcode").Tables[0];
                                 this.dtgClients.DataSource = TblClients;
                                 Clients_Toolbar(false);
                                 Clients_New();
@@ -168,7 +168,7 @@ namespace MILELIN
                                 VariablesGlobales.Globales.referenceSearch.BankBIC = txtClients_BIC.Text.Trim();
                                 //fin maj
                                 //select all customers
-                                TblClients = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from customers where custtype = " + CliType.ToString() + " order by custcode").Tables[0];
+                                TblClients = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from customers where custtype = " + CliType.ToString() + " and custsyst = false order by custcode").Tables[0];
                                 this.dtgClients.DataSource = TblClients;
                                 Clients_Toolbar(false);
                                 Clients_New();
@@ -285,7 +285,7 @@ namespace MILELIN
                 {
                     string sqlStr = "delete * from customers where custid = " + artID;
                     VariablesGlobales.Globales.dbFAEG.Save_DataSet(sqlStr);
-                    TblClients = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from customers where custtype = " + CliType.ToString() + " order by custcode").Tables[0];
+                    TblClients = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from customers where custtype = " + CliType.ToString() + " and custsyst = false order by custcode").Tables[0];
                     this.dtgClients.DataSource = TblClients;
                     Clients_MaintToolbar(false);
                 }

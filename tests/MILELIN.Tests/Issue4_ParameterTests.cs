@@ -102,6 +102,17 @@ namespace MILELIN.Tests
         }
 
         [Fact]
+        public void SystemCardsStayOutOfTheListAfterASave()
+        {
+            using (new Dossier())
+            {
+                var f = NewClient(2, "Toitures Martin");
+                Click(f, "tstClients", "tstClients_Save");
+                Assert.Equal("Toitures Martin", Listed(TestSupport.Find<DataGridView>(f, "dtgClients"), "CUSTNAME"));
+            }
+        }
+
+        [Fact]
         public void VatNumberCheckedThroughVies()
         {
             using (new Dossier())
