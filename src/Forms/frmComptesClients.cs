@@ -303,7 +303,7 @@ namespace MILELIN
                                                                             + "# and (isnull(entrmatch) or entrmatch = '')");
             if (strParam.Length == 0) strParam = "0";
 
-            this.lblClients_MontEchu.Text = Convert.ToDouble(strParam).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
+            this.lblClients_MontEchu.Text = Convert.ToDouble(strParam).ToString(strTitle);
         }
 #endregion
 

@@ -177,6 +177,7 @@ namespace MILELIN.Tests
                 var histo = TestSupport.Find<DataGridView>(f, "dtgClients_Histo");
                 Assert.Equal("Location salle", histo.Rows[0].Cells["ENTRCOMMENT"].Value);
                 Assert.Equal("150.00", TestSupport.Find<Label>(f, "lblClients_MontTot").Text);
+                Assert.Equal("150.00", TestSupport.Find<Label>(f, "lblClients_MontEchu").Text);
 
                 Click(f, "tstClients_Contacts", "tstClients_CoNew");
                 Txt(f, "txtClients_CoName").Text = "Marie Dupont";
