@@ -31,6 +31,8 @@ namespace MILELIN.Tests
             row.Selected = true;
         }
 
+        static string Listed(DataGridView g, string column) => string.Join(" ", g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value));
+
         [Fact]
         public void FinancialJournalCreatedWithOpeningBalanceAndReadBack()
         {
@@ -100,6 +102,17 @@ namespace MILELIN.Tests
         }
 
         [Fact]
+        public void SystemCardsStayOutOfTheListAfterASave()
+        {
+            using (new Dossier())
+            {
+                var f = NewClient(2, "Toitures Martin");
+                Click(f, "tstClients", "tstClients_Save");
+                Assert.Equal("Toitures Martin", Listed(TestSupport.Find<DataGridView>(f, "dtgClients"), "CUSTNAME"));
+            }
+        }
+
+        [Fact]
         public void VatNumberCheckedThroughVies()
         {
             using (new Dossier())
@@ -164,6 +177,7 @@ namespace MILELIN.Tests
                 var histo = TestSupport.Find<DataGridView>(f, "dtgClients_Histo");
                 Assert.Equal("Location salle", histo.Rows[0].Cells["ENTRCOMMENT"].Value);
                 Assert.Equal("150.00", TestSupport.Find<Label>(f, "lblClients_MontTot").Text);
+                Assert.Equal("150.00", TestSupport.Find<Label>(f, "lblClients_MontEchu").Text);
 
                 Click(f, "tstClients_Contacts", "tstClients_CoNew");
                 Txt(f, "txtClients_CoName").Text = "Marie Dupont";
@@ -175,15 +189,42 @@ namespace MILELIN.Tests
             }
         }
 
-        static frmComptesArticles01 NewArticle(int type, string num, string name)
+        static frmComptesArticlesGen NewArticle(int type, string num, string name)
         {
-            var f = Open(new frmComptesArticles01(type));
+            var f = Open(new frmComptesArticlesGen(type));
             Click(f, "tstArticles", "tstArticles_New");
             Txt(f, "txtArticles_Code1").Text = num;
             foreach (string t in new[] { "txtArticles_NameFR", "txtArticles_NameNL", "txtArticles_NameBudFR", "txtArticles_NameBudNL" })
                 Txt(f, t).Text = name;
             Click(f, "tstArticles", "tstArticles_Save");
             return f;
+        }
+
+        [Fact]
+        public void ShippedArticleOpenedFromTheMenuKeepsItsNumber()
+        {
+            using (var s = new Start("A.FAEG"))
+            {
+                s.Show();
+                string reopened = "";
+                TestSupport.WhenShown<Form>(f =>
+                {
+                    var grid = TestSupport.Find<DataGridView>(f, "dtgArticles");
+                    Select(grid, "CARTNUM", "R28d");
+                    Raise(grid, "OnClick");
+                    Txt(f, "txtArticles_NameBudFR").Text = "Fonds de réserve";
+                    Click(f, "tstArticles", "tstArticles_Save");
+                    Select(grid, "CARTNUM", "R28d");
+                    Raise(grid, "OnClick");
+                    reopened = Txt(f, "txtArticles_Code1").Text + Txt(f, "txtArticles_Code2").Text + " " + Txt(f, "txtArticles_NameBudFR").Text;
+                    f.Close();
+                });
+                s.Item("tsmParamGen_ArticlesRecette").PerformClick();
+                Assert.Equal("28d Fonds de réserve", reopened);
+                DataRow r = Globales.dbFAEG.Get_Dataset("select * from items where cartnamebudfr = 'Fonds de réserve'").Tables[0].Rows[0];
+                Assert.Equal("R28d R28 702804 2 2", r["cartnum"] + " " + r["cartnumgroup"] + " " + r["cartcode"] + " " + r["cartcla"] + " " + r["cartcha"]);
+                Assert.Empty(TestSupport.Messages);
+            }
         }
 
         [Fact]
@@ -194,13 +235,29 @@ namespace MILELIN.Tests
                 NewArticle(1, "77", "Dons divers");
                 NewArticle(2, "78", "Frais divers");
                 Assert.Empty(TestSupport.Messages);
-                DataRow r = Globales.dbFAEG.Get_Dataset("select * from items where cartnum = 'R110.77'").Tables[0].Rows[0];
+                DataRow r = Globales.dbFAEG.Get_Dataset("select * from items where cartnum = 'R77'").Tables[0].Rows[0];
                 Assert.Equal(1, Convert.ToInt32(r["carttype"]));
-                Assert.Equal("701177", r["cartcode"]);
+                Assert.Equal("707700", r["cartcode"]);
                 Assert.Equal("Dons divers", r["cartnamebudnl"]);
-                DataRow e = Globales.dbFAEG.Get_Dataset("select * from items where cartnum = 'D210.78'").Tables[0].Rows[0];
+                DataRow e = Globales.dbFAEG.Get_Dataset("select * from items where cartnum = 'D78'").Tables[0].Rows[0];
                 Assert.Equal(2, Convert.ToInt32(e["carttype"]));
-                Assert.Equal("612178", e["cartcode"]);
+                Assert.Equal("617800", e["cartcode"]);
+            }
+        }
+
+        [Fact]
+        public void DeletedArticlesStayOutOfTheListAfterSaveAndDelete()
+        {
+            using (new Dossier())
+            {
+                var f = NewArticle(2, "77", "Frais divers");
+                var grid = TestSupport.Find<DataGridView>(f, "dtgArticles");
+                string saved = Listed(grid, "CARTNUM");
+                Select(grid, "CARTNUM", "D77");
+                TestSupport.Answers.Enqueue(DialogResult.Yes);
+                Click(f, "tstArticles", "tstArticles_Delete");
+                Assert.Contains("D11b D12", saved);
+                Assert.Contains("D11b D12", Listed(grid, "CARTNUM"));
             }
         }
 
@@ -211,7 +268,7 @@ namespace MILELIN.Tests
             {
                 NewArticle(1, "77", "Dons divers");
                 var f = NewArticle(1, "77", "Autres dons");
-                string id = d.Scalar("select cartid from items where cartnum = 'R110.77'");
+                string id = d.Scalar("select cartid from items where cartnum = 'R77'");
                 d.Exec("insert into entries_items_details (entrdettype, entrdetiteid, entrdetbaseaff) values (1, " + id + ", 10)");
                 var grid = TestSupport.Find<DataGridView>(f, "dtgArticles");
                 Select(grid, "CARTID", id);
@@ -221,7 +278,7 @@ namespace MILELIN.Tests
                 Click(f, "tstArticles", "tstArticles_Delete");
                 Assert.Equal(new[] { "Impossible d'enregistrer cet article, le numéro existe déjà !", "Cet article ne peut être supprimé, il est utilisé dans les saisies.",
                     "Voulez-vous supprimer la fiche article ?" }, TestSupport.Messages.Select(m => m.Substring(m.IndexOf(": ") + 2)));
-                Assert.Equal("", d.Scalar("select cartid from items where cartnum = 'R110.77'"));
+                Assert.Equal("", d.Scalar("select cartid from items where cartnum = 'R77'"));
             }
         }
 
@@ -343,7 +400,7 @@ namespace MILELIN.Tests
                 string list = Printed(Open(new frmComptesClients(1, 0)), "tstClients", "tstClients_Preview");
                 Assert.Contains("ListTitre = 'Liste des débiteurs'", list);
                 Assert.Contains("custname=Dupont Jean", list);
-                Assert.Contains("Loyers de maisons", Printed(Open(new frmComptesArticles01(1)), "tstArticles", "tstArticles_Preview"));
+                Assert.Contains("Loyers de maisons", Printed(Open(new frmComptesArticlesGen(1)), "tstArticles", "tstArticles_Preview"));
                 Assert.Empty(TestSupport.Messages);
             }
         }
