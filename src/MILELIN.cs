@@ -40,7 +40,7 @@ namespace MILELIN
 
             switch (paramreg)
             {
-                case 0: // Editons budgets officiels : Détails par articles
+                case 1: // Editons budgets officiels : Détails par articles
                     if (!objDelib.Automatic)
                     {
                         if (diocese != 10)
@@ -65,7 +65,7 @@ namespace MILELIN
                     }
                     break;
 
-                case 1: // Editons budgets officiels : Pages 0 à 5. Page 0 imprimée avant que le budget ne soit voté
+                case 3: // Editons budgets officiels : Pages 0 à 5. Page 0 imprimée avant que le budget ne soit voté
                     rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Budgets_Officiels01.rpt");
                     break;
 
@@ -113,7 +113,7 @@ namespace MILELIN
             rpdEditions.Subreports["Recettes_01"].DataDefinition.FormulaFields["FormuleRecettesExercicePenult"].Text = "'" + periodepenult + "'";
             rpdEditions.Subreports["Recettes_01"].DataDefinition.FormulaFields["FormuleRecettesExercice"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 
-            if (paramreg == 0)
+            if (paramreg == 1)
             {
                 rpdEditions.Subreports["Recettes_01"].DataDefinition.FormulaFields["FormuleRecetteTitreModif"].Text = "'La province de " + VariablesGlobales.Globales.Get_ParamProvince(Convert.ToInt64(dstSignaletique.Tables[0].Rows[0]["SignFabrProvId"].ToString()), "FR").Replace("'", "''") + "'";
             }
@@ -153,7 +153,7 @@ namespace MILELIN
             rpdEditions.Subreports["Depenses_01"].DataDefinition.FormulaFields["FormuleDepensesExercicePenult"].Text = "'" + periodepenult + "'";
             rpdEditions.Subreports["Depenses_01"].DataDefinition.FormulaFields["FormuleDepensesExercice"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 
-            if (paramreg == 0)
+            if (paramreg == 1)
             {
                 rpdEditions.Subreports["Depenses_01"].DataDefinition.FormulaFields["FormuleDepensesTitreModif"].Text = "'La province de " + VariablesGlobales.Globales.Get_ParamProvince(Convert.ToInt64(dstSignaletique.Tables[0].Rows[0]["SignFabrProvId"].ToString()), "FR").Replace("'", "''") + "'";
             }
@@ -325,7 +325,7 @@ namespace MILELIN
             switch (paramreg)
             {
 
-                case 0:
+                case 1:
 
                     rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleArrondissement"].Text = "'" + VariablesGlobales.Globales.Get_ParamArrondissement(Convert.ToInt64(dstSignaletique.Tables[0].Rows[0]["SignFabrArroId"].ToString()), "NL").Replace("'", "''") + "'";
 

@@ -43,7 +43,7 @@ namespace MILELIN
             int diocid = Convert.ToInt32(ds.Tables[0].Rows[0]["signfabrdiocid"].ToString());
             switch (paramreg)
             {
-                case 0:
+                case 1:
                     if (!deliberation.Automatic)
                     {
                         if (diocid != 10)
@@ -68,7 +68,7 @@ namespace MILELIN
                     }
 
                     break;
-                case 1:
+                case 3:
                     rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Comptes_Officiels03.rpt");
                     break;
                 case 2:
@@ -91,7 +91,7 @@ namespace MILELIN
             rpdEditions.OpenSubreport("Recettes_01").SetDataSource(dsItems.Tables[0]);
             switch (paramreg)
             {
-                case 0:
+                case 1:
                     rpdEditions.Subreports["Page_01"].DataDefinition.FormulaFields["FormuleDiocese"].Text = "'" + VariablesGlobales.Globales.Get_ParamDiocese(Convert.ToInt64(ds.Tables[0].Rows[0]["signfabrdiocid"].ToString()), "FR").Replace("'", "''") + "'";
                     rpdEditions.Subreports["Page_01"].DataDefinition.FormulaFields["FormuleProvince"].Text = "'" + VariablesGlobales.Globales.Get_ParamProvince(Convert.ToInt64(ds.Tables[0].Rows[0]["signfabrprovid"].ToString()), "FR").Replace("'", "''") + "'";
                     rpdEditions.Subreports["Page_01"].DataDefinition.FormulaFields["FormuleParoisse"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrNameFR.Replace("'", "''") + "'";
@@ -108,7 +108,7 @@ namespace MILELIN
                     rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibExercice"].Text = "' " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 
                     break;
-                case 1:
+                case 3:
                     rpdEditions.Subreports["Page_01"].DataDefinition.FormulaFields["FormuleDiocese"].Text = "'" + VariablesGlobales.Globales.Get_ParamDiocese(Convert.ToInt64(ds.Tables[0].Rows[0]["signfabrdiocid"].ToString()), "NL").Replace("'", "''") + "'";
                     rpdEditions.Subreports["Page_01"].DataDefinition.FormulaFields["FormuleProvince"].Text = "'" + VariablesGlobales.Globales.Get_ParamProvince(Convert.ToInt64(ds.Tables[0].Rows[0]["signfabrprovid"].ToString()), "NL").Replace("'", "''") + "'";
                     rpdEditions.Subreports["Page_01"].DataDefinition.FormulaFields["FormuleParoisse"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrNameNL.Replace("'", "''") + "'";
@@ -350,7 +350,7 @@ namespace MILELIN
 
             switch (paramreg)
             {
-                case 0:
+                case 1:
                     rpdEditions.Subreports["Page_03"].DataDefinition.FormulaFields["FormuleProvince01"].Text = "'La Province de " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrProv.Replace("'", "''") + " approuve, en ce qui la concerne, le présent compte pour l''année'";
                     rpdEditions.Subreports["Page_03"].DataDefinition.FormulaFields["FormuleProvince02"].Text = "'Le fonctionnaire délégué au Ministère de la Province de " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrProv.Replace("'", "''") + ".'";
 
@@ -616,7 +616,7 @@ namespace MILELIN
                     }
 
                     break;
-                case 1:
+                case 3:
 
                     rpdEditions.Subreports["Page_03"].DataDefinition.FormulaFields["FormuleProvince01"].Text = "'De Provincie van " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrProv + " keurt goed, wat hem betreft, de tegenwoordige rekening voor het jaar'";
                     rpdEditions.Subreports["Page_03"].DataDefinition.FormulaFields["FormuleProvince02"].Text = "'De Gemachtigde Ambtenaar van de Provincie " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrProv + ".'";

@@ -1401,7 +1401,7 @@ namespace MILELIN
                 {
                     if (txtStage03_Ref.Text.Length == 0)
                     {
-                        if ((VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion == 0))
+                        if ((VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion == 1))
                         {
                             Entries_Internes_Account_Find(true);
                         }
@@ -1414,7 +1414,7 @@ namespace MILELIN
                     {
                         if (txtStage03_Ref.Text.Substring(0, 1).ToUpper() == "R" | txtStage03_Ref.Text.Substring(0, 1).ToUpper() == "D")
                         {
-                            if ((VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion == 0))
+                            if ((VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion == 1))
                             {
                                 Entries_Internes_Account_Find(true);
                             }
@@ -1568,7 +1568,7 @@ namespace MILELIN
                 dtgStage03_Account.Visible = false;
                 if ((dtgStage03_Account.SelectedRows.Count != 0))
                 {
-                    if ((VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion == 0))
+                    if ((VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion == 1))
                     {
                         Entries_Internes_Account_Load(true);
                     }
@@ -1593,7 +1593,7 @@ namespace MILELIN
             dtgStage03_Account.Visible = false;
             if ((dtgStage03_Account.SelectedRows.Count != 0))
             {
-                if ((VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion == 0))
+                if ((VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion == 1))
                 {
                     Entries_Internes_Account_Load(true);
                 }

@@ -33,15 +33,15 @@ INSERT INTO items_classes (clasid,clastype,clascode,clasnamefr,clasnamenl) VALUE
 (8,102,'222','Frais d''administration et autres dépenses ordinaires','Administratiekosten en andere gewone uitgaven'),
 (9,102,'230','Dépenses extraordinaires','Buitengewone uitgaven');
 INSERT INTO provinces (provid,provnamefr,provnamenl,provlangreg) VALUES
-(1,'Anvers','Antwerpen',2),
-(2,'Brabant flamand','Vlaams-Brabant',2),
+(1,'Anvers','Antwerpen',3),
+(2,'Brabant flamand','Vlaams-Brabant',3),
 (3,'Brabant wallon','Waals-Brabant',1),
 (4,'Bruxelles-Capitale','Brussel-Hoofdstad',2),
-(5,'Flandre occidentale','West-Vlaanderen',2),
-(6,'Flandre orientale','Oost-Vlaanderen',2),
+(5,'Flandre occidentale','West-Vlaanderen',3),
+(6,'Flandre orientale','Oost-Vlaanderen',3),
 (7,'Hainaut','Henegouwen',1),
 (8,'Liège','Luik',1),
-(9,'Limbourg','Limburg',2),
+(9,'Limbourg','Limburg',3),
 (10,'Luxembourg','Luxemburg',1),
 (11,'Namur','Namen',1);
 INSERT INTO dioceses (diocid,diocnamefr,diocnamenl) VALUES

@@ -44,7 +44,7 @@ namespace MILELIN
 					// ===================
 					// Mandats Province FR
 					// ===================
-					case 0:
+					case 1:
 						rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Single_FR.rpt");
 						rpdEditions.SetDataSource(ds_mandats.Tables[0]);
 
@@ -60,7 +60,7 @@ namespace MILELIN
 					// ===================
 					// Mandats Province NL
 					// ===================
-					case 1:
+					case 3:
 						rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Single_NL.rpt");
 						rpdEditions.SetDataSource(ds_mandats.Tables[0]);
 
@@ -149,7 +149,7 @@ namespace MILELIN
 					// ===================
 					// Mandats Province FR
 					// ===================
-					case 0:
+					case 1:
 						if (paramMulti)
 						{
 							rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Multi_FR.rpt");
@@ -171,7 +171,7 @@ namespace MILELIN
 					// ===================
 					// Mandats Province NL
 					// ===================
-					case 1:
+					case 3:
 						rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + @"Report_Mandats_Single_NL.rpt");
 						rpdEditions.SetDataSource(ds_mandats.Tables[0]);
 

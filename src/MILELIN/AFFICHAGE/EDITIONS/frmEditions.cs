@@ -392,7 +392,7 @@ namespace MILELIN
 
 			try
 			{
-                if (VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion == 0)
+                if (VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion == 1)
 					VariablesGlobales.Globales.Set_Items_GrandLivreDetail(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode);
 				else
 					VariablesGlobales.Globales.Set_Items_GrandLivre(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode);
@@ -418,7 +418,7 @@ namespace MILELIN
                 rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleExercice"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                 rpdEditions.Subreports["Page_01"].DataDefinition.FormulaFields["Formule_NomFabrique"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrName.Replace("'", "''") + "'";
 
-                if (VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion == 0)
+                if (VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion == 1)
 					sSQL = "select cartnum as cartnumgroup,cartnum,cartnamefr,cartnamenl,carttype,cartcla,cartrealact,cartbudgact,cartbudgmod01,cartbudgmod02,cartecart,cartecartpct,custname," +
 						"entrdetbase,entrdetbaseaff,entrdetcomment,entrdate,entrdocnum from entries_items,entries_items_details,items,customers" +
                     " where entrdetiteid = cartid and entrdetdocid = entrid and entrperiod = '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "' and entrsupid = custid order by carttype,cartcla,entrdocnum";
