@@ -154,9 +154,9 @@ namespace MILELIN
                 lblCorrige.Text = Globales.Get_Translation(RM, "msgBox053", "Boni corrigé du compte") + " " + exercice.ToString();
 
                 if (Globales.dbFAEG.Signaletique.SignDiocSocId != 10)
-                    lblResultat.Text = Globales.Get_Translation(RM, "msgBox055", "A porter à l’article R19 du compte de") + " " + (exercice).ToString();
+                    lblResultat.Text = Globales.Get_Translation(RM, "msgBox055", "A porter à l’article R19 du compte de") + " " + (exercice + 1).ToString();
                 else
-                    lblResultat.Text = Globales.Get_Translation(RM, "msgBox057", "A porter à l’article R120.01 du compte de") + " " + (exercice).ToString();
+                    lblResultat.Text = Globales.Get_Translation(RM, "msgBox057", "A porter à l’article R120.01 du compte de") + " " + (exercice + 1).ToString();
             }
             else
             {
@@ -167,9 +167,9 @@ namespace MILELIN
                 lblCorrect.Text = Globales.Get_Translation(RM, "msgBox052", "Correction à apporter au déficit du compte") + " " + exercice.ToString();
                 lblCorrige.Text = Globales.Get_Translation(RM, "msgBox054", "Déficit corrigé du compte") + " " + exercice.ToString();
                 if (Globales.dbFAEG.Signaletique.SignDiocSocId != 10)
-                    lblResultat.Text = Globales.Get_Translation(RM, "msgBox056", "A porter à l’article D51 du compte de") + " " + exercice.ToString();
+                    lblResultat.Text = Globales.Get_Translation(RM, "msgBox056", "A porter à l’article D51 du compte de") + " " + (exercice + 1).ToString();
                 else
-                    lblResultat.Text = Globales.Get_Translation(RM, "msgBox058", "A porter à l’article D230.01 du compte de") + " " + exercice.ToString();
+                    lblResultat.Text = Globales.Get_Translation(RM, "msgBox058", "A porter à l’article D230.01 du compte de") + " " + (exercice + 1).ToString();
             }
 
             lblRecettes.Text = Recettes.ToString(Globales.dbFAEG.Signaletique.AmountFormat);

@@ -166,6 +166,21 @@ namespace MILELIN.Tests
             }
         }
 
+        // Calculer names the year the result goes to, as the form does on opening.
+        [Fact]
+        public void AccountsRecomputedStillCarriedToTheNextYear()
+        {
+            using (var d = new Dossier())
+            {
+                int year = Convert.ToInt32(Globales.dbFAEG.Signaletique.SignPeriode);
+                var f = new frmPrepaComptes();
+                f.Show();
+                Click(f, "tstSignal", "tsbExcedent_Calcul");
+                Assert.Equal("A porter à l’article D51 du compte de " + year, Get<Label>(f, "lblResultat").Text);
+                f.Close();
+            }
+        }
+
         [Fact]
         public void PresumedSurplusFromTheYearsEntriesAndBudget()
         {
