@@ -17,10 +17,10 @@ namespace MILELIN
 			// charge le modèle de document par rapport adéquat
 			switch (paramreg)
 			{
-			    case 0 :
+			    case 1 :
 				    rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Budgets_ModifOff_FR.rpt");
 				    break;
-			    case 1 :
+			    case 3 :
 				    rpdEditions.Load(VariablesGlobales.Globales.AppParam.appReportPath + "Report_Budgets_ModifOff01.rpt");
 				    break;
 			    case 2 :

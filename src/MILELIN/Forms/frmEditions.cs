@@ -130,7 +130,7 @@ namespace MILELIN {
             total = Globales.dbFAEG.Get_DatasetScalarToDouble("select sum(cartbudgmod01) as total from items where cartcla = 11 and cartdeleted = false");
             this.rpdEditions.Subreports["Recettes_01"].DataDefinition.FormulaFields["FormuleMod01RExt"].Text = "'" + total.ToString("###,###,##0.00") + "'";
 
-            if (paramreg == 0)
+            if (paramreg == 1)
             {
                 rpdEditions.Subreports["Depenses_01"].DataDefinition.FormulaFields["FormuleDepensesTitreModif"].Text = "'La province de " + Globales.Get_ParamProvince(((Int64)Convert.ToInt64(ds.Tables[0].Rows[0]["SignFabrProvId"].ToString())), "FR").Replace("'", "''") + "'";
             }

@@ -153,7 +153,7 @@ namespace MILELIN
 			dtemp=Globales.dbFAEG.Get_DatasetScalarToDouble("select sum(cartbudgmod01) as total from items where cartcla = 11 and cartdeleted = false");
 			rpdEditions.Subreports["Recettes_01"].DataDefinition.FormulaFields["FormuleMod01RExt"].Text="'" + dtemp.ToString("###,###,##0.00") + "'";
 			
-			if (paramreg==0) {
+			if (paramreg==1) {
 				rpdEditions.Subreports["Depenses_01"].DataDefinition.FormulaFields["FormuleDepensesTitreModif"].Text="'La province de " + Globales.Get_ParamProvince(Convert.ToInt64(ds.Tables[0].Rows[0]["SignFabrProvId"].ToString()),"FR").Replace("'","''") + "'";
 				}
 			
