@@ -337,18 +337,25 @@ namespace MILELIN.Tests
             }
         }
 
+        // A saved expense paid on a journal, opened from the list of the expense form.
+        static frmEntries OpenExpense(Dossier d, string communication)
+        {
+            Diary(d, "BQ1", 0);
+            Expense(d, communication);
+            var f = new frmEntries(2, false);
+            f.Show();
+            TestSupport.Pump();
+            Tool(f, "tstEntries", "tstEntries_List");
+            Tool(f, "tstEntries", "tstEntries_Open");
+            return f;
+        }
+
         [Fact]
         public void MandateFromTheLineOfAnExpenseNeedsItsCommunication()
         {
             using (var d = new Dossier())
             {
-                Diary(d, "BQ1", 0);
-                Expense(d, "");
-                var f = new frmEntries(2, false);
-                f.Show();
-                TestSupport.Pump();
-                Tool(f, "tstEntries", "tstEntries_List");
-                Tool(f, "tstEntries", "tstEntries_Open");
+                var f = OpenExpense(d, "");
                 var lines = C<DataGridView>(f, "dtgStage03");
                 lines.CurrentCell = lines.Rows[0].Cells["Mandat"];
                 TestSupport.Answers.Enqueue(DialogResult.Yes);
@@ -372,13 +379,7 @@ namespace MILELIN.Tests
         {
             using (var d = new Dossier())
             {
-                Diary(d, "BQ1", 0);
-                Expense(d, "Facture 12");
-                var f = new frmEntries(2, false);
-                f.Show();
-                TestSupport.Pump();
-                Tool(f, "tstEntries", "tstEntries_List");
-                Tool(f, "tstEntries", "tstEntries_Open");
+                var f = OpenExpense(d, "Facture 12");
                 var lines = C<DataGridView>(f, "dtgStage03");
                 lines.CurrentCell = lines.Rows[0].Cells[0]; // "X" (cancel the line) selected before
                 System.Drawing.Rectangle cell = lines.GetCellDisplayRectangle(1, 0, false); // "..." (load the line)
