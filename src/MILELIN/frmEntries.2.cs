@@ -22,7 +22,7 @@ namespace MILELIN
             else
             {
                 string strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode from items where carttype = "
-                + paramtype + " and cartnum = '" + this.txtStage03_Ref.Text.Replace("'", "''") + "' order by cartnum";
+                + (paramtype == 4 ? 2 : paramtype) + " and cartnum = '" + this.txtStage03_Ref.Text.Replace("'", "''") + "' order by cartnum";
                 DataSet paramDS = VariablesGlobales.Globales.dbFAEG.Get_Dataset(strSQL);
                 DataTable dt = paramDS.Tables[0];
                 if (dt.Rows.Count == 0)

@@ -96,7 +96,7 @@ namespace MILELIN
 			try
 			{
 				DataTable dt = Globales.dbFAEG.Get_Dataset("select cartid,carttype,cartcla,cartcode,cartnum,cartnamefr,cartnamenl,cartword,cartinfofr,cartinfonl from items where carttype = "
-													      + ReferenceType + " and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum").Tables[0];
+													      + (ReferenceType == 4 ? 2 : ReferenceType) + " and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum").Tables[0];
 				this.dtgItemsResult.DataSource = dt;
 			}
 			catch (Exception exp)
@@ -146,9 +146,9 @@ namespace MILELIN
 			}
 			if (localfilter != "")
 				localfilter = "select cartid,carttype,cartcla,cartcode,cartnum,cartnamefr,cartnamenl,cartword,cartinfofr,cartinfonl from items where carttype = "
-							+ ReferenceType + " and cartdeleted = false and cartdiavis = true and cartimputable = false and " + localfilter;
+							+ (ReferenceType == 4 ? 2 : ReferenceType) + " and cartdeleted = false and cartdiavis = true and cartimputable = false and " + localfilter;
 			else
-				localfilter = "select cartid,carttype,cartcla,cartcode,cartnum,cartnamefr,cartnamenl,cartword,cartinfofr,cartinfonl from items where carttype = " + ReferenceType + " and cartdeleted = false and cartdiavis = true and cartimputable = false";
+				localfilter = "select cartid,carttype,cartcla,cartcode,cartnum,cartnamefr,cartnamenl,cartword,cartinfofr,cartinfonl from items where carttype = " + (ReferenceType == 4 ? 2 : ReferenceType) + " and cartdeleted = false and cartdiavis = true and cartimputable = false";
 			try
 			{
 				dt = Globales.dbFAEG.Get_Dataset(localfilter).Tables[0];

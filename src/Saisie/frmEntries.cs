@@ -444,7 +444,7 @@ namespace MILELIN
             this.txtDate.Text = VariablesGlobales.Globales.dbFAEG.Get_LastEntryDate(this.TypeSaisie, VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode);
             this.txtDueDate.Text = this.txtDate.Text;
             this.txtMontant.Text = "";
-            this.lblNumber_.Text = VariablesGlobales.Globales.dbFAEG.Get_NewEntryDocNum(0);
+            this.lblNumber_.Text = VariablesGlobales.Globales.dbFAEG.Get_NewEntryDocNum(this.TypeSaisie == 4 ? 4 : 0);
             this.txtSuppCode.Text = "";
             this.txtCommSimple.Text = "";
             this.txtCommStruct.Text = "";

@@ -425,6 +425,48 @@ namespace MILELIN.Tests
             }
         }
 
+        [Fact]
+        public void OtherDocumentForAPartyMadeFromItTakesAnExpenseArticleAndItsOwnNumber()
+        {
+            using (var d = new Dossier())
+            {
+                Diary(d, "BQ1", 0);
+                var f = new frmEntries(4, false);
+                f.Show();
+                TestSupport.Pump();
+                Click(f, "butSuppCreat");
+                var card = Assert.Single(f.Controls.OfType<frmComptesClients>());
+                Tool(card, "tstClients", "tstClients_New");
+                Type(card, "txtClients_Name", "Sacristain");
+                Tool(card, "tstClients", "tstClients_Save");
+                card.Close();
+                Type(f, "txtDate", "15/03/" + Year);
+                Type(f, "txtDueDate", "15/03/" + Year);
+                Type(f, "txtMontant", "80", true);
+                Type(f, "txtComment", "Traitement mars");
+                Type(f, "txtSuppCode", d.Scalar("select custcode from customers where custtype = 4"), true);
+                Assert.Equal("Sacristain", C<Label>(f, "lblSuppName").Text);
+                Click(f, "butStage1_02");
+                Type(f, "txtStage03_Ref", "R01", true);
+                Assert.Contains("doit commencer par 'D'", Assert.Single(TestSupport.Messages));
+                Type(f, "txtStage03_Ref", "D01", true);
+                TestSupport.Answers.Enqueue(DialogResult.Yes);
+                Type(f, "txtStage03_HTVA", "80", true);
+                Click(f, "butStage03_04");
+                Tool(f, "tstEntries", "tstEntries_Save");
+                Assert.Equal(2, TestSupport.Messages.Count); // the R article refused, the budget alert
+
+                DataRow line = Row("select * from entries_items,entries_items_details,items where entrid = entrdetdocid and entrdetiteid = cartid");
+                Assert.Equal(4, Convert.ToInt32(line["entrtype"]));
+                Assert.Equal(Year + "/000001", line["entrdocnum"].ToString());
+                Assert.Equal("D01", line["cartnum"].ToString());
+                Assert.Equal(-80.0, Convert.ToDouble(line["entrdetbase"]));
+                Assert.Equal(Year + "/000002", C<Label>(f, "lblNumber_").Text);
+                Tool(f, "tstEntries", "tstEntries_List");
+                Assert.Equal(1, C<DataGridView>(f, "dtgStage04_List").Rows.Count);
+            }
+        }
+
         // The row of a search dialog double-clicked.
         static void Pick(DataGridView grid, string column, string value)
         {

@@ -508,7 +508,7 @@ namespace MILELIN
                                 txtStage03_Ref.Focus();
                             }
                         }
-                        else if (TypeSaisie == 2)
+                        else if (TypeSaisie == 2 || TypeSaisie == 4)
                         {
                             if (txtStage03_Ref.Text.Substring(0, 1).ToUpper() == "D")
                             {

@@ -180,12 +180,12 @@ namespace MILELIN
                 if (txtStage03_Ref.Text.Length == 0)
                 {
                     // #202
-                    strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + paramtype + " and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum";
+                    strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + (paramtype == 4 ? 2 : paramtype) + " and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum";
                 }
                 else
                 {
                     // #202
-                    strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + paramtype + " and cartnum = '" + txtStage03_Ref.Text.Replace("'", "''") + "' and cartdeleted = false and cartdiavis = true order by cartnum";
+                    strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + (paramtype == 4 ? 2 : paramtype) + " and cartnum = '" + txtStage03_Ref.Text.Replace("'", "''") + "' and cartdeleted = false and cartdiavis = true order by cartnum";
 
                     WTable = VariablesGlobales.Globales.dbFAEG.Get_Dataset(strSQL).Tables[0];
                     dtgStage03_Account.DataSource = WTable;
@@ -194,7 +194,7 @@ namespace MILELIN
                 if (WTable.Rows.Count == 0)
                 {
                     // #202
-                    strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + paramtype + " and cartnum like('" + txtStage03_Ref.Text.Replace("'", "''") + "%') and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum";
+                    strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + (paramtype == 4 ? 2 : paramtype) + " and cartnum like('" + txtStage03_Ref.Text.Replace("'", "''") + "%') and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum";
                     WTable = VariablesGlobales.Globales.dbFAEG.Get_Dataset(strSQL).Tables[0];
                     dtgStage03_Account.DataSource = WTable;
                 }
@@ -339,7 +339,7 @@ namespace MILELIN
                 functionReturnValue = 0;
                 if (paramnum.Length != 0)
                 {
-                    strSQL = "select cartid from items where carttype = " + paramtype + " and cartnum = '" + paramnum.Replace("'", "''") + "' order by cartid";
+                    strSQL = "select cartid from items where carttype = " + (paramtype == 4 ? 2 : paramtype) + " and cartnum = '" + paramnum.Replace("'", "''") + "' order by cartid";
                     WTbl = VariablesGlobales.Globales.dbFAEG.Get_Dataset(strSQL).Tables[0];
                     if (WTbl.Rows.Count > 0)
                         functionReturnValue = Convert.ToInt32(WTbl.Rows[0]["cartid"].ToString());

@@ -473,7 +473,7 @@ namespace VariablesGlobales
                 entryCommunicType = 1;
                 entryVAT0Type = 0;
                 //
-                entryNum = Globales.dbFAEG.Get_NewEntryDocNum(0);
+                entryNum = Globales.dbFAEG.Get_NewEntryDocNum(paramtype == 4 ? 4 : 0);
                 //
             }
             //
