@@ -398,16 +398,7 @@ namespace MILELIN.Tests
             using (var d = new Dossier())
             {
                 Diary(d, "BQ1", 0);
-                var f = new frmEntries(2, false);
-                f.Show();
-                TestSupport.Pump();
-                Click(f, "butSuppCreat");
-                var card = Assert.Single(f.Controls.OfType<frmComptesClients>());
-                Tool(card, "tstClients", "tstClients_New");
-                Type(card, "txtClients_Name", "Toitures Martin");
-                Type(card, "txtClients_Loc", "Namur");
-                Tool(card, "tstClients", "tstClients_Save");
-                card.Close();
+                var f = PartyMadeFromTheEntry(2, "Toitures Martin");
                 string code = d.Scalar("select custcode from customers where custtype = 2 and custname = 'Toitures Martin'");
                 Assert.NotEqual("", code);
 
@@ -431,15 +422,7 @@ namespace MILELIN.Tests
             using (var d = new Dossier())
             {
                 Diary(d, "BQ1", 0);
-                var f = new frmEntries(4, false);
-                f.Show();
-                TestSupport.Pump();
-                Click(f, "butSuppCreat");
-                var card = Assert.Single(f.Controls.OfType<frmComptesClients>());
-                Tool(card, "tstClients", "tstClients_New");
-                Type(card, "txtClients_Name", "Sacristain");
-                Tool(card, "tstClients", "tstClients_Save");
-                card.Close();
+                var f = PartyMadeFromTheEntry(4, "Sacristain");
                 Type(f, "txtDate", "15/03/" + Year);
                 Type(f, "txtDueDate", "15/03/" + Year);
                 Type(f, "txtMontant", "80", true);
@@ -465,6 +448,21 @@ namespace MILELIN.Tests
                 Tool(f, "tstEntries", "tstEntries_List");
                 Assert.Equal(1, C<DataGridView>(f, "dtgStage04_List").Rows.Count);
             }
+        }
+
+        // An entry form opened as its menu opens it, and a party made with its "Accéder" button.
+        static frmEntries PartyMadeFromTheEntry(int type, string name)
+        {
+            var f = new frmEntries(type, false);
+            f.Show();
+            TestSupport.Pump();
+            Click(f, "butSuppCreat");
+            var card = Assert.Single(f.Controls.OfType<frmComptesClients>());
+            Tool(card, "tstClients", "tstClients_New");
+            Type(card, "txtClients_Name", name);
+            Tool(card, "tstClients", "tstClients_Save");
+            card.Close();
+            return f;
         }
 
         // The row of a search dialog double-clicked.
