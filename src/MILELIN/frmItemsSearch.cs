@@ -16,7 +16,7 @@ namespace MILELIN
 		public frmItemsSearch(int paramtype)
 		{
 			RM = new System.Resources.ResourceManager("MILELIN.frmItemsSearch", typeof(frmItemsSearch).Assembly);
-			ReferenceType = paramtype;
+			ReferenceType = paramtype == 4 ? 2 : paramtype; // les autres pièces (4) prennent les articles de dépenses
 			InitializeComponent();
 		}
 
@@ -96,7 +96,7 @@ namespace MILELIN
 			try
 			{
 				DataTable dt = Globales.dbFAEG.Get_Dataset("select cartid,carttype,cartcla,cartcode,cartnum,cartnamefr,cartnamenl,cartword,cartinfofr,cartinfonl from items where carttype = "
-													      + (ReferenceType == 4 ? 2 : ReferenceType) + " and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum").Tables[0];
+													      + ReferenceType + " and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum").Tables[0];
 				this.dtgItemsResult.DataSource = dt;
 			}
 			catch (Exception exp)
@@ -146,9 +146,9 @@ namespace MILELIN
 			}
 			if (localfilter != "")
 				localfilter = "select cartid,carttype,cartcla,cartcode,cartnum,cartnamefr,cartnamenl,cartword,cartinfofr,cartinfonl from items where carttype = "
-							+ (ReferenceType == 4 ? 2 : ReferenceType) + " and cartdeleted = false and cartdiavis = true and cartimputable = false and " + localfilter;
+							+ ReferenceType + " and cartdeleted = false and cartdiavis = true and cartimputable = false and " + localfilter;
 			else
-				localfilter = "select cartid,carttype,cartcla,cartcode,cartnum,cartnamefr,cartnamenl,cartword,cartinfofr,cartinfonl from items where carttype = " + (ReferenceType == 4 ? 2 : ReferenceType) + " and cartdeleted = false and cartdiavis = true and cartimputable = false";
+				localfilter = "select cartid,carttype,cartcla,cartcode,cartnum,cartnamefr,cartnamenl,cartword,cartinfofr,cartinfonl from items where carttype = " + ReferenceType + " and cartdeleted = false and cartdiavis = true and cartimputable = false";
 			try
 			{
 				dt = Globales.dbFAEG.Get_Dataset(localfilter).Tables[0];

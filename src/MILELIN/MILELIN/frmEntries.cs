@@ -169,6 +169,8 @@ namespace MILELIN
         {
             string strSQL = "";
             DataTable WTable = new DataTable();
+            // Les autres pièces (4) prennent les articles de dépenses
+            if (paramtype == 4) paramtype = 2;
 
             // #268
             // Reset non deductible VAT
@@ -180,12 +182,12 @@ namespace MILELIN
                 if (txtStage03_Ref.Text.Length == 0)
                 {
                     // #202
-                    strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + (paramtype == 4 ? 2 : paramtype) + " and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum";
+                    strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + paramtype + " and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum";
                 }
                 else
                 {
                     // #202
-                    strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + (paramtype == 4 ? 2 : paramtype) + " and cartnum = '" + txtStage03_Ref.Text.Replace("'", "''") + "' and cartdeleted = false and cartdiavis = true order by cartnum";
+                    strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + paramtype + " and cartnum = '" + txtStage03_Ref.Text.Replace("'", "''") + "' and cartdeleted = false and cartdiavis = true order by cartnum";
 
                     WTable = VariablesGlobales.Globales.dbFAEG.Get_Dataset(strSQL).Tables[0];
                     dtgStage03_Account.DataSource = WTable;
@@ -194,7 +196,7 @@ namespace MILELIN
                 if (WTable.Rows.Count == 0)
                 {
                     // #202
-                    strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + (paramtype == 4 ? 2 : paramtype) + " and cartnum like('" + txtStage03_Ref.Text.Replace("'", "''") + "%') and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum";
+                    strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + paramtype + " and cartnum like('" + txtStage03_Ref.Text.Replace("'", "''") + "%') and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum";
                     WTable = VariablesGlobales.Globales.dbFAEG.Get_Dataset(strSQL).Tables[0];
                     dtgStage03_Account.DataSource = WTable;
                 }
