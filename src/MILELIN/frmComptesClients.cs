@@ -394,10 +394,10 @@ namespace MILELIN
                 cmbFiche281.SelectedIndex = Convert.ToInt16(dtgClients.SelectedRows[0].Cells["CUSTF281"].Value);
                 if (CliType == 2)
                 {
-                    cmbClients_Rubriques.SelectedValue = dtgClients.SelectedRows[0].Cells["CUSTRUBID"].Value.ToString();
+                    cmbClients_Rubriques.SelectedValue = Convert.ToInt32(dtgClients.SelectedRows[0].Cells["CUSTRUBID"].Value);
                     DataSet TblActivite = VariablesGlobales.Globales.dbSys.Get_Dataset("select * from custactivites where actirubtype = " + Clients_GetRubriqueParam(Convert.ToInt64(dtgClients.SelectedRows[0].Cells["CUSTRUBID"].Value.ToString())) + " order by actiid");
                     cmbClients_Activites.DataSource = TblActivite.Tables[0];
-                    cmbClients_Activites.SelectedValue = dtgClients.SelectedRows[0].Cells["CUSTACTID"].Value.ToString().Trim();
+                    cmbClients_Activites.SelectedValue = Convert.ToInt32(dtgClients.SelectedRows[0].Cells["CUSTACTID"].Value);
                 }
 
                 if ((bool)dtgClients.SelectedRows[0].Cells["CUSTVATTYPE"].Value == true)

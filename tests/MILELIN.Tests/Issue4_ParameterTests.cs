@@ -94,6 +94,16 @@ namespace MILELIN.Tests
                 Assert.True(Convert.ToInt64(supp["custactid"]) > 0);
                 Assert.Equal(supp["custcode"].ToString(), Globales.referenceSearch.RefCode);
 
+                // reopened, renamed and saved again: its rubric and activity kept
+                Select(TestSupport.Find<DataGridView>(s, "dtgClients"), "CUSTNAME", "Toitures Martin");
+                Click(s, "tstClients", "tstClients_Open");
+                Txt(s, "txtClients_Name").Text = "Toitures Martin et Fils";
+                Click(s, "tstClients", "tstClients_Save");
+                Assert.Empty(TestSupport.Messages);
+                DataRow again = Globales.dbFAEG.Get_Dataset("select * from customers where custid = " + supp["custid"]).Tables[0].Rows[0];
+                Assert.Equal("Toitures Martin et Fils", again["custname"]);
+                Assert.Equal(supp["custrubid"].ToString() + "/" + supp["custactid"], again["custrubid"].ToString() + "/" + again["custactid"]);
+
                 var e = NewClient(2, "");
                 Click(e, "tstClients", "tstClients_Save");
                 Assert.Equal(new[] { "Gestion des fournisseurs: Cette zone ne peut être vide !" }, TestSupport.Messages);
