@@ -915,7 +915,7 @@ namespace MILELIN
             DataTable W_TBLTMP = new DataTable();
             try
             {
-                sSQL = "select * from entries_items,entries_items_details,items where entrtype = " + TypeSaisie + " and entrperiod = '" + sSQL + "' and entrid = entrdetdocid and cartid = entrdetiteid order by entrdocnum";
+                sSQL = "select * from entries_items,entries_items_details,items where entrtype = " + TypeSaisie + " and entrsupid = 0 and entrperiod = '" + sSQL + "' and entrid = entrdetdocid and cartid = entrdetiteid order by entrdocnum";
                 W_TBLTMP = VariablesGlobales.Globales.dbFAEG.Get_Dataset(sSQL).Tables[0];
                 dtgStage04_List.DataSource = W_TBLTMP;
             }

@@ -296,6 +296,11 @@ namespace MILELIN.Tests
                 Assert.Equal(80.0, Convert.ToDouble(op["entrttc"]));
                 Assert.Equal("R01", op["cartnum"].ToString());
                 Assert.Equal("Intérêts", op["entrdetcomment"].ToString());
+
+                // an Autres pièces document (type 4 with a party) stays out of the list
+                d.Exec("update entries_items set entrtype = 4 where entrid = " + Expense(d, "Facture 12"));
+                Tool(f, "tstEntriesInternes", "tstEntries_Internes_List");
+                Assert.Equal(num, Assert.Single(C<DataGridView>(f, "dtgStage04_List").Rows.Cast<DataGridViewRow>()).Cells["ENTRDOCNUM"].Value.ToString());
             }
         }
 
