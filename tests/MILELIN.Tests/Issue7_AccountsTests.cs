@@ -63,6 +63,8 @@ namespace MILELIN.Tests
                 f = new frmFirstRepris();
                 f.Show();
                 Assert.Equal("1 250.50", Get<DataGridView>(f, "dtg_ReOrd").Rows[0].Cells["ROCPTM2"].Value);
+                Click(f, "tstReprises", "tsbReprises_Save");
+                TestSupport.Messages.Clear();
                 Click(f, "tstReprises", "tsbReprises_Work");
 
                 string budget = " from budgets_items_details where budgdetperiode = '" + budM1 + "' and budgdetiteid = ";
@@ -75,6 +77,7 @@ namespace MILELIN.Tests
                 Assert.Equal(800, Amount("select entrttcaff from entries_items where entrdocnum = '" + (budM1 - 2) + "/000002'"));
                 Assert.Equal(-700, Amount("select entrdetbase from entries_items_details where entrdetdocnum = '" + (budM1 - 1) + "/000004' and entrdetiteid = " + d01));
                 Assert.Contains(TestSupport.Messages, m => m.Contains("Le transfert des données des reprises est terminé."));
+                Assert.DoesNotContain(TestSupport.Messages, m => m.Contains("Voulez-vous transférer les données ?")); // not asked again as it closes
             }
         }
 

@@ -810,8 +810,8 @@ namespace MILELIN
                FirstRepris_Save();
             }
          }
-         FirstRepris_ToEntries();
          BudSaved = false;
+         FirstRepris_ToEntries();
       }
 
       #endregion
