@@ -469,7 +469,14 @@ namespace MILELIN
                     }
                     else
                     {
-                        txtMontant.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
+                        double MontantSaisi;
+                        if (!double.TryParse(txtMontant.Text, out MontantSaisi))
+                        {
+                            txtMontant.SelectAll();
+                            txtMontant.Focus();
+                            return;
+                        }
+                        txtMontant.Text = MontantSaisi.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                         txtStage2_HTVA01.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                         txtStage03_HTVA.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                         if (dtgStage03.Rows.Count > 0)
@@ -493,9 +500,9 @@ namespace MILELIN
                         txtMontant.SelectAll();
                         txtMontant.Focus();
                     }
-                    else
+                    else if (double.TryParse(txtMontant.Text, out double MontantSaisi))
                     {
-                        txtMontant.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
+                        txtMontant.Text = MontantSaisi.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                         txtStage2_HTVA01.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                         txtStage03_HTVA.Text = System.Convert.ToDouble(txtMontant.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                         txtDueDate.SelectAll();
@@ -559,7 +566,8 @@ namespace MILELIN
                     if (ValideDocDate(txtDueDate.Text, out Date))
                     {
                         txtDueDate.Text = Date;
-                        if (System.DateTime.Compare(System.Convert.ToDateTime(txtDueDate.Text), System.Convert.ToDateTime(txtDate.Text)) == -1)
+                        System.DateTime DocDate;
+                        if (System.DateTime.TryParse(txtDate.Text, out DocDate) && System.DateTime.Compare(System.Convert.ToDateTime(txtDueDate.Text), DocDate) == -1)
                         {
                             System.Windows.Forms.MessageBox.Show(VariablesGlobales.Globales.Get_Translation(RM, "msgLab048", "La date d\'échéance est antérieure à la date de la pièce"), this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                             txtDueDate.SelectAll();
