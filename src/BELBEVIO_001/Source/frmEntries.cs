@@ -598,7 +598,7 @@ namespace MILELIN
                 }
                 else
                 {
-                    if (e.KeyChar == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0] || e.KeyChar == '%' || e.KeyChar == '=')
+                    if (e.KeyChar == System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0] || e.KeyChar == '%' || e.KeyChar == '=' || e.KeyChar == '/' || e.KeyChar == '+' || e.KeyChar == '-' || e.KeyChar == '*')
                         e.Handled = false;
                     else
                         e.Handled = true;
