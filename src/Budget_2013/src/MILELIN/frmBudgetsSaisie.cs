@@ -466,9 +466,15 @@ namespace MILELIN {
 					{
 						errorBudgets.SetError(txtBudgetRO_Bud, null);
 						Double vDbl;
-						Double.TryParse(txtBudgetRO_Bud.Text, out vDbl);
-						txtBudgetRO_Bud.Text = vDbl.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
-						BudgetsSaisie_RO_AddRow();
+						if (Double.TryParse(txtBudgetRO_Bud.Text, out vDbl))
+						{
+							txtBudgetRO_Bud.Text = vDbl.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
+							BudgetsSaisie_RO_AddRow();
+						}
+						else
+						{
+							errorBudgets.SetError(txtBudgetRO_Bud, Globales.Get_Translation(RM, "msgLab025", "Le champ 'Budget' ne peut être vide !"));
+						}
 					}
 					else
 					{
@@ -513,8 +519,8 @@ namespace MILELIN {
 					{
 						errorBudgets.SetError(txtBudgetRE_Bud, null);
 						Double vDbl;
-						Double.TryParse(txtBudgetRE_Bud.Text, out vDbl);
-						txtBudgetRE_Bud.Text = vDbl.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
+						if (Double.TryParse(txtBudgetRE_Bud.Text, out vDbl))
+							txtBudgetRE_Bud.Text = vDbl.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
 						BudgetsSaisie_RE_AddRow();
 					}
 					else
@@ -560,8 +566,8 @@ namespace MILELIN {
 					{
 						errorBudgets.SetError(txtBudgetDO1_Bud, null);
 						Double vDbl;
-						Double.TryParse(txtBudgetDO1_Bud.Text, out vDbl);
-						txtBudgetDO1_Bud.Text = vDbl.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
+						if (Double.TryParse(txtBudgetDO1_Bud.Text, out vDbl))
+							txtBudgetDO1_Bud.Text = vDbl.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
 						BudgetsSaisie_DO1_AddRow();
 					}
 					else
@@ -607,8 +613,8 @@ namespace MILELIN {
 					{
 						errorBudgets.SetError(txtBudgetDO2_Bud, null);
 						Double vDbl;
-						Double.TryParse(txtBudgetDO2_Bud.Text, out vDbl);
-						txtBudgetDO2_Bud.Text = vDbl.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
+						if (Double.TryParse(txtBudgetDO2_Bud.Text, out vDbl))
+							txtBudgetDO2_Bud.Text = vDbl.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
 						BudgetsSaisie_DO2_AddRow();
 					}
 					else
@@ -654,8 +660,8 @@ namespace MILELIN {
 					{
 						errorBudgets.SetError(txtBudgetDE_Bud, null);
 						Double vDbl;
-						Double.TryParse(txtBudgetDE_Bud.Text, out vDbl);
-						txtBudgetDE_Bud.Text = vDbl.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
+						if (Double.TryParse(txtBudgetDE_Bud.Text, out vDbl))
+							txtBudgetDE_Bud.Text = vDbl.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
 						BudgetsSaisie_DE_AddRow();
 					}
 					else
