@@ -378,6 +378,7 @@ namespace MILELIN
             long budgetID = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToLong("select budgid from budgets_items where budgperiode = '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'");
             long itemID = 0;
             double docMontant = 0;
+            bool saved = false;
             string reqSql = "";
 
             if (BudgetsModif_Validated(out itemID))
@@ -467,6 +468,7 @@ namespace MILELIN
                             dtg_List.DataSource = MyTable;
 
                             BudgetsModif_Reload();
+                            saved = true;
                         }
                         else
                         {
@@ -490,11 +492,14 @@ namespace MILELIN
             }
 
             // VARIABLES PAR DEFAUT
-            lgDocID = 0;
-            DocModif = false;
+            if (saved)
+            {
+                if (DocNew) lgDocID = 0;
+                DocModif = false;
 
-            // INITIALISATION DES BOUTONS
-            BudgetsModif_MaintToolbar(false);
+                // INITIALISATION DES BOUTONS
+                BudgetsModif_MaintToolbar(false);
+            }
         }
 
         private void BudgetsModif_BudgetsMaintainOnEntries(bool isEntries)
@@ -966,7 +971,12 @@ namespace MILELIN
             {
                 errorMain.SetError(this.txtMont, null);
 
-                double checkValue = System.Convert.ToDouble(txtMont.Text);
+                double checkValue;
+                if (!double.TryParse(txtMont.Text, out checkValue))
+                {
+                    errorMain.SetError(this.txtMont, VariablesGlobales.Globales.Get_Translation(RM, "msgLab049", "Le champ 'Montant' n'est pas valide !"));
+                    result = false;
+                }
             }
 
             //------ VALIDATION DU COMPTE
