@@ -51,7 +51,7 @@ namespace MILELIN
             }
             else
             {
-                if (this.txtClients_VatCode.TextLength > 0 && this.txtClients_VatNum.TextLength > 0)
+                if (bolRetVal && this.txtClients_VatCode.TextLength > 0 && this.txtClients_VatNum.TextLength > 0)
                 {
                     if(this.txtClients_VatCode.Text.CompareTo(cmClients_Pays.SelectedValue.ToString()) != 0)
                     {
@@ -511,7 +511,7 @@ namespace MILELIN
                 case ("BE"):
                     if (paramVatNum.Length == 10)
                     {
-                        if (Convert.ToInt32(paramVatNum.Substring(8, 2)) != (97 - Convert.ToInt64(paramVatNum.Substring(0, 8)) % 97))
+                        if (!paramVatNum.All(c => c >= '0' && c <= '9') || Convert.ToInt32(paramVatNum.Substring(8, 2)) != (97 - Convert.ToInt64(paramVatNum.Substring(0, 8)) % 97))
                         {
                             strRetVal = VariablesGlobales.Globales.Get_Translation(this.RM, "msgLab063", "Le numéro de T.V.A. n'est pas correct !");
                         }
@@ -539,7 +539,7 @@ namespace MILELIN
                 case ("BE"):
                      if (pramBankNum.Length == 12)
                     {
-                        if (Convert.ToInt32(pramBankNum.Substring(10, 2)) != (Convert.ToInt64(pramBankNum.Substring(0, 10)) % 97))
+                        if (!pramBankNum.All(c => c >= '0' && c <= '9') || Convert.ToInt32(pramBankNum.Substring(10, 2)) != ((Convert.ToInt64(pramBankNum.Substring(0, 10)) + 96) % 97 + 1))
                         {
                             strRetVal = VariablesGlobales.Globales.Get_Translation(this.RM, "msgLab065", "Le numéro de compte n'est pas correct !");
                         }
@@ -592,7 +592,7 @@ namespace MILELIN
                         if (this.AccessType != 0) Close();
                         break;
                     case Keys.Delete:
-                        Clients_Delete(Convert.ToInt32(this.dtgClients.SelectedRows[0].Cells["CUSTID"].Value.ToString()));
+                        if (this.dtgClients.SelectedRows.Count > 0) Clients_Delete(Convert.ToInt32(this.dtgClients.SelectedRows[0].Cells["CUSTID"].Value.ToString()));
                         break;
                     case Keys.Q:
                         break;
@@ -653,7 +653,7 @@ namespace MILELIN
         }
         private void tstClients_Delete_Click(object sender, EventArgs e)
         {
-           this.Clients_Delete(Convert.ToInt32(this.dtgClients.SelectedRows[0].Cells["CUSTID"].Value.ToString()));
+           if (this.dtgClients.SelectedRows.Count > 0) this.Clients_Delete(Convert.ToInt32(this.dtgClients.SelectedRows[0].Cells["CUSTID"].Value.ToString()));
         }
 
         private void dtgClients_DoubleClick(object sender, EventArgs e)
@@ -689,7 +689,7 @@ namespace MILELIN
                 }
                 else
                 {
-                    if (e.Control)
+                    if (e.Control && this.dtgClients.SelectedRows.Count > 0)
                     {
                         Clients_Load();
                         Clients_Load_Histo(Convert.ToInt32(this.dtgClients.SelectedRows[0].Cells["CUSTID"].Value.ToString()));
