@@ -376,8 +376,6 @@ namespace MILELIN
 			{
 				MessageBox.Show(Globales.Get_Translation(this.RM, "msgLab028", "Il n'y a pas de donnée à enregistrer."),this.Text,System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
 			}
-			lgDiaID = 0;
-			bDiaModif=false;
 			Diaries_MaintToolbar(false);
 		}
 
@@ -446,6 +444,7 @@ namespace MILELIN
 		/// </summary>
 		private void Diaries_Print()
 		{
+			if (dtgDiaries.SelectedRows.Count == 0) return;
 			frmEditions frmEdition = new frmEditions("HISTOFIN",System.Convert.ToInt64(dtgDiaries.SelectedRows[0].Cells["diaryid"].Value.ToString()),Globales.dbFAEG.Signaletique.SignPeriode,"",true);
 			frmEdition.ShowDialog();
 		}
@@ -674,7 +673,7 @@ namespace MILELIN
 						if(!bDiaModif)
 						{
 							Diaries_Load();
-							Diaries_Load_Histo(System.Convert.ToInt32(dtgDiaries.SelectedRows[0].Cells["DIARYID"].Value.ToString()));
+							if (dtgDiaries.SelectedRows.Count > 0) Diaries_Load_Histo(System.Convert.ToInt32(dtgDiaries.SelectedRows[0].Cells["DIARYID"].Value.ToString()));
 						}
 						break;
 					case System.Windows.Forms.Keys.P:
@@ -684,7 +683,7 @@ namespace MILELIN
 						Diaries_Save();
 						break;
 					case System.Windows.Forms.Keys.Delete:
-						Diaries_Delete(System.Convert.ToInt32(dtgDiaries.SelectedRows[0].Cells["DIARYID"].Value.ToString()));
+						if (dtgDiaries.SelectedRows.Count > 0) Diaries_Delete(System.Convert.ToInt32(dtgDiaries.SelectedRows[0].Cells["DIARYID"].Value.ToString()));
 						break;
 					case System.Windows.Forms.Keys.Q:
 						break;
@@ -703,7 +702,7 @@ namespace MILELIN
 						if(!bDiaModif)
 						{
 							Diaries_Load();
-							Diaries_Load_Histo(System.Convert.ToInt32(dtgDiaries.SelectedRows[0].Cells["DIARYID"].Value.ToString()));
+							if (dtgDiaries.SelectedRows.Count > 0) Diaries_Load_Histo(System.Convert.ToInt32(dtgDiaries.SelectedRows[0].Cells["DIARYID"].Value.ToString()));
 						}
 						break;
 					case System.Windows.Forms.Keys.F9:
@@ -746,7 +745,7 @@ namespace MILELIN
 		
 		private void tstDiaries_Delete_Click(object sender, System.EventArgs e)
 		{
-			if(Diaries_Deletable(System.Convert.ToInt32(dtgDiaries.SelectedRows[0].Cells["DIARYID"].Value.ToString())))
+			if(dtgDiaries.SelectedRows.Count > 0 && Diaries_Deletable(System.Convert.ToInt32(dtgDiaries.SelectedRows[0].Cells["DIARYID"].Value.ToString())))
 			{
 				Diaries_Delete(System.Convert.ToInt32(dtgDiaries.SelectedRows[0].Cells["DIARYID"].Value.ToString()));
 			}
