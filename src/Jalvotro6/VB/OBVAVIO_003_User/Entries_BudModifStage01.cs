@@ -426,6 +426,10 @@ namespace MILELIN
               strSql = "select * from budgets_items_modif,items where budgmoditeid = cartid and cartnum = '" + txtRef.Text.Replace("'", "''") + "' and budgmodperiode = '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "' order by budgmoddate,budgmodid";
               System.Data.DataTable TblTemp1 = VariablesGlobales.Globales.dbFAEG.Get_Dataset(strSql).Tables[0];
               dtg_List.DataSource = TblTemp1;
+
+              if (DocNew) lgDocID = 0;
+              DocModif = false;
+              BudgetsModif_MaintToolbar(false);
             }
             else
             {
@@ -447,10 +451,6 @@ namespace MILELIN
       {
         System.Windows.Forms.MessageBox.Show(VariablesGlobales.Globales.Get_Translation(RM, "msgLab039", "Impossible d'enregistrer la saisie !") + "\n" + VariablesGlobales.Globales.Get_Translation(RM, "msgLab040", "(Certaines zones ne sont pas valides)"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
       }
-
-      lgDocID = 0;
-      DocModif = false;
-      BudgetsModif_MaintToolbar(false);
     }
         
     #region "FONCTIONS PERSONNALISEES"    
@@ -795,7 +795,12 @@ namespace MILELIN
       else
       {
         errorMain.SetError(txtMont, null);
-        double result = System.Convert.ToDouble(txtMont.Text);
+        double result;
+        if (!double.TryParse(txtMont.Text, out result))
+        {
+          errorMain.SetError(txtMont, VariablesGlobales.Globales.Get_Translation(RM, "msgLab049", "Le champ 'Montant' n'est pas valide !"));
+          retUD = false;
+        }
       }
 
       if (txtRef.Text.Length > 0)
