@@ -327,9 +327,9 @@ namespace MILELIN
 
                 case 1:
 
-                    rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleArrondissement"].Text = "'" + VariablesGlobales.Globales.Get_ParamArrondissement(Convert.ToInt64(dstSignaletique.Tables[0].Rows[0]["SignFabrArroId"].ToString()), "NL").Replace("'", "''") + "'";
+                    rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleArrondissement"].Text = "'" + VariablesGlobales.Globales.Get_ParamArrondissement(Convert.ToInt64(dstSignaletique.Tables[0].Rows[0]["SignFabrArroId"].ToString()), "FR").Replace("'", "''") + "'";
 
-                    rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleArrondissement"].Text = "'" + VariablesGlobales.Globales.Get_ParamArrondissement(Convert.ToInt64(dstSignaletique.Tables[0].Rows[0]["SignFabrArroId"].ToString()), "NL").Replace("'", "''") + "'";
+                    rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleArrondissement2"].Text = "'" + VariablesGlobales.Globales.Get_ParamArrondissement(Convert.ToInt64(dstSignaletique.Tables[0].Rows[0]["SignFabrArroId"].ToString()), "NL").Replace("'", "''") + "'";
 
 
                     rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleParoisse"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrNameFR.Replace("'", "''") + "'";
@@ -583,7 +583,7 @@ namespace MILELIN
                         double mondepart = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble(@"select budgdetbudact as total from budgets_items_details,items where budgdetiteid = cartid and budgdetperiode = '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + @"' and cartnum = '" + VariablesGlobales.Globales.Art17 + @"' and carttype = 1");
                         double mosupp = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble(@"select budgdetbudact as total from budgets_items_details,items where budgdetiteid = cartid and budgdetperiode = '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + @"' and cartnum = '" + VariablesGlobales.Globales.ArtR25 + @"' and carttype = 1");
                         double moart20 = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble(@"select budgdetbudact as total from budgets_items_details,items where budgdetiteid = cartid and budgdetperiode = '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + @"' and cartnum = '" + VariablesGlobales.Globales.ArtR20 + @"' and carttype = 1");
-                        double moart52 = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble(@"select budgdetbudact as total from budgets_items_details,items where budgdetiteid = cartid and budgdetperiode = '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + @"' and cartnum = '" + VariablesGlobales.Globales.ArtD52 + @"' and carttype = 1");
+                        double moart52 = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToDouble(@"select budgdetbudact as total from budgets_items_details,items where budgdetiteid = cartid and budgdetperiode = '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + @"' and cartnum = '" + VariablesGlobales.Globales.ArtD52 + @"' and carttype = 2");
 
                         double moRe = 0;
                         double moDe = 0;
