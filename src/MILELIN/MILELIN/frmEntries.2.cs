@@ -123,7 +123,8 @@ namespace MILELIN
                         this.txtStage2_HTVA01.Focus();
                     }
                 }
-                this.txtStage2_TVA01.Text = "";
+                else
+                    this.txtStage2_TVA01.Text = "";
             }
             this.Entries_Stage02_Total();
         }
@@ -436,9 +437,9 @@ namespace MILELIN
             {
                 if (this.txtStage2_HTVA02.Text.Length != 0)
                 {
-                    if (this.txtStage2_HTVA02.Text.Substring(0, 1) == "/" && this.txtStage2_HTVA02.Text.Length > 1)
-                        this.txtStage2_HTVA02.Text = (Convert.ToDouble(this.txtStage2_HTVA02.Text.Substring(1, this.txtStage2_HTVA02.Text.Length - 1)) / 1.06).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                     double result;
+                    if (this.txtStage2_HTVA02.Text.Substring(0, 1) == "/" && this.txtStage2_HTVA02.Text.Length > 1 && double.TryParse(this.txtStage2_HTVA02.Text.Substring(1, this.txtStage2_HTVA02.Text.Length - 1), out result))
+                        this.txtStage2_HTVA02.Text = (result / 1.06).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                     if (double.TryParse(this.txtStage2_HTVA02.Text, out result))
                     {
                         this.txtStage2_HTVA02.Text = Convert.ToDouble(this.txtStage2_HTVA02.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
@@ -467,9 +468,9 @@ namespace MILELIN
             {
                 if (this.txtStage2_HTVA02.Text.Length != 0)
                 {
-                    if (this.txtStage2_HTVA02.Text.Substring(0, 1) == "/" && this.txtStage2_HTVA02.Text.Length > 1)
-                        this.txtStage2_HTVA02.Text = (Convert.ToDouble(this.txtStage2_HTVA02.Text.Substring(1, this.txtStage2_HTVA02.Text.Length - 1)) / 1.06).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                     double result;
+                    if (this.txtStage2_HTVA02.Text.Substring(0, 1) == "/" && this.txtStage2_HTVA02.Text.Length > 1 && double.TryParse(this.txtStage2_HTVA02.Text.Substring(1, this.txtStage2_HTVA02.Text.Length - 1), out result))
+                        this.txtStage2_HTVA02.Text = (result / 1.06).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                     if (double.TryParse(this.txtStage2_HTVA02.Text, out result))
                     {
                         this.txtStage2_HTVA02.Text = Convert.ToDouble(this.txtStage2_HTVA02.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
@@ -591,9 +592,9 @@ namespace MILELIN
             {
                 if (this.txtStage2_HTVA03.Text.Length != 0)
                 {
-                    if (this.txtStage2_HTVA03.Text.Substring(0, 1) == "/" && this.txtStage2_HTVA03.Text.Length > 1)
-                        this.txtStage2_HTVA03.Text = (Convert.ToDouble(this.txtStage2_HTVA03.Text.Substring(1, this.txtStage2_HTVA03.Text.Length - 1)) / 1.12).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                     double result;
+                    if (this.txtStage2_HTVA03.Text.Substring(0, 1) == "/" && this.txtStage2_HTVA03.Text.Length > 1 && double.TryParse(this.txtStage2_HTVA03.Text.Substring(1, this.txtStage2_HTVA03.Text.Length - 1), out result))
+                        this.txtStage2_HTVA03.Text = (result / 1.12).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                     if (double.TryParse(this.txtStage2_HTVA03.Text, out result))
                     {
                         this.txtStage2_HTVA03.Text = Convert.ToDouble(this.txtStage2_HTVA03.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
@@ -622,9 +623,9 @@ namespace MILELIN
             {
                 if (this.txtStage2_HTVA03.Text.Length != 0)
                 {
-                    if (this.txtStage2_HTVA03.Text.Substring(0, 1) == "/" && this.txtStage2_HTVA03.Text.Length > 1)
-                        this.txtStage2_HTVA03.Text = (Convert.ToDouble(this.txtStage2_HTVA03.Text.Substring(1, this.txtStage2_HTVA03.Text.Length - 1)) / 1.12).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                     double result;
+                    if (this.txtStage2_HTVA03.Text.Substring(0, 1) == "/" && this.txtStage2_HTVA03.Text.Length > 1 && double.TryParse(this.txtStage2_HTVA03.Text.Substring(1, this.txtStage2_HTVA03.Text.Length - 1), out result))
+                        this.txtStage2_HTVA03.Text = (result / 1.12).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                     if (double.TryParse(this.txtStage2_HTVA03.Text, out result))
                     {
                         this.txtStage2_HTVA03.Text = Convert.ToDouble(this.txtStage2_HTVA03.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
@@ -660,9 +661,9 @@ namespace MILELIN
             {
                 if (this.txtStage2_HTVA04.Text.Length != 0)
                 {
-                    if (this.txtStage2_HTVA04.Text.Substring(0, 1) == "/" && this.txtStage2_HTVA04.Text.Length > 1)
-                        this.txtStage2_HTVA04.Text = (Convert.ToDouble(this.txtStage2_HTVA04.Text.Substring(1, this.txtStage2_HTVA04.Text.Length - 1)) / 1.21).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                     double result;
+                    if (this.txtStage2_HTVA04.Text.Substring(0, 1) == "/" && this.txtStage2_HTVA04.Text.Length > 1 && double.TryParse(this.txtStage2_HTVA04.Text.Substring(1, this.txtStage2_HTVA04.Text.Length - 1), out result))
+                        this.txtStage2_HTVA04.Text = (result / 1.21).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                     if (double.TryParse(this.txtStage2_HTVA04.Text, out result))
                     {
                         this.txtStage2_HTVA04.Text = Convert.ToDouble(this.txtStage2_HTVA04.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
@@ -691,9 +692,9 @@ namespace MILELIN
             {
                 if (this.txtStage2_HTVA04.Text.Length != 0)
                 {
-                    if (this.txtStage2_HTVA04.Text.Substring(0, 1) == "/" && this.txtStage2_HTVA04.Text.Length > 1)
-                        this.txtStage2_HTVA04.Text = (Convert.ToDouble(this.txtStage2_HTVA04.Text.Substring(1, this.txtStage2_HTVA04.Text.Length - 1)) / 1.21).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                     double result;
+                    if (this.txtStage2_HTVA04.Text.Substring(0, 1) == "/" && this.txtStage2_HTVA04.Text.Length > 1 && double.TryParse(this.txtStage2_HTVA04.Text.Substring(1, this.txtStage2_HTVA04.Text.Length - 1), out result))
+                        this.txtStage2_HTVA04.Text = (result / 1.21).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
                     if (double.TryParse(this.txtStage2_HTVA04.Text, out result))
                     {
                         this.txtStage2_HTVA04.Text = Convert.ToDouble(this.txtStage2_HTVA04.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
