@@ -21,6 +21,7 @@ namespace MILELIN
         private bool bArtLoad = false;
         private long lgArtID = 0;
         private int listRowNum = 0;
+        private bool bArtExecOk = true;
 
         private DataTable TblArticles = new DataTable();
 
@@ -163,6 +164,7 @@ namespace MILELIN
                 Articles_AddParameters(cmd, values);
 
                 bool wasClosed = cmd.Connection.State == ConnectionState.Closed;
+                bArtExecOk = true;
 
                 try
                 {
@@ -171,6 +173,7 @@ namespace MILELIN
                 }
                 catch (Exception ex)
                 {
+                    bArtExecOk = false;
                     MessageBox.Show(Globales.Get_Translation(RM, "msgLab013", "Erreur") + " : " + ex.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
@@ -549,13 +552,14 @@ namespace MILELIN
                             {
                                 if (!Articles_ExistID(cpt, artType))
                                 {
-                                    sqlResult = "insert into items (cartdatecrea, cartdatemodif, cartpageco, cartniv, carttype, cartnum, cartcode, cartnamefr, cartnamenl, cartnamebudfr, cartnamebudnl, cartdiavis, cartfinvis, cartdivvis, cartword, cartcla, cartcha, cartinfofr, cartinfonl, cartmemo,cartnumgroup) values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
+                                    sqlResult = "insert into items (cartdatecrea, cartdatemodif, cartpageco, cartniv, carttype, cartnum, cartcode, cartnamefr, cartnamenl, cartnamebudfr, cartnamebudnl, cartdiavis, cartfinvis, cartdivvis, cartword, cartcla, cartcha, cartinfofr, cartinfonl, cartinfobudfr, cartinfobudnl, cartmemo,cartnumgroup) values(?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
 
-                                    Articles_Execute(sqlResult, DateTime.Now, DateTime.Now, cla, cha, artType, cpt, compte, txtArticles_NameFR.Text.Trim(), txtArticles_NameNL.Text.Trim(), txtArticles_NameBudFR.Text.Trim(), txtArticles_NameBudNL.Text.Trim(), cbxArticle_01.Checked, cbxArticle_02.Checked, cbxArticle_03.Checked, txtArticles_Words.Text.Trim(), cmbArticles_Classes.SelectedValue, cmbArticles_Chapter.SelectedValue, txtArticles_InfosFR.Text.Trim(), txtArticles_InfosNL.Text.Trim(), "", cpt.Substring(0, 3));
+                                    Articles_Execute(sqlResult, DateTime.Now, DateTime.Now, cla, cha, artType, cpt, compte, txtArticles_NameFR.Text.Trim(), txtArticles_NameNL.Text.Trim(), txtArticles_NameBudFR.Text.Trim(), txtArticles_NameBudNL.Text.Trim(), cbxArticle_01.Checked, cbxArticle_02.Checked, cbxArticle_03.Checked, txtArticles_Words.Text.Trim(), cmbArticles_Classes.SelectedValue, cmbArticles_Chapter.SelectedValue, txtArticles_InfosFR.Text.Trim(), txtArticles_InfosNL.Text.Trim(), txtArticles_InfosBudFR.Text.Trim(), txtArticles_InfosBudNL.Text.Trim(), "", cpt.Substring(0, 3));
+                                    if (!bArtExecOk) return;
 
                                     Articles_NewInBudget(cpt, artType, Globales.dbFAEG.Signaletique.SignPeriode);
 
-                                    TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " order by cartnum").Tables[0];
+                                    TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " and cartdeleted = false order by cartnum").Tables[0];
 
                                     dtgArticles.DataSource = TblArticles;
 
@@ -569,11 +573,12 @@ namespace MILELIN
                             }
                             else
                             {
-                                sqlResult = "update items set cartdatecrea = ?,cartdatemodif = ?,carttype = ?,cartnum = ?,cartnumgroup = ?,cartcode = ?,cartnamefr = ?,cartnamenl = ?,cartnamebudfr = ?,cartnamebudnl = ?,cartdiavis = ?,cartfinvis = ?,cartdivvis = ?,cartword = ?,cartcla = ?, cartcha = ?,cartinfofr = ?,cartinfonl = ?,cartinfobudfr = ?,cartinfobudnl = ?,cartmemo = ? where cartid = " + lgArtID;
+                                sqlResult = "update items set cartdatecrea = cartdatecrea,cartdatemodif = ?,carttype = ?,cartnum = ?,cartnumgroup = ?,cartcode = ?,cartnamefr = ?,cartnamenl = ?,cartnamebudfr = ?,cartnamebudnl = ?,cartdiavis = ?,cartfinvis = ?,cartdivvis = ?,cartword = ?,cartcla = ?, cartcha = ?,cartinfofr = ?,cartinfonl = ?,cartinfobudfr = ?,cartinfobudnl = ?,cartmemo = ? where cartid = " + lgArtID;
                                 
-                                Articles_Execute(sqlResult, DateTime.Now, DateTime.Now, artType, cpt, cpt.Substring(0, 3), compte, txtArticles_NameFR.Text.Trim(), txtArticles_NameNL.Text.Trim(), txtArticles_NameBudFR.Text.Trim(), txtArticles_NameBudNL.Text.Trim(), cbxArticle_01.Checked, cbxArticle_02.Checked, cbxArticle_03.Checked, txtArticles_Words.Text.Trim(), cmbArticles_Classes.SelectedValue, cmbArticles_Chapter.SelectedValue, txtArticles_InfosFR.Text.Trim(), txtArticles_InfosNL.Text.Trim(), txtArticles_InfosBudFR.Text.Trim(), txtArticles_InfosBudNL.Text.Trim(), txtArticles_InfosFR.Text.Trim());
+                                Articles_Execute(sqlResult, DateTime.Now, artType, cpt, cpt.Substring(0, 3), compte, txtArticles_NameFR.Text.Trim(), txtArticles_NameNL.Text.Trim(), txtArticles_NameBudFR.Text.Trim(), txtArticles_NameBudNL.Text.Trim(), cbxArticle_01.Checked, cbxArticle_02.Checked, cbxArticle_03.Checked, txtArticles_Words.Text.Trim(), cmbArticles_Classes.SelectedValue, cmbArticles_Chapter.SelectedValue, txtArticles_InfosFR.Text.Trim(), txtArticles_InfosNL.Text.Trim(), txtArticles_InfosBudFR.Text.Trim(), txtArticles_InfosBudNL.Text.Trim(), txtArticles_InfosFR.Text.Trim());
+                                if (!bArtExecOk) return;
 
-                                TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " order by cartnum").Tables[0];
+                                TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " and cartdeleted = false order by cartnum").Tables[0];
 
                                 dtgArticles.DataSource = TblArticles;
                                 
@@ -652,7 +657,7 @@ namespace MILELIN
 
                     Globales.dbFAEG.Save_DataSet(sqlResult);
 
-                    TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " order by cartnum").Tables[0];
+                    TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " and cartdeleted = false order by cartnum").Tables[0];
 
                     dtgArticles.DataSource = TblArticles;
 
@@ -1367,7 +1372,7 @@ namespace MILELIN
         /// <param name="e"></param>
         private void tstArticles_Delete_Click(object sender, EventArgs e)
         {
-            Articles_Delete(Convert.ToInt32(dtgArticles.SelectedRows[0].Cells["CARTID"].Value.ToString()));
+            if (dtgArticles.SelectedRows.Count > 0) Articles_Delete(Convert.ToInt32(dtgArticles.SelectedRows[0].Cells["CARTID"].Value.ToString()));
         }
 
         private void cmbArticles_Classes_SelectedIndexChanged(object sender, EventArgs e)
