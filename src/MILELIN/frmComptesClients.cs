@@ -32,7 +32,7 @@ namespace MILELIN
                                 strSQL = "insert into customers (custdatecrea, custdatemodif, custtype, custcode, custname," +
                                 "custvattype,custvatnum,custadr01,custadr02,custadrnum,custpoco,custloc,custstate,custcountry," +
                                 "custmasked,custtele,custfax,custgsm,custemail,custurl,custsoctype,custgeneri,custhistor," +
-                                "custcharge,custmatch,custf281,custmemo,custbanknum,custiban,custbic";
+                                "custcharge,custmatch,custf281,custmemo,custbanknum,custiban,custbic,custbankname,custbankagenc";
                                 if (CliType == 2)
                                 {
                                     strSQL = strSQL + ",custrubid,custactid";
@@ -54,7 +54,7 @@ namespace MILELIN
                                 "" + rbtClients_SocType01.Checked + "," + rbtClients_Generi01.Checked + "," + rbtClients_Histor01.Checked + "," +
                                 "" + rbtClients_Charge01.Checked + "," + rbtClients_Matched01.Checked + "," + cmbFiche281.SelectedIndex + ",'" +
                                 "" + txtClients_Memo.Text.Replace("'", "''") + "','" + txtClients_BankNum.Text.Replace("'", "''") + "','" + txtClients_IBAN.Text.Replace("'", "''") +
-                                "','" + txtClients_BIC.Text.Replace("'", "''") + "'";
+                                "','" + txtClients_BIC.Text.Replace("'", "''") + "','" + txtClients_BankName.Text.Replace("'", "''") + "','" + txtClients_BankAgence.Text.Replace("'", "''") + "'";
                                 if (CliType == 2)
                                 {
                                     strSQL = strSQL + "," + Convert.ToInt64(cmbClients_Rubriques.SelectedValue.ToString()) + "," + Convert.ToInt64(cmbClients_Activites.SelectedValue.ToString());
@@ -192,8 +192,6 @@ namespace MILELIN
                 MessageBox.Show(VariablesGlobales.Globales.Get_Translation(RM, "msgLab002", "Il n'y a pas de donnée à enregistrer."), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             txtClients_Code.Enabled = false;
-            bCliModif = false;
-            lgCliID = 0;
         }
         private void Clients_New()
         {
@@ -386,7 +384,7 @@ namespace MILELIN
                 sVatNum = dtgClients.SelectedRows[0].Cells["CUSTVATNUM"].Value.ToString().Trim();
                 if (sVatNum.Length > 0)
                 {
-                    txtClients_VatCode.Text = sVatNum.Substring(0, 2);
+                    txtClients_VatCode.Text = sVatNum.Substring(0, Math.Min(2, sVatNum.Length));
                     if (sVatNum.Length > 2)
                         txtClients_VatNum.Text = sVatNum.Substring(2).Trim();
                 }
