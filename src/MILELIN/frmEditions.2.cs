@@ -184,9 +184,9 @@ namespace MILELIN
                 rpdEditions.DataDefinition.FormulaFields["RealiseDepenses"].Text = "'" + dblRealiseDepenses.ToString(myGlobals.dbFAEG.Signaletique.AmountFormat) + "'";
                 rpdEditions.DataDefinition.FormulaFields["RealiseSolde"].Text = "'" + (dblRealiseRecettes-dblRealiseDepenses).ToString(myGlobals.dbFAEG.Signaletique.AmountFormat) + "'";
 
-                rpdEditions.DataDefinition.FormulaFields["EcartRecettes"].Text = "'" + (dblBudgRecettes-dblRealiseRecettes).ToString(myGlobals.dbFAEG.Signaletique.AmountFormat) + "'";
+                rpdEditions.DataDefinition.FormulaFields["EcartRecettes"].Text = "'" + (dblRealiseRecettes-dblBudgRecettes).ToString(myGlobals.dbFAEG.Signaletique.AmountFormat) + "'";
                 rpdEditions.DataDefinition.FormulaFields["EcartDepenses"].Text = "'" + (dblBudgDepenses - dblRealiseDepenses).ToString(myGlobals.dbFAEG.Signaletique.AmountFormat) + "'";
-                rpdEditions.DataDefinition.FormulaFields["EcartSolde"].Text = "'" + ((dblBudgRecettes-dblRealiseRecettes) - (dblBudgDepenses - dblRealiseDepenses)).ToString(myGlobals.dbFAEG.Signaletique.AmountFormat) + "'";
+                rpdEditions.DataDefinition.FormulaFields["EcartSolde"].Text = "'" + ((dblRealiseRecettes-dblBudgRecettes) + (dblBudgDepenses - dblRealiseDepenses)).ToString(myGlobals.dbFAEG.Signaletique.AmountFormat) + "'";
 
                 // Pourcentage
                 if (dblBudgRecettes != 0) dblPCTRealise = (dblRealiseRecettes / dblBudgRecettes) * 100; else dblPCTRealise = 0;
