@@ -291,12 +291,12 @@ namespace MILELIN
 				sqlTxt = "insert into traces (tracedtcrea,tracetype,tracetxt) values('" + DateTime.Now + "',4,'Saisies - Data Save " + Globales.dbFAEG.Signaletique.SignPeriode + "')";
 				Globales.dbFAEG.Save_DataSet(sqlTxt);
 				UpDateBud = true;
+				DocModif = false;
 			}
 			else
 			{
 				MessageBox.Show(Globales.Get_Translation(RM, "msgLab039", "Impossible d'enregistrer la saisie !") + "\n" + Globales.Get_Translation(RM, "msgLab040", "(Certaines zones ne sont pas valides)"), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
-			DocModif = false;
 			Entries_MaintToolbar(false);
 		}
 
