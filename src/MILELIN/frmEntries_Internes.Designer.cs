@@ -268,6 +268,7 @@ namespace MILELIN
             resources.ApplyResources(this.txtStage03_Ref, "txtStage03_Ref");
             this.txtStage03_Ref.Name = "txtStage03_Ref";
             this.txtStage03_Ref.TabStop = false;
+            this.txtStage03_Ref.TextChanged += new System.EventHandler(this.txtStage03_Ref_TextChanged);
             this.txtStage03_Ref.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtStage03_Ref_KeyDown);
             this.txtStage03_Ref.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtStage03_Ref_KeyPress);
             // 
@@ -771,6 +772,8 @@ namespace MILELIN
                             VariablesGlobales.Globales.dbFAEG.Get_Dataset("delete * from entries_items_details where entrdetdocid = " + DOCID);
                             sSQL = "insert into entries_items_details (entrdetdatecrea,entrdetdatemodif,entrdettype,entrdetdocnum,entrdetdocid,entrdetiteid,entrdetdoclin,entrdetdoccol,entrdetvat,entrdetbaseaff,entrdetbase,entrdetvatid,entrdetvatrat,entrdetvatcode,entrdetcomment) values('" + DateTime.Now + "','" + DateTime.Now + "'," + TypeSaisie + ",'" + lblNumber_.Text + "'," + DOCID + "," + itemID + "," + 0 + ",0,0," + Convert.ToDouble(txtStage03_HTVA.Text) + "," + Convert.ToDouble(txtStage03_HTVA.Text) + ",0,0,'','" + txtStage03_Comment.Text.Replace("'", "''") + "')";
                             VariablesGlobales.Globales.dbFAEG.Save_DataSet(sSQL);
+                            DocModif = false;
+                            Entries_Internes_MaintToolbar(false);
                         }
                         UpDateBud = true;
                     }
@@ -789,8 +792,6 @@ namespace MILELIN
             {
                 System.Windows.Forms.MessageBox.Show(VariablesGlobales.Globales.Get_Translation(RM, "msgLab039", "Impossible d'enregistrer la saisie !") + "\n" + VariablesGlobales.Globales.Get_Translation(RM, "msgLab040", "(Certaines zones ne sont pas valides)"), this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             }
-            DocModif = false;
-            Entries_Internes_MaintToolbar(false);
         }
 
         public void Entries_Internes_Load(Int64 entryID)
@@ -1213,7 +1214,11 @@ namespace MILELIN
             else
             {
                 errorMain.SetError(txtStage03_HTVA, null);
-                double.Parse(txtStage03_HTVA.Text);
+                if (!double.TryParse(txtStage03_HTVA.Text, out double parsedAmount))
+                {
+                    errorMain.SetError(txtStage03_HTVA, VariablesGlobales.Globales.Get_Translation(RM, "msgLab049", "Le champ 'Montant' n'est pas valide !"));
+                    _getEntries_Internes_Validated = false;
+                }
             }
 
             DataSet tblItem = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select cartid,cartimputable from items where cartnum = '" + txtStage03_Ref.Text.Replace("'", "''") + "' and cartdeleted = false");
@@ -1382,6 +1387,14 @@ namespace MILELIN
                         txtDate.Focus();
                     }
                 }
+            }
+        }
+
+        private void txtStage03_Ref_TextChanged(object sender, System.EventArgs e)
+        {
+            if (DocInit)
+            {
+                DocModif = true;
             }
         }
 
