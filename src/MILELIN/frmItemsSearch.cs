@@ -129,9 +129,9 @@ namespace MILELIN
 						{
 							if (localtbparam[ii].Trim() != "")
 							{
-								localfilter = localfilter + "cartword like('%" + localtbparam[ii].Trim() + "%')";
-								if (ii < localtbparam.Length - 1)
+								if (localfilter != "")
 									localfilter += " or ";
+								localfilter = localfilter + "cartword like('%" + localtbparam[ii].Trim() + "%')";
 							}
 						}
 						if (localfilter != "")
