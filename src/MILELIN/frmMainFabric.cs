@@ -220,7 +220,7 @@ namespace MILELIN
             Globales.AppParam.appReportPath = ProgramFolder;
 
             //   Modifie le répertoire des DATA en fonction de la version.
-            int t_pos = Globales.AppParam.appDataPath.IndexOf(@"bin");
+            int t_pos = (Globales.AppParam.appDataPath + Path.DirectorySeparatorChar).IndexOf(Path.DirectorySeparatorChar + "bin" + Path.DirectorySeparatorChar, StringComparison.Ordinal);
             if (t_pos > 0)
             {
                 Globales.AppParam.appDataPath = Path.Combine(Globales.AppParam.appDataPath.Substring(0, t_pos), "DATA") + Path.DirectorySeparatorChar;
