@@ -291,7 +291,7 @@ namespace MILELIN
 
         private void dtgSuppResult_KeyDown(object sender, KeyEventArgs e)
         {
-            if (dtgSuppResult.SelectedRows.Count > 0)
+            if ((e.KeyCode == Keys.Enter) && (dtgSuppResult.SelectedRows.Count > 0))
             {
                 VariablesGlobales.Globales.referenceSearch.ReferenceDataInit();
                 VariablesGlobales.Globales.referenceSearch.RefNum = Convert.ToInt16(dtgSuppResult.SelectedRows[0].Cells["CUSTID"].Value.ToString());
