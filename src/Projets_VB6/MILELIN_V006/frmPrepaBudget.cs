@@ -446,7 +446,8 @@ namespace MILELIN
                     switch (e.KeyCode)
                     {
                         case Keys.S:
-                            BudgetPrepa_Save(Convert.ToInt32(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + 1);
+                            if (BudgetPrepa_Valide())
+                                BudgetPrepa_Save(Convert.ToInt32(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + 1);
                             break;
                     }
                 }
@@ -455,7 +456,8 @@ namespace MILELIN
                     switch (e.KeyCode)
                     {
                         case Keys.PageDown:
-                            BudgetPrepa_Save(Convert.ToInt32(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + 1);
+                            if (BudgetPrepa_Valide())
+                                BudgetPrepa_Save(Convert.ToInt32(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + 1);
                             break;
                     }
                 }
