@@ -84,7 +84,7 @@ namespace MILELIN
                     Totcur += Convert.ToDouble(ds.Tables[0].Rows[0]["budgdetbudact"]);
                 }
             }
-            lblBudgets_DeOrd2_BuAc.Text = Totcur.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
+            lblBudgets_DeExt_BuAc.Text = Totcur.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
 
 
           
