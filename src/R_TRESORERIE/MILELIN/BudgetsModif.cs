@@ -422,7 +422,7 @@ namespace MILELIN
                     tmpMontant = tmpMontant + Convert.ToDouble(tmpData01.Tables[0].Rows[0]["budgdetbudact"].ToString());
                 }
             }
-            lblBudgets_DeOrd2_BuAc.Text = tmpMontant.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
+            lblBudgets_DeExt_BuAc.Text = tmpMontant.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
 
             // items - récup des totaux dan budgets_items
             tmpData01 = Globales.dbFAEG.Get_Dataset("select * from budgets_items where budgperiode = '" + (tmpNum - 1).ToString() + "'");
