@@ -406,18 +406,18 @@ namespace MILELIN
                         rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibExercice"].Text = "' " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                         rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibType"].Text = "'" + Delib.TypeLabel + "'";
                         rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibDate"].Text = "'--/--/----'";
-                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibPres"].Text = "'" + Delib.PresidentLibelle + " (Président)" + Delib.PresenceLabel(Delib.PresidentPresence) + "'";
-                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibSecr"].Text = "'" + Delib.SecretaireLibelle + " (Secrétaire)" + Delib.PresenceLabel(Delib.SecretairePresence) + "'";
-                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibTres"].Text = "'" + Delib.TresorierLibelle + " (Trésorier)" + Delib.PresenceLabel(Delib.TresorierPresence) + "'";
-                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibBourg"].Text = "'" + Delib.BourgmestreLibelle + " (Bourgmestre)" + Delib.PresenceLabel(Delib.BourgmestrePresence) + "'";
-                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibCure"].Text = "'" + Delib.CureLibelle + " (Curé)" + Delib.PresenceLabel(Delib.CurePresence) + "'";
+                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibPres"].Text = "'" + Delib.PresidentLibelle.Replace("'", "''") + " (Président)" + Delib.PresenceLabel(Delib.PresidentPresence) + "'";
+                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibSecr"].Text = "'" + Delib.SecretaireLibelle.Replace("'", "''") + " (Secrétaire)" + Delib.PresenceLabel(Delib.SecretairePresence) + "'";
+                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibTres"].Text = "'" + Delib.TresorierLibelle.Replace("'", "''") + " (Trésorier)" + Delib.PresenceLabel(Delib.TresorierPresence) + "'";
+                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibBourg"].Text = "'" + Delib.BourgmestreLibelle.Replace("'", "''") + " (Bourgmestre)" + Delib.PresenceLabel(Delib.BourgmestrePresence) + "'";
+                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibCure"].Text = "'" + Delib.CureLibelle.Replace("'", "''") + " (Curé)" + Delib.PresenceLabel(Delib.CurePresence) + "'";
 
-                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibInterv1"].Text = "'" + Delib.Intervenant1Libelle + " " + Delib.PresenceLabel(Delib.Intervenant1Presence) + "'";
-                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibInterv2"].Text = "'" + Delib.Intervenant2Libelle + " " + Delib.PresenceLabel(Delib.Intervenant2Presence) + "'";
-                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibInterv3"].Text = "'" + Delib.Intervenant3Libelle + " " + Delib.PresenceLabel(Delib.Intervenant3Presence) + "'";
-                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibInterv4"].Text = "'" + Delib.Intervenant4Libelle + " " + Delib.PresenceLabel(Delib.Intervenant4Presence) + "'";
-                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibInterv5"].Text = "'" + Delib.Intervenant5Libelle + " " + Delib.PresenceLabel(Delib.Intervenant5Presence) + "'";
-                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibInterv6"].Text = "'" + Delib.Intervenant6Libelle + " " + Delib.PresenceLabel(Delib.Intervenant6Presence) + "'";
+                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibInterv1"].Text = "'" + Delib.Intervenant1Libelle.Replace("'", "''") + " " + Delib.PresenceLabel(Delib.Intervenant1Presence) + "'";
+                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibInterv2"].Text = "'" + Delib.Intervenant2Libelle.Replace("'", "''") + " " + Delib.PresenceLabel(Delib.Intervenant2Presence) + "'";
+                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibInterv3"].Text = "'" + Delib.Intervenant3Libelle.Replace("'", "''") + " " + Delib.PresenceLabel(Delib.Intervenant3Presence) + "'";
+                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibInterv4"].Text = "'" + Delib.Intervenant4Libelle.Replace("'", "''") + " " + Delib.PresenceLabel(Delib.Intervenant4Presence) + "'";
+                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibInterv5"].Text = "'" + Delib.Intervenant5Libelle.Replace("'", "''") + " " + Delib.PresenceLabel(Delib.Intervenant5Presence) + "'";
+                        rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibInterv6"].Text = "'" + Delib.Intervenant6Libelle.Replace("'", "''") + " " + Delib.PresenceLabel(Delib.Intervenant6Presence) + "'";
 
                         rpdEditions.Subreports["Page_05"].DataDefinition.FormulaFields["DelibObjet"].Text = "' " + Delib.TypeLabel + "'";
 
