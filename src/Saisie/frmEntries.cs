@@ -495,7 +495,8 @@ namespace MILELIN
             this.rdbStage2_25.TabStop = false;
             this.rdbStage2_26.TabStop = false;
             this.DocInit = true;
-            this.lblStage03_PaieOldSolde.Text = this.Entries_Financial_StartSolde(Convert.ToInt32(this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex]["diaryid"].ToString()), this.EntryData.entryNew, VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode, this.lblStage03_PaieNum.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat); 
+            if (this.cmbStage03_PaieFinancier.SelectedIndex >= 0)
+                this.lblStage03_PaieOldSolde.Text = this.Entries_Financial_StartSolde(Convert.ToInt32(this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex]["diaryid"].ToString()), this.EntryData.entryNew, VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode, this.lblStage03_PaieNum.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat); 
             this.lblStage03_PaieNewSolde.Text = this.lblStage03_PaieOldSolde.Text;
             this.Entries_StageView(1);
 
