@@ -453,7 +453,7 @@ namespace MILELIN
 
                                 if (!(Articles_ExistID(newnuetude, artType)))
                                 {
-                                    strSelect = "insert into items (cartdatecrea, cartdatemodif, cartpageco, cartniv, carttype, cartnum, cartcode, cartnamefr, cartnamenl, cartnamebudfr, cartnamebudnl, cartdiavis, cartfinvis, cartdivvis, cartword, cartcla, cartcha, cartinfofr, cartinfonl, cartmemo,cartnumgroup) values('" +
+                                    strSelect = "insert into items (cartdatecrea, cartdatemodif, cartpageco, cartniv, carttype, cartnum, cartcode, cartnamefr, cartnamenl, cartnamebudfr, cartnamebudnl, cartdiavis, cartfinvis, cartdivvis, cartword, cartcla, cartcha, cartinfofr, cartinfonl, cartinfobudfr, cartinfobudnl, cartmemo,cartnumgroup) values('" +
                                                     System.DateTime.Now + "','" +
                                                     System.DateTime.Now + "'," +
                                                     newanafiche + "," +
@@ -472,7 +472,9 @@ namespace MILELIN
                                                     this.cmbArticles_Classes.SelectedValue.ToString() + "," +
                                                     this.cmbArticles_Chapter.SelectedValue.ToString() + ",'" +
                                                     this.txtArticles_InfosFR.Text.Replace("'", "''").Trim() + "','" +
-                                                    this.txtArticles_InfosNL.Text.Replace("'", "''").Trim() + "','','" +
+                                                    this.txtArticles_InfosNL.Text.Replace("'", "''").Trim() + "','" +
+                                                    this.txtArticles_InfosBudFR.Text.Replace("'", "''").Trim() + "','" +
+                                                    this.txtArticles_InfosBudNL.Text.Replace("'", "''").Trim() + "','','" +
                                                     newnuetude.Substring(0, 3).Replace("'", "''") + "')";
 
                                     VariablesGlobales.Globales.dbFAEG.Save_DataSet(strSelect);
@@ -493,8 +495,8 @@ namespace MILELIN
                             }
                             else
                             {
-                                strSelect = "update items set cartdatecrea = '" + System.DateTime.Now +
-                                                    "',cartdatemodif = '" + System.DateTime.Now +
+                                strSelect = "update items set " +
+                                                    "cartdatemodif = '" + System.DateTime.Now +
                                                     "',carttype = " + artType +
                                                     ",cartnum = '" + newnuetude.Replace("'", "''") +
                                                     "',cartnumgroup = '" + newnuetude.Substring(0, 3).Replace("'", "''") +
@@ -539,8 +541,6 @@ namespace MILELIN
                 }
             }
 
-            lgArtID = 0;
-            bArtModif = false;
         }
 
         private void Articles_New()
@@ -849,7 +849,7 @@ namespace MILELIN
                         Articles_Save();
                         break;
                     case Keys.Delete:
-                        Articles_Delete(Convert.ToInt32(this.dtgArticles.SelectedRows[0].Cells["CARTID"].Value.ToString()));
+                        if (this.dtgArticles.SelectedRows.Count > 0) Articles_Delete(Convert.ToInt32(this.dtgArticles.SelectedRows[0].Cells["CARTID"].Value.ToString()));
                         break;
                     case Keys.Q:
                         break;
@@ -878,7 +878,7 @@ namespace MILELIN
                         Articles_Print();
                         break;
                     case Keys.Delete:
-                        if ((e.Control) && (!bArtNew))
+                        if ((e.Control) && (!bArtNew) && this.dtgArticles.SelectedRows.Count > 0)
                         {
                             Articles_Delete(Convert.ToInt32(this.dtgArticles.SelectedRows[0].Cells["CARTID"].Value.ToString()));
                         }
@@ -1163,7 +1163,8 @@ namespace MILELIN
 
         private void tstArticles_Delete_Click(object sender, EventArgs e)
         {
-            this.Articles_Delete(Convert.ToInt32(this.dtgArticles.SelectedRows[0].Cells["CARTID"].Value.ToString()));
+            if (this.dtgArticles.SelectedRows.Count > 0)
+                this.Articles_Delete(Convert.ToInt32(this.dtgArticles.SelectedRows[0].Cells["CARTID"].Value.ToString()));
         }
 
         private void cmbArticles_Classes_SelectedIndexChanged(object sender, EventArgs e)
