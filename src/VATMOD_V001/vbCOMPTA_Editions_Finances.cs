@@ -143,7 +143,7 @@ namespace MILELIN
                 }
                 requete = "select * from entries_items,diaries where entrdiaid = diaryid and entrperiod < '" + EscapeSqlLiteral(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'";
                 DataSet headerds = VariablesGlobales.Globales.dbFAEG.Get_Dataset(requete);
-                requete = "select * from entries_items,diaries where entrdiaid = diaryid";
+                requete = "select * from entries_items,diaries where entrdiaid = diaryid and entrperiod <= '" + EscapeSqlLiteral(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'";
                 DataSet footerds = VariablesGlobales.Globales.dbFAEG.Get_Dataset(requete);
                 requete = "select * from (entries_items left join diaries on entries_items.entrdiaid = diaries.diaryid) left join customers on entries_items.entrsupid = customers.custid" +
                           " where entries_items.entrperiod='" + EscapeSqlLiteral(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "' and entrtype = 3 order by entrdate,entrnumextr,entrnumoper";
@@ -173,7 +173,7 @@ namespace MILELIN
                 this.rpdEditions.DataDefinition.FormulaFields["Formule_Exercice"].Text = "'Extrait bancaire - Exercice " + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
                 requete = "select * from entries_items,diaries where entrdiaid = diaryid and entrperiod < '" + EscapeSqlLiteral(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'";
                 DataSet headerds = VariablesGlobales.Globales.dbFAEG.Get_Dataset(requete);
-                requete = "select * from entries_items,diaries where entrdiaid = diaryid";
+                requete = "select * from entries_items,diaries where entrdiaid = diaryid and entrperiod <= '" + EscapeSqlLiteral(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'";
                 DataSet footerds = VariablesGlobales.Globales.dbFAEG.Get_Dataset(requete);
                 requete = "select * from entries_items,diaries where entrdiaid = diaryid and entrperiod = '" + EscapeSqlLiteral(VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode) + "'";
                 DataSet reportds = VariablesGlobales.Globales.dbFAEG.Get_Dataset(requete);
