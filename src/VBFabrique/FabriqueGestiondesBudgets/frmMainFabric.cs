@@ -324,6 +324,7 @@ namespace MILELIN
                 }
                 catch (Exception ex)
                 {
+                    MessageBox.Show("UpDate error - 1.77 to 1.78\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
             private void Version_1_78_To_1_79(string dbName)
