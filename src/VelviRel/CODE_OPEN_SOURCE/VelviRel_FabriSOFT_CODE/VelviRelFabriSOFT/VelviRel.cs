@@ -846,7 +846,7 @@ namespace VariablesGlobales
                     //
                     if (ds.Tables[0].Rows.Count > 0)
                     {
-                        if (ds.Tables[0].Rows[0]["entrperiod"].ToString().Length > 0)
+                        if (ds.Tables[0].Rows[0]["entrperiod"].ToString().Length >= 6)
                         {
                             value = ds.Tables[0].Rows[0]["entrperiod"].ToString().Substring(4, 2) + "/" + ds.Tables[0].Rows[0]["entrperiod"].ToString().Substring(0, 4);
                         }
