@@ -107,7 +107,11 @@ namespace MILELIN
                 else
                 {
                     //Permet de réinitialiser le format demandé
-                    txtExced_Art19Resultat.Text = (System.Convert.ToDouble(txtExced_Art19Resultat.Text)).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
+                    Double dblMontant;
+                    if (Double.TryParse(txtExced_Art19Resultat.Text, out dblMontant))
+                    {
+                        txtExced_Art19Resultat.Text = dblMontant.ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
+                    }
                 }
                 //
                 txtExced_Art19Resultat.SelectAll();
