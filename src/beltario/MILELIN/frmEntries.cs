@@ -157,8 +157,10 @@ namespace MILELIN
 
                 dtgStage03_PaieGrid.Rows.Clear();
                 txtStage03_PaieDate.Text = Data.Get_LastEntryDate(3, Data.Signaletique.SignPeriode);
-                txtStage03_PaieExtrNum.Text = VariablesGlobales.Globales.Get_LastExtraitNum(3, Convert.ToInt32(dsDiaries.Tables[0].Rows[cmbStage03_PaieFinancier.SelectedIndex]["diaryid"].ToString())).ToString();
-                txtStage03_PaieOperNum.Text = VariablesGlobales.Globales.Get_LastOperationNum(3, Convert.ToInt32(dsDiaries.Tables[0].Rows[cmbStage03_PaieFinancier.SelectedIndex]["diaryid"].ToString())).ToString();
+                if (cmbStage03_PaieFinancier.SelectedIndex >= 0) {
+                    txtStage03_PaieExtrNum.Text = VariablesGlobales.Globales.Get_LastExtraitNum(3, Convert.ToInt32(dsDiaries.Tables[0].Rows[cmbStage03_PaieFinancier.SelectedIndex]["diaryid"].ToString())).ToString();
+                    txtStage03_PaieOperNum.Text = VariablesGlobales.Globales.Get_LastOperationNum(3, Convert.ToInt32(dsDiaries.Tables[0].Rows[cmbStage03_PaieFinancier.SelectedIndex]["diaryid"].ToString())).ToString();
+                }
                 txtStage03_PaieComment.Text = "";
                 txtStage03_PaieMont.Text = "";
 
@@ -192,8 +194,10 @@ namespace MILELIN
 
             DocInit = true;
 
-            lblStage03_PaieOldSolde.Text = Entries_Financial_StartSolde(Convert.ToInt32(dsDiaries.Tables[0].Rows[cmbStage03_PaieFinancier.SelectedIndex]["diaryid"].ToString()), EntryData.entryNew, Data.Signaletique.SignPeriode, lblStage03_PaieNum.Text).ToString(Data.Signaletique.AmountFormat);
-            lblStage03_PaieNewSolde.Text = Entries_Financial_FinalSolde(Convert.ToInt32(dsDiaries.Tables[0].Rows[cmbStage03_PaieFinancier.SelectedIndex]["diaryid"].ToString()), EntryData.entryNew, Data.Signaletique.SignPeriode, lblStage03_PaieNum.Text).ToString(Data.Signaletique.AmountFormat);
+            if (cmbStage03_PaieFinancier.SelectedIndex >= 0) {
+                lblStage03_PaieOldSolde.Text = Entries_Financial_StartSolde(Convert.ToInt32(dsDiaries.Tables[0].Rows[cmbStage03_PaieFinancier.SelectedIndex]["diaryid"].ToString()), EntryData.entryNew, Data.Signaletique.SignPeriode, lblStage03_PaieNum.Text).ToString(Data.Signaletique.AmountFormat);
+                lblStage03_PaieNewSolde.Text = Entries_Financial_FinalSolde(Convert.ToInt32(dsDiaries.Tables[0].Rows[cmbStage03_PaieFinancier.SelectedIndex]["diaryid"].ToString()), EntryData.entryNew, Data.Signaletique.SignPeriode, lblStage03_PaieNum.Text).ToString(Data.Signaletique.AmountFormat);
+            }
 
             Entries_StageView(1);
 
@@ -359,7 +363,8 @@ namespace MILELIN
             string retVal = "";
             string communic = paramCommunic.Replace("/", "");
             if (communic.Length == 12) {
-                if (Convert.ToInt64(communic.Substring(10, 2)) != Convert.ToInt64(communic.Substring(0, 10)) % 97) {
+                long checkDigits, baseNum;
+                if (!long.TryParse(communic.Substring(10, 2), out checkDigits) || !long.TryParse(communic.Substring(0, 10), out baseNum) || checkDigits != baseNum % 97) {
                     retVal = VariablesGlobales.Globales.Get_Translation(RM, "msgLab072", "La communication n'est pas correcte !");
                 }
             } else {
@@ -391,8 +396,13 @@ namespace MILELIN
             } else {
                 errorMain.SetError(txtDueDate, null);
                 if (txtDate.TextLength != 0) {
-                    if (System.DateTime.Compare(Convert.ToDateTime(txtDueDate.Text), Convert.ToDateTime(txtDate.Text)) < 0) {
-                        errorMain.SetError(txtDueDate, VariablesGlobales.Globales.Get_Translation(RM, "msgLab048", "La date d'échéance est antérieure à la date de la pièce"));
+                    try {
+                        if (System.DateTime.Compare(Convert.ToDateTime(txtDueDate.Text), Convert.ToDateTime(txtDate.Text)) < 0) {
+                            errorMain.SetError(txtDueDate, VariablesGlobales.Globales.Get_Translation(RM, "msgLab048", "La date d'échéance est antérieure à la date de la pièce"));
+                            valid = false;
+                        }
+                    } catch (FormatException ex) {
+                        errorMain.SetError(txtDueDate, ex.Message);
                         valid = false;
                     }
                 }
@@ -400,6 +410,9 @@ namespace MILELIN
 
             if (txtMontant.TextLength == 0) {
                 errorMain.SetError(txtMontant, VariablesGlobales.Globales.Get_Translation(RM, "msgLab049", "Le champ 'Montant à payer' ne peut pas être vide !"));
+                valid = false;
+            } else if (!Double.TryParse(txtMontant.Text, out double montant)) {
+                errorMain.SetError(txtMontant, VariablesGlobales.Globales.Get_Translation(RM, "msgLab049", "Le champ 'Montant' n'est pas valide !"));
                 valid = false;
             } else {
                 errorMain.SetError(txtMontant, null);
