@@ -208,6 +208,7 @@ namespace MILELIN
 			Int64 lastId =0;
 			string mySQL = "";
 			
+			if(this.dtgMand_Liste.SelectedRows.Count == 0) return;
 			if(Convert.ToInt64(this.dtgMand_Liste.SelectedRows[0].Cells[0].Value.ToString()) == 0)
 			{
 				if(Mandats_Validated())
@@ -593,7 +594,7 @@ namespace MILELIN
 
 		private void tstMandats_Delete_Click(object sender, System.EventArgs e)
 		{
-			if(Convert.ToDouble(this.dtgMand_Liste.SelectedRows[0].Cells["entrdetmandid"].Value.ToString()) > 0)
+			if(this.dtgMand_Liste.SelectedRows.Count > 0 && Convert.ToDouble(this.dtgMand_Liste.SelectedRows[0].Cells["entrdetmandid"].Value.ToString()) > 0)
 				Mandats_Delete(Convert.ToInt32(this.dtgMand_Liste.SelectedRows[0].Cells["MANDID"].Value.ToString()));
 			else
 				System.Windows.Forms.MessageBox.Show(VariablesGlobales.Globales.Get_Translation(RM,"msgLab022","Il n'y a aucun mandat pour ce document !"),
@@ -603,14 +604,15 @@ namespace MILELIN
 		private void tstArticles_Open_Click(object sender, System.EventArgs e)
 		{
 			if(this.dtgMand_Liste.SelectedRows.Count > 0)
-				Mandats_Load(Convert.ToInt32(this.dtgMand_Liste.SelectedRows[0].Cells["MANDID"].Value.ToString()));
+				Mandats_Load(this.dtgMand_Liste.SelectedRows[0].Cells["MANDID"].Value.ToString().Length == 0 ? 0 : Convert.ToInt32(this.dtgMand_Liste.SelectedRows[0].Cells["MANDID"].Value.ToString()));
 		}
 
 
 
 		private void dtgMand_Liste_DoubleClick(object sender, System.EventArgs e)
 		{
-			Mandats_Load(Convert.ToInt32(this.dtgMand_Liste.SelectedRows[0].Cells["ENTRID"].Value.ToString()));
+			if(this.dtgMand_Liste.SelectedRows.Count > 0)
+				Mandats_Load(Convert.ToInt32(this.dtgMand_Liste.SelectedRows[0].Cells["ENTRID"].Value.ToString()));
 		}
 
 		private void dtgMand_Liste_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
