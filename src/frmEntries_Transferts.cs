@@ -215,7 +215,8 @@ namespace MILELIN
             
             this.DocInit = true;
 
-            lblStage03_PaieOldSolde.Text = this.Entries_Transferts_Financial_StartSolde(Convert.ToInt32(((DataRow) this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex])["diaryid"].ToString()), true, VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode, lblStage03_PaieNum.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
+            if (this.cmbStage03_PaieFinancier.SelectedIndex >= 0)
+                lblStage03_PaieOldSolde.Text = this.Entries_Transferts_Financial_StartSolde(Convert.ToInt32(((DataRow) this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex])["diaryid"].ToString()), true, VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode, lblStage03_PaieNum.Text).ToString(VariablesGlobales.Globales.dbFAEG.Signaletique.AmountFormat);
             lblStage03_PaieNewSolde.Text = lblStage03_PaieOldSolde.Text;
 
             this.Entries_Transferts_View(1);
@@ -277,7 +278,7 @@ namespace MILELIN
                 if (DocNew)
                 {
                     string entryCode = "T-" + ((DataRow) this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex])["diarycode"].ToString() + "&" + lblStage03_PaieNum.Text;
-                    sqlstr = "insert into entries_items (entrdatecrea,entrdatemodif,entrtype,entrdocnum,entrsupid,entrdiaid,entrperiod,entrdate,entrduedate,entrttcaff,entrttc,entrvcstype,entrvcstxt,entrcomment,entrnumextr,entrnumoper,entrmatch,entrpaieid,entrdeleted) values('" + DateTime.Now + "','" + DateTime.Now + "',3,'" + this.lblStage03_PaieNum.Text.Replace("'","''") + "',0," + ((DataRow) this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex])["diaryID"].ToString() + ",'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "','" + this.txtStage03_PaieDate.Text.Replace("'","''") + "','" + this.txtStage03_PaieDate.Text.Replace("'","''") + "'," + (Convert.ToDouble(this.txtStage03_PaieMont.Text)) + "," + Convert.ToDouble(this.txtStage03_PaieMont.Text) + ",0,'',";
+                    sqlstr = "insert into entries_items (entrdatecrea,entrdatemodif,entrtype,entrdocnum,entrsupid,entrdiaid,entrperiod,entrdate,entrduedate,entrttcaff,entrttc,entrvcstype,entrvcstxt,entrcomment,entrnumextr,entrnumoper,entrmatch,entrpaieid,entrdeleted) values('" + DateTime.Now + "','" + DateTime.Now + "',3,'" + this.lblStage03_PaieNum.Text.Replace("'","''") + "',0," + ((DataRow) this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex])["diaryID"].ToString() + ",'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "','" + this.txtStage03_PaieDate.Text.Replace("'","''") + "','" + this.txtStage03_PaieDate.Text.Replace("'","''") + "'," + Convert.ToDouble(this.txtStage03_PaieMont.Text) + "," + Convert.ToDouble(this.txtStage03_PaieMont.Text) + ",0,'',";
                     if (this.txtStage03_PaieComment.Text.Trim().Length > 0)
                         sqlstr += "'" + this.txtStage03_PaieComment.Text.Replace("'","''") + "',";
                     else
@@ -289,14 +290,13 @@ namespace MILELIN
                 else
                 {
                     entryID = System.Convert.ToInt32(this.dtgStage04_List.SelectedRows[0].Cells["ENTRID"].Value.ToString());
-                    VariablesGlobales.Globales.dbFAEG.Get_Dataset("delete * from entries_items where entrid = " + entryID + " and entrtype = 3");
                     string entryCode = "T-" + ((DataRow) this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex])["diarycode"].ToString() + "&" + lblStage03_PaieNum.Text;
-                    sqlstr = "insert into entries_items (entrdatecrea,entrdatemodif,entrtype,entrdocnum,entrsupid,entrdiaid,entrperiod,entrdate,entrduedate,entrttcaff,entrttc,entrvcstype,entrvcstxt,entrcomment,entrnumextr,entrnumoper,entrmatch,entrpaieid,entrdeleted) values('" + DateTime.Now + "','" + DateTime.Now + "',3,'" + this.lblStage03_PaieNum.Text.Replace("'","''") + "',0," + ((DataRow) this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex])["diaryID"].ToString() + ",'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "','" + this.txtStage03_PaieDate.Text.Replace("'","''") + "','" + this.txtStage03_PaieDate.Text.Replace("'","''") + "'," + (Convert.ToDouble(this.txtStage03_PaieMont.Text)) + "," + Convert.ToDouble(this.txtStage03_PaieMont.Text) + ",0,'',";
+                    sqlstr = "update entries_items set entrdatemodif = '" + DateTime.Now + "',entrdocnum = '" + this.lblStage03_PaieNum.Text.Replace("'","''") + "',entrsupid = 0,entrdiaid = " + ((DataRow) this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex])["diaryID"].ToString() + ",entrperiod = '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "',entrdate = '" + this.txtStage03_PaieDate.Text.Replace("'","''") + "',entrduedate = '" + this.txtStage03_PaieDate.Text.Replace("'","''") + "',entrttcaff = " + Convert.ToDouble(this.txtStage03_PaieMont.Text) + ",entrttc = " + Convert.ToDouble(this.txtStage03_PaieMont.Text) + ",entrvcstype = 0,entrvcstxt = '',entrcomment = ";
                     if (txtStage03_PaieComment.Text.Trim() != "")
                         sqlstr += "'" + this.txtStage03_PaieComment.Text.Replace("'","''") + "',";
                     else
                         sqlstr += "'" + this.cmbStage03_PaieFinancier.Text.Replace("'","''") + "',";
-                    sqlstr += "'" + this.txtStage03_PaieExtrNum.Text.Replace("'","''") + "','" + this.txtStage03_PaieOperNum.Text.Replace("'","''") + "','" + entryCode.Replace("'","''") + "',-1,0)";
+                    sqlstr += "entrnumextr = '" + this.txtStage03_PaieExtrNum.Text.Replace("'","''") + "',entrnumoper = '" + this.txtStage03_PaieOperNum.Text.Replace("'","''") + "',entrmatch = '" + entryCode.Replace("'","''") + "',entrpaieid = -1,entrdeleted = 0 where entrid = " + entryID + " and entrtype = 3";
                     VariablesGlobales.Globales.dbFAEG.Save_DataSet(sqlstr);
                 }
 
@@ -321,7 +321,7 @@ namespace MILELIN
                 {
                     string sqlstr = "update entries_items set entrdatemodif = '" + DateTime.Now + "',entrttcaff = 0,entrttc = 0,entrvcstype = 0,entrvcstxt = '',entrcomment = '',entrmatch = '', entrdeleted = -1 where entrid = " + entryID;
                     VariablesGlobales.Globales.dbFAEG.Save_DataSet(sqlstr);
-                    this.TblEntries = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from entries_items,customers where entrtype = " + this.TypeSaisie + " and entrsupid = custid order by entrdocnum").Tables[0];
+                    this.TblEntries = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from entries_items,diaries where entrtype = " + this.TypeSaisie + " and entrperiod = '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "' and entrpaieid = -1 and entrdiaid = " + ((DataRow) this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex])["diaryid"].ToString() + " and entrdiaid = diaryid order by entrdocnum").Tables[0];
                     dtgStage04_List.DataSource = this.TblEntries;
                 }
 
@@ -393,6 +393,7 @@ namespace MILELIN
 
             DataTable entries = new DataTable();
 
+            if (this.cmbStage03_PaieFinancier.SelectedIndex < 0) return;
             string journal = ((DataRow) this.dsDiaries.Tables[0].Rows[this.cmbStage03_PaieFinancier.SelectedIndex])["diaryid"].ToString();
 
             try
