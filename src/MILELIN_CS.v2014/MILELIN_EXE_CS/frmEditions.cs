@@ -325,7 +325,7 @@ namespace MILELIN
 				g_sqlstring = "select * from entries_items,diaries where entrdiaid = diaryid and entrperiod < '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 				System.Data.DataSet ds_report_report = VariablesGlobales.Globales.dbFAEG.Get_Dataset(g_sqlstring);
 
-				g_sqlstring = "select * from entries_items,diaries where entrdiaid = diaryid";
+				g_sqlstring = "select * from entries_items,diaries where entrdiaid = diaryid and entrperiod <= '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'";
 				System.Data.DataSet ds_report_footer = VariablesGlobales.Globales.dbFAEG.Get_Dataset(g_sqlstring);
 
 				g_sqlstring = "select * from (entries_items left join diaries on entries_items.entrdiaid = diaries.diaryid)"
