@@ -79,6 +79,9 @@ namespace MILELIN.Tests
                 var f = NewClient(1, "Dupont Jean");
                 Txt(f, "txtClients_VatCode").Text = "BE";
                 Txt(f, "txtClients_VatNum").Text = "0123456749";
+                Txt(f, "txtClients_BankNum").Text = "097-0000000-97";
+                Txt(f, "txtClients_BankName").Text = "Banque de la Poste";
+                Txt(f, "txtClients_BankAgence").Text = "Namur";
                 Click(f, "tstClients", "tstClients_Save");
                 var s = NewClient(2, "Toitures Martin");
                 Click(s, "tstClients", "tstClients_Save");
@@ -88,6 +91,7 @@ namespace MILELIN.Tests
                 Assert.Equal("BE 0123456749", cust["custvatnum"]);
                 Assert.Equal("Bruxelles", cust["custloc"]);
                 Assert.Equal("BE", cust["custcountry"]);
+                Assert.Equal("097-0000000-97 Banque de la Poste Namur", cust["custbanknum"] + " " + cust["custbankname"] + " " + cust["custbankagenc"]);
                 DataRow supp = Globales.dbFAEG.Get_Dataset("select * from customers where custname = 'Toitures Martin'").Tables[0].Rows[0];
                 Assert.Equal(2, Convert.ToInt32(supp["custtype"]));
                 Assert.NotEqual("", supp["custcode"].ToString());
@@ -199,13 +203,14 @@ namespace MILELIN.Tests
             }
         }
 
-        static frmComptesArticlesGen NewArticle(int type, string num, string name)
+        static frmComptesArticlesGen NewArticle(int type, string num, string name, string infoBud = "")
         {
             var f = Open(new frmComptesArticlesGen(type));
             Click(f, "tstArticles", "tstArticles_New");
             Txt(f, "txtArticles_Code1").Text = num;
             foreach (string t in new[] { "txtArticles_NameFR", "txtArticles_NameNL", "txtArticles_NameBudFR", "txtArticles_NameBudNL" })
                 Txt(f, t).Text = name;
+            Txt(f, "txtArticles_InfosBudFR").Text = infoBud;
             Click(f, "tstArticles", "tstArticles_Save");
             return f;
         }
@@ -242,13 +247,14 @@ namespace MILELIN.Tests
         {
             using (var d = new Dossier())
             {
-                NewArticle(1, "77", "Dons divers");
+                NewArticle(1, "77", "Dons divers", "Dons des paroissiens");
                 NewArticle(2, "78", "Frais divers");
                 Assert.Empty(TestSupport.Messages);
                 DataRow r = Globales.dbFAEG.Get_Dataset("select * from items where cartnum = 'R77'").Tables[0].Rows[0];
                 Assert.Equal(1, Convert.ToInt32(r["carttype"]));
                 Assert.Equal("707700", r["cartcode"]);
                 Assert.Equal("Dons divers", r["cartnamebudnl"]);
+                Assert.Equal("Dons des paroissiens", r["cartinfobudfr"]);
                 DataRow e = Globales.dbFAEG.Get_Dataset("select * from items where cartnum = 'D78'").Tables[0].Rows[0];
                 Assert.Equal(2, Convert.ToInt32(e["carttype"]));
                 Assert.Equal("617800", e["cartcode"]);
@@ -308,6 +314,9 @@ namespace MILELIN.Tests
                 Select(grid, "DIARYCODE", "BQ2");
                 Click(f, "tstClients", "tstDiaries_Open");
                 Assert.Equal("Gestion des financiers : Banque Deux", f.Text);
+                Txt(f, "txtDiaries_NameFR").Text = "";
+                Click(f, "tstClients", "tstDiaries_Save");
+                Txt(f, "txtDiaries_NameFR").Text = "Banque Deux bis";
                 Txt(f, "txtDiaries_Solde").Text = "200";
                 TestSupport.Find<RadioButton>(f, "rbtDiaries_Mask01").Checked = true;
                 TestSupport.Answers.Enqueue(DialogResult.Yes);
@@ -315,6 +324,7 @@ namespace MILELIN.Tests
                 Assert.Equal("200", d.Scalar("select entrttc from entries_items where entrperiod = '0000' and entrdiaid = " + id));
                 Assert.Equal("1", d.Scalar("select count(*) from entries_items where entrdiaid = " + id));
                 Assert.True(Convert.ToBoolean(Globales.dbFAEG.Get_Dataset("select diarymasked from diaries where diaryid = " + id).Tables[0].Rows[0][0]));
+                Assert.Equal("Banque Deux bis", d.Scalar("select diarynamefr from diaries where diaryid = " + id));
 
                 d.Exec("insert into entries_items (entrtype, entrdocnum, entrdiaid, entrperiod, entrttc, entrdeleted) values (3, '2024/000001', " + id + ", '2024', 5, 0)");
                 Select(grid, "DIARYCODE", "BQ2");
@@ -322,7 +332,7 @@ namespace MILELIN.Tests
                 d.Exec("delete from entries_items where entrperiod = '2024'");
                 TestSupport.Answers.Enqueue(DialogResult.Yes);
                 Click(f, "tstClients", "tstDiaries_Delete");
-                Assert.Equal(new[] { "Attention: Attention, le montant saisi est différent de celui du solde actuel !\nVoulez-vous enregistrer le NOUVEAU solde ?",
+                Assert.Equal(new[] { "Gestion des financiers : Banque Deux: Cette zone ne peut être vide !", "Attention: Attention, le montant saisi est différent de celui du solde actuel !\nVoulez-vous enregistrer le NOUVEAU solde ?",
                     "Gestion des financiers: Cette fiche ne peut être supprimée, elle est utilisée dans les saisies.",
                     "Gestion des financiers: Voulez-vous supprimer la fiche ?" }, TestSupport.Messages);
                 Assert.Equal("", d.Scalar("select diaryid from diaries where diarycode = 'BQ2'"));
@@ -338,6 +348,7 @@ namespace MILELIN.Tests
                 foreach (string[] c in new[] { new[] { "MART", "Toitures Martin", "Namur" }, new[] { "LECO", "Lecomte", "Dinant" }, new[] { "DUB", "Dubois", "Namur" } })
                     d.Exec("insert into customers (custtype, custcode, custname, custloc, custmasked, custsyst) values (2, '" + c[0] + "', '" + c[1] + "', '" + c[2] + "', False, False)");
                 int rows = 0;
+                string arrowed = null;
                 TestSupport.WhenShown<frmReferenceSearch>(f =>
                 {
                     TestSupport.Find<RadioButton>(f, "rbCrit_03").PerformClick();
@@ -345,11 +356,15 @@ namespace MILELIN.Tests
                     TestSupport.Find<ToolStrip>(f, "tstSuppl").Items["tsbSearch"].PerformClick();
                     var grid = TestSupport.Find<DataGridView>(f, "dtgSuppResult");
                     rows = grid.Rows.Count;
+                    Select(grid, "CUSTCODE", "DUB");
+                    grid.GetType().GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Down) });
+                    arrowed = Globales.referenceSearch.RefCode;
                     Select(grid, "CUSTCODE", "MART");
                     Raise(grid, "OnDoubleClick");
                 });
                 new frmReferenceSearch(2).ShowDialog();
                 Assert.Equal(2, rows);
+                Assert.Equal("", arrowed);
                 Assert.Equal("MART", Globales.referenceSearch.RefCode);
                 Assert.Equal("Toitures Martin", Globales.referenceSearch.RefLibel);
                 Assert.Equal(d.Scalar("select custid from customers where custcode = 'MART'"), Globales.referenceSearch.RefNum.ToString());
@@ -363,19 +378,24 @@ namespace MILELIN.Tests
             {
                 d.Exec("update items set cartword = 'chauffage;fioul' where cartnum = 'D01'");
                 d.Exec("update items set cartword = 'eclairage' where cartnum = 'D02'");
-                int rows = 0;
-                TestSupport.WhenShown<frmItemsSearch>(f =>
+                int rows = 0, trailing = 0;
+                TestSupport.WhenShown<frmItemsSearch>(f => f.BeginInvoke((Action)(() =>
                 {
                     TestSupport.Find<RadioButton>(f, "rbCrit_02").PerformClick();
+                    Txt(f, "txtCible").Text = "fioul;eclairage;";
+                    TestSupport.Find<ToolStrip>(f, "tstItems").Items["tsbSearch"].PerformClick();
+                    trailing = TestSupport.Find<DataGridView>(f, "dtgItemsResult").Rows.Count;
                     Txt(f, "txtCible").Text = "fioul;eclairage";
                     TestSupport.Find<ToolStrip>(f, "tstItems").Items["tsbSearch"].PerformClick();
                     var grid = TestSupport.Find<DataGridView>(f, "dtgItemsResult");
                     rows = grid.Rows.Count;
                     Select(grid, "CARTNUM", "D02");
                     Raise(grid, "OnDoubleClick");
-                });
+                })));
                 new frmItemsSearch(2).ShowDialog();
                 Assert.Equal(2, rows);
+                Assert.Equal(2, trailing);
+                Assert.Empty(TestSupport.Messages);
                 Assert.Equal("D02", EntriesItems.ItemNum);
                 Assert.Equal(d.Scalar("select cartid from items where cartnum = 'D02'"), EntriesItems.ItemID.ToString());
             }

@@ -167,6 +167,36 @@ namespace MILELIN.Tests
                 Assert.Equal(Year + "/000001", C<Label>(f, "lblStage03_PaieNum").Text);
                 Assert.Equal("-50.00", C<TextBox>(f, "txtStage03_PaieMont").Text);
                 Assert.Equal("950.00", C<Label>(f, "lblStage03_PaieNewSolde").Text);
+                DataRow before = Row("select * from entries_items where entrtype = 3 and entrperiod = '" + Year + "'");
+                Type(f, "txtStage03_PaieComment", "Dépôt caisse");
+                Tool(f, "tstTransferts", "tstTransferts_Save");
+                Type(f, "txtStage03_PaieComment", "Dépôt collecte");
+                Key(f, Keys.Control | Keys.S);
+                DataRow after = Row("select * from entries_items where entrdocnum = '" + Year + "/000001'");
+                Assert.Equal("1", d.Scalar("select count(*) from entries_items where entrdocnum = '" + Year + "/000001'"));
+                Assert.Equal(before["entrid"], after["entrid"]);
+                Assert.Equal(before["entrdatecrea"], after["entrdatecrea"]);
+                Assert.Equal("Dépôt collecte", after["entrcomment"]);
+            }
+        }
+
+        [Fact]
+        public void EntriesOpenInADossierWithoutFinancialJournal()
+        {
+            using (var d = new Dossier())
+            {
+                Expense(d, "Facture 12");
+                var f = new frmEntries(2, false);
+                f.Show();
+                TestSupport.Pump();
+                Tool(f, "tstEntries", "tstEntries_List");
+                Tool(f, "tstEntries", "tstEntries_Open");
+                Assert.Equal("75.00", C<TextBox>(f, "txtMontant").Text);
+                var t = new frmEntries_Transferts();
+                t.Show();
+                TestSupport.Pump();
+                Assert.True(C<Panel>(t, "pnlStage3").Visible);
+                Assert.Empty(TestSupport.Messages);
             }
         }
 
@@ -266,6 +296,17 @@ namespace MILELIN.Tests
                 Assert.Equal("8.00", C<TextBox>(f, "txtStage03_VATDue").Text);
                 Assert.Equal("8.00", C<TextBox>(f, "txtStage03_VATDed").Text);
                 Assert.Equal("25.00", C<ComboBox>(f, "cmbStage03_VatRate").Text);
+
+                // an amount typed without Enter that is no number, then a wrong structured communication
+                Type(f, "txtMontant", "60", true);
+                Assert.Equal("0.00", C<Label>(f, "lblStage03_TotRepart").Text);
+                TestSupport.Messages.Clear();
+                Type(f, "txtMontant", "5-");
+                Tool(f, "tstEntries", "tstEntries_Save");
+                Assert.Contains("Impossible d'enregistrer la saisie", Assert.Single(TestSupport.Messages));
+                Assert.Equal("La communication n'est pas correcte !", f.GetType().GetMethod("Entries_Validate_Communic").Invoke(f, new object[] { "abcdefghijkl" }));
+                f.Close();
+                Assert.Contains("n'ont pas été sauvegardées", TestSupport.Messages[1]);
             }
         }
 
@@ -296,11 +337,17 @@ namespace MILELIN.Tests
                 Assert.Equal(80.0, Convert.ToDouble(op["entrttc"]));
                 Assert.Equal("R01", op["cartnum"].ToString());
                 Assert.Equal("Intérêts", op["entrdetcomment"].ToString());
+                Assert.True(((ToolStrip)f.Controls.Find("tstEntriesInternes", true)[0]).Items["tstEntries_Internes_Save"].Enabled);
+                string num2 = C<Label>(f, "lblNumber_").Text;
+                Type(f, "txtStage03_Ref", "R01", true);
+                Type(f, "txtStage03_HTVA", "15");
+                Tool(f, "tstEntriesInternes", "tstEntries_Internes_Save");
+                Assert.Equal("15", d.Scalar("select entrttc from entries_items where entrdocnum = '" + num2 + "'"));
 
                 // an Autres pièces document (type 4 with a party) stays out of the list
                 d.Exec("update entries_items set entrtype = 4 where entrid = " + Expense(d, "Facture 12"));
                 Tool(f, "tstEntriesInternes", "tstEntries_Internes_List");
-                Assert.Equal(num, Assert.Single(C<DataGridView>(f, "dtgStage04_List").Rows.Cast<DataGridViewRow>()).Cells["ENTRDOCNUM"].Value.ToString());
+                Assert.Equal(new[] { num, num2 }, C<DataGridView>(f, "dtgStage04_List").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ENTRDOCNUM"].Value.ToString()));
             }
         }
 

@@ -54,6 +54,7 @@ namespace MILELIN.Tests
                 Click(bar, "tsbBudgets_New");
                 EnterBudget(f, "dtgBudgets_ReOrd", "txtBudgetRO_Bud", "R17", "1500");
                 EnterBudget(f, "dtgBudgets_DeOrd1", "txtBudgetDO1_Bud", "D01", "1500");
+                EnterBudget(f, "dtgBudgets_ReOrd", "txtBudgetRO_Bud", "R17", "1.5.0");
                 Assert.Equal("0.00", TestSupport.Find<Label>(f, "lblSolde").Text);
                 TestSupport.Find<ComboBox>(f, "cmbBudgets_Statut").SelectedIndex = 1;
                 Click(bar, "tsbBudgets_Save");
@@ -92,7 +93,7 @@ namespace MILELIN.Tests
         }
 
         // One correction typed as the user does: date, article, amount, then Save.
-        static void Correct(Form f, string num, string amount)
+        static void Correct(Form f, string num, string amount, bool enter = true)
         {
             var bar = TestSupport.Find<ToolStrip>(f, "tstEntriesInternes");
             Click(bar, "tstEntries_Internes_New");
@@ -104,7 +105,7 @@ namespace MILELIN.Tests
             Key(txtRef, Keys.Enter);
             var mont = TestSupport.Find<TextBox>(f, "txtMont");
             mont.Text = amount;
-            Key(mont, Keys.Enter);
+            if (enter) Key(mont, Keys.Enter);
             Click(bar, "tstEntries_Internes_Save");
         }
 
@@ -131,6 +132,10 @@ namespace MILELIN.Tests
                 Assert.Contains("Corrections de la tutelle pour l''année " + Year, shown);
                 Assert.Contains("budgmodmont=-50", shown);
                 Assert.Empty(TestSupport.Messages);
+                // an amount that is not a number, saved without Enter: refused
+                Correct(f, "R17", "1.2.3", false);
+                Assert.Contains("Impossible d'enregistrer la saisie !", TestSupport.Messages.Last());
+                Assert.Equal("2", d.Scalar("select count(*) from budgets_items_modif"));
             }
         }
 
@@ -160,6 +165,9 @@ namespace MILELIN.Tests
                 TestSupport.Answers.Enqueue(DialogResult.No);
                 Correct(f, "D01", "-2000");
                 Assert.Contains("Le montant porté au budget de cet article n'est pas suffisant !", TestSupport.Messages.Last());
+                Assert.Equal(250.0, Mod01("D01"));
+                Correct(f, "D01", "1.2.3", false);
+                Assert.Contains("Impossible d'enregistrer la saisie !", TestSupport.Messages.Last());
                 Assert.Equal(250.0, Mod01("D01"));
             }
         }
