@@ -6,7 +6,7 @@ using Xunit;
 
 namespace MILELIN.Tests
 {
-    public class Issue8_FormsTests
+    public class FormsTests
     {
         static T Find<T>(Control parent, string name) where T : Control => TestSupport.Find<T>(parent, name);
 

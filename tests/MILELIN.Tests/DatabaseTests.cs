@@ -6,7 +6,7 @@ using Xunit;
 
 namespace MILELIN.Tests
 {
-    public class Issue2_DatabaseTests
+    public class DatabaseTests
     {
         [Fact]
         public void DossierOpenedFillsSignaletiqueFromDossierAndSystemFile()

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace MILELIN.Tests
 {
-    public class Issue4_ParameterTests
+    public class ParameterTests
     {
         static T Open<T>(T form) where T : Form { form.Show(); TestSupport.Pump(); return form; }
         static TextBox Txt(Form f, string name) => TestSupport.Find<TextBox>(f, name);

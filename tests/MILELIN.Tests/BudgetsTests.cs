@@ -7,7 +7,7 @@ using Xunit;
 
 namespace MILELIN.Tests
 {
-    public class Issue6_BudgetsTests
+    public class BudgetsTests
     {
         static void Key(Control c, Keys k) =>
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(k) });

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace MILELIN.Tests
 {
-    public class Issue5_EntriesTests
+    public class EntriesTests
     {
         static string Year => Globales.dbFAEG.Signaletique.SignPeriode;
 

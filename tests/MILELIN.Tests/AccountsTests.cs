@@ -8,7 +8,7 @@ using Xunit;
 
 namespace MILELIN.Tests
 {
-    public class Issue7_AccountsTests
+    public class AccountsTests
     {
         const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
 

@@ -65,7 +65,7 @@ namespace MILELIN.Tests
         }
     }
 
-    public class Issue9_MainTests
+    public class MainTests
     {
         [Fact]
         public void StartWithOneDossierOpensIt()
