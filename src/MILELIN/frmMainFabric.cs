@@ -237,7 +237,7 @@ namespace MILELIN
             if (Valide_LicenceInDat())
             {
                 // Lit le fichier de sytème
-                Globales.dbSys = new Globales.DatabaseCysaTro(Path.Combine(ProgramFolder, "FABREGL.SYS"));
+                Globales.dbSys = new Globales.DatabaseSys(Path.Combine(ProgramFolder, "FABREGL.SYS"));
 
                 // Recherche les fichiers
 

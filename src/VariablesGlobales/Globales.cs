@@ -24,7 +24,7 @@ namespace VariablesGlobales
         // instances base de données SQL
         public static DatabaseFAEG dbFAEG;
         public static DatabaseDat dbDat;
-        public static DatabaseCysaTro dbSys;
+        public static DatabaseSys dbSys;
         // Chapitre Card d'exercices
         public static string Art17 = "R17";
         public static string Art19 = "R19";
@@ -1214,14 +1214,14 @@ namespace VariablesGlobales
         }
         //
         // Gestion des bases de données embarquées système
-        public class DatabaseCysaTro
+        public class DatabaseSys
         {
             public OleDbConnection connection;
             string connetionString = null;
             //
             public Signaletique Signaletique;
             //
-            public DatabaseCysaTro(string dbName)
+            public DatabaseSys(string dbName)
             {
                 connetionString = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + dbName + @";Persist Security Info=False";
 

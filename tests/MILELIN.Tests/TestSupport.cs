@@ -28,7 +28,7 @@ namespace MILELIN.Tests
             foreach (string name in new[] { "FABREGL.SYS", "FABREGL.DAT" })
                 System.IO.File.Copy(Path.Combine(TestSupport.BinFolder, name), Path.Combine(Folder, name));
             Globales.AppParam.appDataPath = Path.Combine(Folder, "DATA") + Path.DirectorySeparatorChar;
-            Globales.dbSys = new Globales.DatabaseCysaTro(Path.Combine(Folder, "FABREGL.SYS"));
+            Globales.dbSys = new Globales.DatabaseSys(Path.Combine(Folder, "FABREGL.SYS"));
             Globales.dbDat = new Globales.DatabaseDat(Path.Combine(Folder, "FABREGL.DAT"));
             Globales.dbFAEG = new Globales.DatabaseFAEG(File);
             TestSupport.Messages.Clear();
