@@ -297,7 +297,7 @@ namespace MILELIN
             string sCode = "";
             string sSave = "";
             int catRubri = 0;
-            int catNiNuge = 0;
+            int catNiveau = 0;
 
             if (Articles_IsUpDateable(lgArtID))
             {
@@ -315,15 +315,15 @@ namespace MILELIN
                                 {
                                     case 1:
                                         catRubri = 11;
-                                        catNiNuge = 1;
+                                        catNiveau = 1;
                                         break;
                                     case 2:
                                         catRubri = 12;
-                                        catNiNuge = 1;
+                                        catNiveau = 1;
                                         break;
                                     default:
                                         catRubri = 11;
-                                        catNiNuge = 1;
+                                        catNiveau = 1;
                                         break;
                                 }
                             }
@@ -334,35 +334,35 @@ namespace MILELIN
                                 {
                                     case 3:
                                         catRubri = 21;
-                                        catNiNuge = 1;
+                                        catNiveau = 1;
                                         break;
                                     case 4:
                                         catRubri = 21;
-                                        catNiNuge = 2;
+                                        catNiveau = 2;
                                         break;
                                     case 5:
                                         catRubri = 21;
-                                        catNiNuge = 3;
+                                        catNiveau = 3;
                                         break;
                                     case 6:
                                         catRubri = 22;
-                                        catNiNuge = 1;
+                                        catNiveau = 1;
                                         break;
                                     case 7:
                                         catRubri = 31;
-                                        catNiNuge = 1;
+                                        catNiveau = 1;
                                         break;
                                     case 8:
                                         catRubri = 31;
-                                        catNiNuge = 1;
+                                        catNiveau = 1;
                                         break;
                                     case 9:
                                         catRubri = 41;
-                                        catNiNuge = 2;
+                                        catNiveau = 2;
                                         break;
                                     default:
                                         catRubri = 21;
-                                        catNiNuge = 1;
+                                        catNiveau = 1;
                                         break;
                                 }
                             }
@@ -373,7 +373,7 @@ namespace MILELIN
                             {
                                 if (Articles_ExistID(sCode, artType) == false)
                                 {
-                                    sSave = "insert into items (cartdatecrea, cartdatemodif, cartpageco, cartniv, carttype, cartnum, cartcode, cartnamefr, cartnamenl, cartnamebudfr, cartnamebudnl, cartdiavis, cartfinvis, cartdivvis, cartword, cartcla, cartcha, cartinfofr, cartinfonl, cartmemo,cartnumgroup) values('" + DateTime.Now + "','" + DateTime.Now + "'," + catRubri + "," + catNiNuge + "," + artType + ",'" + sCode + "','" + sLibel + "','" + txtArticles_NameFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameNL.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameBudFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameBudNL.Text.Replace("'", "''").Trim() + "'," + cbxArticle_01.Checked + "," + cbxArticle_02.Checked + "," + cbxArticle_03.Checked + ",'" + txtArticles_Words.Text.Replace("'", "''").Trim() + "'," + cmbArticles_Classes.SelectedValue.ToString() + "," + cmbArticles_Chapter.SelectedValue.ToString() + ",'" + txtArticles_InfosFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_InfosNL.Text.Replace("'", "''").Trim() + "','','" + sCode.Substring(0, 3) + "')";
+                                    sSave = "insert into items (cartdatecrea, cartdatemodif, cartpageco, cartniv, carttype, cartnum, cartcode, cartnamefr, cartnamenl, cartnamebudfr, cartnamebudnl, cartdiavis, cartfinvis, cartdivvis, cartword, cartcla, cartcha, cartinfofr, cartinfonl, cartmemo,cartnumgroup) values('" + DateTime.Now + "','" + DateTime.Now + "'," + catRubri + "," + catNiveau + "," + artType + ",'" + sCode + "','" + sLibel + "','" + txtArticles_NameFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameNL.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameBudFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameBudNL.Text.Replace("'", "''").Trim() + "'," + cbxArticle_01.Checked + "," + cbxArticle_02.Checked + "," + cbxArticle_03.Checked + ",'" + txtArticles_Words.Text.Replace("'", "''").Trim() + "'," + cmbArticles_Classes.SelectedValue.ToString() + "," + cmbArticles_Chapter.SelectedValue.ToString() + ",'" + txtArticles_InfosFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_InfosNL.Text.Replace("'", "''").Trim() + "','','" + sCode.Substring(0, 3) + "')";
                                     Globales.dbFAEG.Save_DataSet(sSave);
                                     Articles_NewInBudget(sCode, artType, Globales.dbFAEG.Signaletique.SignPeriode);
                                     TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " and cartdeleted = false order by cartnum").Tables[0];
@@ -477,8 +477,8 @@ namespace MILELIN
 
         private void Articles_Print()
         {
-            frmEditions fragrp = new frmEditions("ITEMSLISTPRINT", artType, "", "", true);
-            fragrp.ShowDialog();
+            frmEditions frmEdit = new frmEditions("ITEMSLISTPRINT", artType, "", "", true);
+            frmEdit.ShowDialog();
         }
 
         private void Articles_Load()

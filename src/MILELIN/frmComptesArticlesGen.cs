@@ -446,12 +446,12 @@ namespace MILELIN
                             else
                                 strPlan = strPlan + "00";
 
-                            var newnuetude = this.lblArticles_Code0.Text.Trim() + this.txtArticles_Code1.Text.Trim() + this.txtArticles_Code2.Text.Trim();
+                            var articleNum = this.lblArticles_Code0.Text.Trim() + this.txtArticles_Code1.Text.Trim() + this.txtArticles_Code2.Text.Trim();
 
                             if (bArtNew)
                             {
 
-                                if (!(Articles_ExistID(newnuetude, artType)))
+                                if (!(Articles_ExistID(articleNum, artType)))
                                 {
                                     strSelect = "insert into items (cartdatecrea, cartdatemodif, cartpageco, cartniv, carttype, cartnum, cartcode, cartnamefr, cartnamenl, cartnamebudfr, cartnamebudnl, cartdiavis, cartfinvis, cartdivvis, cartword, cartcla, cartcha, cartinfofr, cartinfonl, cartinfobudfr, cartinfobudnl, cartmemo,cartnumgroup) values('" +
                                                     System.DateTime.Now + "','" +
@@ -459,7 +459,7 @@ namespace MILELIN
                                                     newanafiche + "," +
                                                     newananiv + "," +
                                                     artType + ",'" +
-                                                    newnuetude.Replace("'", "''") + "','" +
+                                                    articleNum.Replace("'", "''") + "','" +
                                                     strPlan + "','" +
                                                     this.txtArticles_NameFR.Text.Replace("'", "''").Trim() + "','" +
                                                     this.txtArticles_NameNL.Text.Replace("'", "''").Trim() + "','" +
@@ -475,11 +475,11 @@ namespace MILELIN
                                                     this.txtArticles_InfosNL.Text.Replace("'", "''").Trim() + "','" +
                                                     this.txtArticles_InfosBudFR.Text.Replace("'", "''").Trim() + "','" +
                                                     this.txtArticles_InfosBudNL.Text.Replace("'", "''").Trim() + "','','" +
-                                                    newnuetude.Substring(0, 3).Replace("'", "''") + "')";
+                                                    articleNum.Substring(0, 3).Replace("'", "''") + "')";
 
                                     VariablesGlobales.Globales.dbFAEG.Save_DataSet(strSelect);
 
-                                    Articles_NewInBudget(newnuetude, artType, VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode);
+                                    Articles_NewInBudget(articleNum, artType, VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode);
 
                                     DataSet tblData = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " and cartdeleted = false order by cartnum");
                                     TblArticles = tblData.Tables[0];
@@ -498,8 +498,8 @@ namespace MILELIN
                                 strSelect = "update items set " +
                                                     "cartdatemodif = '" + System.DateTime.Now +
                                                     "',carttype = " + artType +
-                                                    ",cartnum = '" + newnuetude.Replace("'", "''") +
-                                                    "',cartnumgroup = '" + newnuetude.Substring(0, 3).Replace("'", "''") +
+                                                    ",cartnum = '" + articleNum.Replace("'", "''") +
+                                                    "',cartnumgroup = '" + articleNum.Substring(0, 3).Replace("'", "''") +
                                                     "',cartcode = '" + strPlan +
                                                     "',cartnamefr = '" + this.txtArticles_NameFR.Text.Replace("'", "''").Trim() +
                                                     "',cartnamenl = '" + this.txtArticles_NameNL.Text.Replace("'", "''").Trim() +

@@ -23,7 +23,7 @@ namespace MILELIN
 
             string Requetesql = "";
             double nombreLignes = 0.00;
-            DataSet sldimport, temp01;
+            DataSet dstSignaletique, temp01;
             double totalgene10; 
             double totalgene20; 
             double totalgene30; 
@@ -46,19 +46,19 @@ namespace MILELIN
                 }
 
                 nombreLignes = 0.00;
-                sldimport = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from signaletique order by signid");
+                dstSignaletique = VariablesGlobales.Globales.dbFAEG.Get_Dataset("select * from signaletique order by signid");
 
                 switch (VariablesGlobales.Globales.dbFAEG.Signaletique.SignProvRegion)
                 {
                     case 1:
-                        this.rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleDiocese"].Text = "'" + VariablesGlobales.Globales.Get_ParamDiocese(Convert.ToInt64(sldimport.Tables[0].Rows[0]["signfabrdiocid"].ToString()), "FR").Replace("'", "''") + "'";
-                        this.rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleProvince"].Text = "'" + VariablesGlobales.Globales.Get_ParamProvince(Convert.ToInt64(sldimport.Tables[0].Rows[0]["signfabrprovid"].ToString()), "FR").Replace("'", "''") + "'";
+                        this.rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleDiocese"].Text = "'" + VariablesGlobales.Globales.Get_ParamDiocese(Convert.ToInt64(dstSignaletique.Tables[0].Rows[0]["signfabrdiocid"].ToString()), "FR").Replace("'", "''") + "'";
+                        this.rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleProvince"].Text = "'" + VariablesGlobales.Globales.Get_ParamProvince(Convert.ToInt64(dstSignaletique.Tables[0].Rows[0]["signfabrprovid"].ToString()), "FR").Replace("'", "''") + "'";
                         this.rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleParoisse"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrNameFR.Replace("'", "''") + "'";
                         break;
 
                     case 3:
-                        this.rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleDiocese"].Text = "'" + VariablesGlobales.Globales.Get_ParamDiocese(Convert.ToInt64(sldimport.Tables[0].Rows[0]["signfabrdiocid"].ToString()), "NL").Replace("'", "''") + "'";
-                        this.rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleProvince"].Text = "'" + VariablesGlobales.Globales.Get_ParamProvince(Convert.ToInt64(sldimport.Tables[0].Rows[0]["signfabrprovid"].ToString()), "NL").Replace("'", "''") + "'";
+                        this.rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleDiocese"].Text = "'" + VariablesGlobales.Globales.Get_ParamDiocese(Convert.ToInt64(dstSignaletique.Tables[0].Rows[0]["signfabrdiocid"].ToString()), "NL").Replace("'", "''") + "'";
+                        this.rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleProvince"].Text = "'" + VariablesGlobales.Globales.Get_ParamProvince(Convert.ToInt64(dstSignaletique.Tables[0].Rows[0]["signfabrprovid"].ToString()), "NL").Replace("'", "''") + "'";
                         this.rpdEditions.Subreports["Page_00"].DataDefinition.FormulaFields["FormuleParoisse"].Text = "'" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignFabrNameNL.Replace("'", "''") + "'";
                         break;
                 }
