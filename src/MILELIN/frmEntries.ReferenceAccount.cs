@@ -3,12 +3,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-// #228
 using System.ServiceModel;
-// #228
 using System.Resources;
-// #228
-// #228
 
 namespace MILELIN
 {
@@ -118,7 +114,6 @@ namespace MILELIN
 
         public void Entries_Reference_SetData(DataRow paramrow)
         {
-            // #247
             if (VariablesGlobales.Globales.referenceSearch.RefNum != Convert.ToInt16(paramrow["CUSTID"].ToString()))
                 DocModif = true;
 
@@ -141,7 +136,6 @@ namespace MILELIN
             lblSuppVatNum.Text = dtgSupplier.SelectedRows[0].Cells["CUSTVATNUM"].Value.ToString().Trim();
             lblSuppCountry.Text = dtgSupplier.SelectedRows[0].Cells["CUSTCOUNTRY"].Value.ToString().Trim();
 
-            // #247
             if (VariablesGlobales.Globales.referenceSearch.RefNum != Convert.ToInt16(dtgSupplier.SelectedRows[0].Cells["CUSTID"].Value.ToString()))
                 DocModif = true;
 
@@ -172,7 +166,6 @@ namespace MILELIN
             // Les autres pièces (4) prennent les articles de dépenses
             if (paramtype == 4) paramtype = 2;
 
-            // #268
             // Reset non deductible VAT
             NonDedVat = 0;
 
@@ -181,12 +174,10 @@ namespace MILELIN
             {
                 if (txtStage03_Ref.Text.Length == 0)
                 {
-                    // #202
                     strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + paramtype + " and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum";
                 }
                 else
                 {
-                    // #202
                     strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + paramtype + " and cartnum = '" + txtStage03_Ref.Text.Replace("'", "''") + "' and cartdeleted = false and cartdiavis = true order by cartnum";
 
                     WTable = VariablesGlobales.Globales.dbFAEG.Get_Dataset(strSQL).Tables[0];
@@ -195,7 +186,6 @@ namespace MILELIN
 
                 if (WTable.Rows.Count == 0)
                 {
-                    // #202
                     strSQL = "select cartid,cartnum,cartnamefr,cartnamenl,cartcode,cartinfofr,cartinfonl,cartcha,cartcla from items where carttype = " + paramtype + " and cartnum like('" + txtStage03_Ref.Text.Replace("'", "''") + "%') and cartdeleted = false and cartdiavis = true and cartimputable = false order by cartnum";
                     WTable = VariablesGlobales.Globales.dbFAEG.Get_Dataset(strSQL).Tables[0];
                     dtgStage03_Account.DataSource = WTable;
@@ -211,7 +201,6 @@ namespace MILELIN
                     }
                     else
                     {
-                        // #202
                         if (Entries_Item_Not_Imputable(Convert.ToInt64(dtgStage03_Account.Rows[0].Cells["CARTID"].Value.ToString()), VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode))
                         {
                             toolTip1.SetToolTip(butStage03_Help02, VariablesGlobales.Globales.dbSys.Get_Classe(Convert.ToInt64(dtgStage03_Account.Rows[0].Cells["CARTCLA"].Value.ToString())) + "\n" + dtgStage03_Account.Rows[0].Cells["CARTINFO" + VariablesGlobales.Globales.CurrentLanguage].Value.ToString().Trim());
@@ -219,11 +208,9 @@ namespace MILELIN
                             txtStage03_Ref.Text = dtgStage03_Account.Rows[0].Cells["CARTNUM"].Value.ToString().Trim();
                             lblStage03_Lib.Text = dtgStage03_Account.Rows[0].Cells["CARTNAME" + VariablesGlobales.Globales.CurrentLanguage].Value.ToString().Trim();
                             lblStage03_RefCptGen.Text = dtgStage03_Account.Rows[0].Cells["CARTCODE"].Value.ToString().Trim();
-                            // #268 
                             NonDedVat = 0;
 
                             dtgStage03_Account.Visible = false;
-                            // #210
                             txtStage03_Comment.Focus();
                         }
                         else
@@ -256,7 +243,6 @@ namespace MILELIN
 
             if (EntriesItems.ItemID > 0)
             {
-                // #202
                 if (Entries_Item_Not_Imputable(EntriesItems.ItemID, VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode))
                 {
                     if (VariablesGlobales.Globales.CurrentLanguage.ToUpper().CompareTo("NL") == 0)
@@ -272,7 +258,6 @@ namespace MILELIN
 
                     txtStage03_Ref.Text = EntriesItems.ItemNum.Trim();
                     lblStage03_RefCptGen.Text = EntriesItems.ItemAccCode;
-                    // #268 
                     NonDedVat = 0;
 
                     txtStage03_Comment.Focus();
@@ -298,7 +283,6 @@ namespace MILELIN
         {
             try
             {
-                // #202
                 if (Entries_Item_Not_Imputable(Convert.ToInt64(dtgStage03_Account.SelectedRows[0].Cells["CARTID"].Value.ToString()), VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode))
                 {
                     //
@@ -309,10 +293,8 @@ namespace MILELIN
                     txtStage03_Ref.Text = dtgStage03_Account.SelectedRows[0].Cells["CARTNUM"].Value.ToString().Trim();
                     lblStage03_Lib.Text = dtgStage03_Account.SelectedRows[0].Cells["CARTNAME" + VariablesGlobales.Globales.CurrentLanguage].Value.ToString().Trim();
                     lblStage03_RefCptGen.Text = dtgStage03_Account.SelectedRows[0].Cells["CARTCODE"].Value.ToString().Trim();
-                    // #268 
                     NonDedVat = 0;
 
-                    // #210
                     txtStage03_Comment.Focus();
                 }
                 else
@@ -354,7 +336,6 @@ namespace MILELIN
             return functionReturnValue;
         }
 
-        //#202
         //
         // Is item imputable
         //
@@ -388,7 +369,6 @@ namespace MILELIN
             return blnValReturn;
         }
 
-        //#202
         //
         // Is item not imputable
         //
@@ -572,7 +552,6 @@ namespace MILELIN
         //
         public void Entries_Stage03_NewRow()
         {
-            // #247
             rowloadednum = -1;
 
             toolTip1.SetToolTip(butStage03_Help02, "");
@@ -612,7 +591,6 @@ namespace MILELIN
             }
             else
             {
-                // #205
                 if (dtgStage03.Rows.Count > 0)
                 {
                     if (double.TryParse(txtMontant.Text.ToString(), out dblValue))
