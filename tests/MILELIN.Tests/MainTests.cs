@@ -311,7 +311,7 @@ namespace MILELIN.Tests
                 {
                     descriptSave = TestSupport.Find<ToolStrip>(f, "tstDescript").Items["tsbDescript_Save"].DisplayStyle;
                     TestSupport.Find<TextBox>(f, "txtDescript").Text = "Église du XIIe siècle";
-                    ((ToolStrip)TestSupport.Find<ToolStrip>(f, "tstDescript")).Items["tsbDescript_Save"].PerformClick();
+                    TestSupport.Find<ToolStrip>(f, "tstDescript").Items["tsbDescript_Save"].PerformClick();
                     f.Close();
                 });
                 s.Item("tsmOutilDescript").PerformClick();

@@ -14,8 +14,7 @@ namespace MILELIN.Tests
         static TextBox Txt(Form f, string name) => TestSupport.Find<TextBox>(f, name);
         static void Click(Form f, string strip, string button)
         {
-            ToolStrip ts = TestSupport.Find<ToolStrip>(f, strip);
-            ts.Items[button].PerformClick();
+            TestSupport.Find<ToolStrip>(f, strip).Items[button].PerformClick();
             TestSupport.Pump();
         }
         static void Raise(Control c, string method)
