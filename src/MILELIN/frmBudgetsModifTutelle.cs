@@ -378,7 +378,6 @@ namespace MILELIN
             long budgetID = VariablesGlobales.Globales.dbFAEG.Get_DatasetScalarToLong("select budgid from budgets_items where budgperiode = '" + VariablesGlobales.Globales.dbFAEG.Signaletique.SignPeriode + "'");
             long itemID = 0;
             double docMontant = 0;
-            bool saved = false;
             string reqSql = "";
 
             if (BudgetsModif_Validated(out itemID))
@@ -468,7 +467,13 @@ namespace MILELIN
                             dtg_List.DataSource = MyTable;
 
                             BudgetsModif_Reload();
-                            saved = true;
+
+                            // VARIABLES PAR DEFAUT
+                            if (DocNew) lgDocID = 0;
+                            DocModif = false;
+
+                            // INITIALISATION DES BOUTONS
+                            BudgetsModif_MaintToolbar(false);
                         }
                         else
                         {
@@ -489,16 +494,6 @@ namespace MILELIN
             else
             {
                 System.Windows.Forms.MessageBox.Show(VariablesGlobales.Globales.Get_Translation(RM, "msgLab039", "Impossible d'enregistrer la saisie !") + "\n" + VariablesGlobales.Globales.Get_Translation(RM, "msgLab040", "(Certaines zones ne sont pas valides)"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            }
-
-            // VARIABLES PAR DEFAUT
-            if (saved)
-            {
-                if (DocNew) lgDocID = 0;
-                DocModif = false;
-
-                // INITIALISATION DES BOUTONS
-                BudgetsModif_MaintToolbar(false);
             }
         }
 
