@@ -467,14 +467,8 @@ namespace MILELIN {
 						errorBudgets.SetError(txtBudgetRO_Bud, null);
 						Double vDbl;
 						if (Double.TryParse(txtBudgetRO_Bud.Text, out vDbl))
-						{
 							txtBudgetRO_Bud.Text = vDbl.ToString(Globales.dbFAEG.Signaletique.AmountFormat);
-							BudgetsSaisie_RO_AddRow();
-						}
-						else
-						{
-							errorBudgets.SetError(txtBudgetRO_Bud, Globales.Get_Translation(RM, "msgLab025", "Le champ 'Budget' ne peut être vide !"));
-						}
+						BudgetsSaisie_RO_AddRow();
 					}
 					else
 					{
