@@ -187,7 +187,7 @@ namespace ConvertToLettres
             dblAmt = Math.Abs(Convert.ToDouble(dblAmount.ToString(strFrmt)));
 
             //On initialise avec les milliers
-            intAmt = Convert.ToInt64(dblAmt);
+            intAmt = Convert.ToInt64(Math.Truncate(dblAmt));
             fraction = intAmt / 1000L * 1000L;
 
             intModulo = dblAmt - fraction;
@@ -253,7 +253,7 @@ namespace ConvertToLettres
                         case 3:
                             if (DollarText == "un")
                             {
-                                if (dblAmt < 2000)
+                                if (intModulo < 2)
                                 {
                                     DollarText = "mille ";
                                 }
@@ -379,7 +379,7 @@ namespace ConvertToLettres
             dblAmt = Math.Abs(Convert.ToDouble(dblAmount.ToString(strFrmt)));
 
             //On initialise avec les milliers
-            intAmt = Convert.ToInt64(dblAmt);
+            intAmt = Convert.ToInt64(Math.Truncate(dblAmt));
             fraction = intAmt / 1000L * 1000L;
 
             intModulo = dblAmt - fraction;
@@ -428,9 +428,9 @@ namespace ConvertToLettres
                         }
                         else
                         {
-                            if (dblAmt == 1)
+                            if (i == 0 || Cents > 0)
                             {
-                                DollarText = "Een";
+                                DollarText += "een";
                             }
 
                         }
@@ -443,11 +443,11 @@ namespace ConvertToLettres
                         case 3:
                             if (Centastes == 1)
                             {
-                                DollarText += "duizen";
+                                DollarText += "duizend";
                             }
                             else
                             {
-                                DollarText = DollarText + " duizen ";
+                                DollarText = DollarText + " duizend ";
                             }
                             break;
                         case 6:
@@ -610,7 +610,7 @@ namespace ConvertToLettres
                     strUnite = "zeventien";
                     break;
                 case 18:
-                    strUnite = "achtien";
+                    strUnite = "achttien";
                     break;
                 case 19:
                     strUnite = "negentien";
@@ -625,7 +625,7 @@ namespace ConvertToLettres
                     strUnite = "veertig";
                     break;
                 case 50:
-                    strUnite = "fijftig";
+                    strUnite = "vijftig";
                     break;
                 case 60:
                     strUnite = "zestig";
@@ -634,7 +634,7 @@ namespace ConvertToLettres
                     strUnite = "zeventig";
                     break;
                 case 80:
-                    strUnite = "achtig";
+                    strUnite = "tachtig";
                     break;
                 case 90:
                     strUnite = "negentig";

@@ -73,7 +73,13 @@ namespace MILELIN.Tests
             var words = new AmountToLettres();
             Assert.Equal("Mille deux cent trente-quatre euros et cinquante centimes", words.Get_AmountToLettresFR("EUR", 1234.5, "###,###,##0.00", 0));
             Assert.Equal("Quatre-vingts euros", words.Get_AmountToLettresFR("EUR", 80, "###,###,##0.00", 0));
-            Assert.Equal("Duizentwee honderd en vier en dertig euros en fijftig centimes", words.Get_AmountToLettresNL("EUR", 1234.5, "###,###,##0.00", 0));
+            Assert.Equal("Duizendtwee honderd en vier en dertig euros en vijftig centimes", words.Get_AmountToLettresNL("EUR", 1234.5, "###,###,##0.00", 0));
+            // just below a thousand, a single thousand after the millions, a group ending in one, eighty
+            Assert.Equal("Neuf cent nonante-neuf euros et nonante-neuf centimes", words.Get_AmountToLettresFR("EUR", 999.99, "###,###,##0.00", 0));
+            Assert.Equal("Deux millions mille euros", words.Get_AmountToLettresFR("EUR", 2001000, "###,###,##0.00", 0));
+            Assert.Equal("Negen honderd en negen en negentig euros en vijftig centimes", words.Get_AmountToLettresNL("EUR", 999.5, "###,###,##0.00", 0));
+            Assert.Equal("Honderd en een euros", words.Get_AmountToLettresNL("EUR", 101, "###,###,##0.00", 0));
+            Assert.Equal("Een euros en tachtig centimes", words.Get_AmountToLettresNL("EUR", 1.8, "###,###,##0.00", 0));
         }
     }
 }
