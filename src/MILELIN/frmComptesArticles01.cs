@@ -367,13 +367,13 @@ namespace MILELIN
                                 }
                             }
                             sLibel = sLibel + indice.ToString().Substring(0, 2) + Convert.ToInt16(txtArticles_Code1.Text.Trim()).ToString("00");
-                            sCode = lblArticles_Code0.Text.Trim() + indice + "." + txtArticles_Code1.Text.Trim();
+                            sCode = lblArticles_Code0.Text.Trim() + indice + "." + sNum.ToString("00");
 
                             if (bArtNew)
                             {
                                 if (Articles_ExistID(sCode, artType) == false)
                                 {
-                                    sSave = "insert into items (cartdatecrea, cartdatemodif, cartpageco, cartniv, carttype, cartnum, cartcode, cartnamefr, cartnamenl, cartnamebudfr, cartnamebudnl, cartdiavis, cartfinvis, cartdivvis, cartword, cartcla, cartcha, cartinfofr, cartinfonl, cartmemo,cartnumgroup) values('" + DateTime.Now + "','" + DateTime.Now + "'," + catRubri + "," + catNiveau + "," + artType + ",'" + sCode + "','" + sLibel + "','" + txtArticles_NameFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameNL.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameBudFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameBudNL.Text.Replace("'", "''").Trim() + "'," + cbxArticle_01.Checked + "," + cbxArticle_02.Checked + "," + cbxArticle_03.Checked + ",'" + txtArticles_Words.Text.Replace("'", "''").Trim() + "'," + cmbArticles_Classes.SelectedValue.ToString() + "," + cmbArticles_Chapter.SelectedValue.ToString() + ",'" + txtArticles_InfosFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_InfosNL.Text.Replace("'", "''").Trim() + "','','" + sCode.Substring(0, 3) + "')";
+                                    sSave = "insert into items (cartdatecrea, cartdatemodif, cartpageco, cartniv, carttype, cartnum, cartcode, cartnamefr, cartnamenl, cartnamebudfr, cartnamebudnl, cartdiavis, cartfinvis, cartdivvis, cartword, cartcla, cartcha, cartinfofr, cartinfonl, cartinfobudfr, cartinfobudnl, cartmemo,cartnumgroup) values('" + DateTime.Now + "','" + DateTime.Now + "'," + catRubri + "," + catNiveau + "," + artType + ",'" + sCode + "','" + sLibel + "','" + txtArticles_NameFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameNL.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameBudFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_NameBudNL.Text.Replace("'", "''").Trim() + "'," + cbxArticle_01.Checked + "," + cbxArticle_02.Checked + "," + cbxArticle_03.Checked + ",'" + txtArticles_Words.Text.Replace("'", "''").Trim() + "'," + cmbArticles_Classes.SelectedValue.ToString() + "," + cmbArticles_Chapter.SelectedValue.ToString() + ",'" + txtArticles_InfosFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_InfosNL.Text.Replace("'", "''").Trim() + "','" + txtArticles_InfosBudFR.Text.Replace("'", "''").Trim() + "','" + txtArticles_InfosBudNL.Text.Replace("'", "''").Trim() + "','','" + sCode.Substring(0, 3) + "')";
                                     Globales.dbFAEG.Save_DataSet(sSave);
                                     Articles_NewInBudget(sCode, artType, Globales.dbFAEG.Signaletique.SignPeriode);
                                     TblArticles = Globales.dbFAEG.Get_Dataset("select * from items where carttype = " + artType + " and cartdeleted = false order by cartnum").Tables[0];
@@ -427,7 +427,7 @@ namespace MILELIN
                     MessageBox.Show(Globales.Get_Translation(RM, "msgLab008", "Il n'y a pas de donnée à enregistrer."), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
-            lgArtID = 0;
+            if (bArtNew) lgArtID = 0;
             bArtModif = false;
         }
 
@@ -742,7 +742,7 @@ namespace MILELIN
                             Articles_Save(Articles_GetIndiceFromClasse(cmbArticles_Classes.SelectedValue.ToString()));
                             break;
                         case Keys.Delete:
-                            Articles_Delete(Convert.ToInt32(dtgArticles.SelectedRows[0].Cells["CARTID"].Value.ToString()));
+                            if (dtgArticles.SelectedRows.Count > 0) Articles_Delete(Convert.ToInt32(dtgArticles.SelectedRows[0].Cells["CARTID"].Value.ToString()));
                             break;
                         case Keys.Q:
                             break;
@@ -771,7 +771,7 @@ namespace MILELIN
                             break;
 
                         case Keys.Delete:
-                            if ((e.Control == true) && (bArtNew == false))
+                            if ((e.Control == true) && (bArtNew == false) && dtgArticles.SelectedRows.Count > 0)
                             {
                                 Articles_Delete(Convert.ToInt32(dtgArticles.SelectedRows[0].Cells["CARTID"].Value.ToString()));
                             }
@@ -1080,7 +1080,8 @@ namespace MILELIN
 
         private void tstArticles_Delete_Click(object sender, EventArgs e)
         {
-            Articles_Delete(Convert.ToInt32(dtgArticles.SelectedRows[0].Cells["CARTID"].Value.ToString()));
+            if (dtgArticles.SelectedRows.Count > 0)
+                Articles_Delete(Convert.ToInt32(dtgArticles.SelectedRows[0].Cells["CARTID"].Value.ToString()));
         }
 
         private void cmbArticles_Classes_SelectedIndexChanged(object sender, EventArgs e)
