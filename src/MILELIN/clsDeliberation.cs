@@ -130,7 +130,7 @@ namespace MILELIN
                         delibdtgItems.Dock = DockStyle.Fill;
                         delibdtgItems.AutoGenerateColumns = false;
                         DataGridViewTextBoxColumn colName = new DataGridViewTextBoxColumn();
-                        colName.Name = "Id";
+                        colName.Name = "ItemId";
                         colName.DataPropertyName = colName.Name;
                         delibdtgItems.Columns.Add(colName);
 
@@ -280,6 +280,7 @@ namespace MILELIN
         {
             OleDbDataAdapter adLoc;
 
+            delibds.Clear();
             adLoc = new OleDbDataAdapter("select * from deliberations_items, items where items.cartid = itemid and type = " + delibtype + " and periode = ?", connection);
             adLoc.SelectCommand.Parameters.AddWithValue("@periode", delibperiode ?? "");
             adLoc.Fill(delibds, "Table");
