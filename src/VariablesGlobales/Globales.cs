@@ -1652,7 +1652,7 @@ namespace VariablesGlobales
                 {
                     //
                     i_realact = Get_ScalarToDoubleParam("select budgdetcptm2 from budgets_items,budgets_items_details where budgdetbudid = budgid and budgdetiteid = " + Convert.ToInt64(dr_items["cartid"].ToString()) + " and budgdetperiode = ?", paramExercice);
-                    i_realm1 = Get_ScalarToDoubleParam("select budgdetcptm2 from budgets_items,budgets_items_details where budgdetbudid = budgid and budgdetiteid = " + Convert.ToInt64(dr_items["cartid"].ToString()) + " and budgdetperiode = ?", paramExercice);
+                    i_realm1 = Get_ScalarToDoubleParam("select budgdetcptm1 from budgets_items,budgets_items_details where budgdetbudid = budgid and budgdetiteid = " + Convert.ToInt64(dr_items["cartid"].ToString()) + " and budgdetperiode = ?", paramExercice);
                     i_budgetm1 = dbFAEG.Get_DatasetScalarToDouble("select budgdetbudact from budgets_items,budgets_items_details where budgdetbudid = budgid and budgdetiteid = " + Convert.ToInt64(dr_items["cartid"].ToString()) + " and budgdetperiode = '" + (Convert.ToInt16(paramExercice) - 1).ToString() + "'");
                     i_budgetact = Get_ScalarToDoubleParam("select budgdetbudact from budgets_items,budgets_items_details where budgdetbudid = budgid and budgdetiteid = " + Convert.ToInt64(dr_items["cartid"].ToString()) + " and budgdetperiode = ?", paramExercice);
                     //
