@@ -107,7 +107,7 @@ namespace MILELIN
                 lblSuppCountry.Text = TblTemp.Tables[0].Rows[0]["custcountry"].ToString();
 
                 VariablesGlobales.Globales.referenceSearch.ReferenceDataInit();
-                VariablesGlobales.Globales.referenceSearch.RefNum = Convert.ToInt16(TblTemp.Tables[0].Rows[0]["custid"].ToString());
+                VariablesGlobales.Globales.referenceSearch.RefNum = Convert.ToInt64(TblTemp.Tables[0].Rows[0]["custid"].ToString());
                 VariablesGlobales.Globales.referenceSearch.RefCode = TblTemp.Tables[0].Rows[0]["custcode"].ToString();
                 VariablesGlobales.Globales.referenceSearch.RefLibel = TblTemp.Tables[0].Rows[0]["custname"].ToString().Trim();
                 VariablesGlobales.Globales.referenceSearch.RefCountry = TblTemp.Tables[0].Rows[0]["custcountry"].ToString().Trim();

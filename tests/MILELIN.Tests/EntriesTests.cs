@@ -186,12 +186,15 @@ namespace MILELIN.Tests
             using (var d = new Dossier())
             {
                 Expense(d, "Facture 12");
+                d.Exec("update customers set custid = 40000 where custcode = 'FOUR1'"); // an id beyond 16 bits
+                d.Exec("update entries_items set entrsupid = 40000");
                 var f = new frmEntries(2, false);
                 f.Show();
                 TestSupport.Pump();
                 Tool(f, "tstEntries", "tstEntries_List");
                 Tool(f, "tstEntries", "tstEntries_Open");
                 Assert.Equal("75.00", C<TextBox>(f, "txtMontant").Text);
+                Assert.Equal("FOUR1", C<TextBox>(f, "txtSuppCode").Text);
                 var t = new frmEntries_Transferts();
                 t.Show();
                 TestSupport.Pump();
