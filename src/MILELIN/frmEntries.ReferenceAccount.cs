@@ -114,11 +114,11 @@ namespace MILELIN
 
         public void Entries_Reference_SetData(DataRow paramrow)
         {
-            if (VariablesGlobales.Globales.referenceSearch.RefNum != Convert.ToInt16(paramrow["CUSTID"].ToString()))
+            if (VariablesGlobales.Globales.referenceSearch.RefNum != Convert.ToInt64(paramrow["CUSTID"].ToString()))
                 DocModif = true;
 
             VariablesGlobales.Globales.referenceSearch.ReferenceDataInit();
-            VariablesGlobales.Globales.referenceSearch.RefNum = Convert.ToInt16(paramrow["CUSTID"].ToString());
+            VariablesGlobales.Globales.referenceSearch.RefNum = Convert.ToInt64(paramrow["CUSTID"].ToString());
             VariablesGlobales.Globales.referenceSearch.RefCode = paramrow["CUSTCODE"].ToString().Trim();
             VariablesGlobales.Globales.referenceSearch.RefLibel = paramrow["CUSTNAME"].ToString().Trim();
             VariablesGlobales.Globales.referenceSearch.RefCountry = paramrow["CUSTCOUNTRY"].ToString().Trim();
@@ -136,11 +136,11 @@ namespace MILELIN
             lblSuppVatNum.Text = dtgSupplier.SelectedRows[0].Cells["CUSTVATNUM"].Value.ToString().Trim();
             lblSuppCountry.Text = dtgSupplier.SelectedRows[0].Cells["CUSTCOUNTRY"].Value.ToString().Trim();
 
-            if (VariablesGlobales.Globales.referenceSearch.RefNum != Convert.ToInt16(dtgSupplier.SelectedRows[0].Cells["CUSTID"].Value.ToString()))
+            if (VariablesGlobales.Globales.referenceSearch.RefNum != Convert.ToInt64(dtgSupplier.SelectedRows[0].Cells["CUSTID"].Value.ToString()))
                 DocModif = true;
 
             VariablesGlobales.Globales.referenceSearch.ReferenceDataInit();
-            VariablesGlobales.Globales.referenceSearch.RefNum = Convert.ToInt16(dtgSupplier.SelectedRows[0].Cells["CUSTID"].Value.ToString());
+            VariablesGlobales.Globales.referenceSearch.RefNum = Convert.ToInt64(dtgSupplier.SelectedRows[0].Cells["CUSTID"].Value.ToString());
             VariablesGlobales.Globales.referenceSearch.RefCode = dtgSupplier.SelectedRows[0].Cells["CUSTCODE"].Value.ToString().Trim();
             VariablesGlobales.Globales.referenceSearch.RefLibel = dtgSupplier.SelectedRows[0].Cells["CUSTNAME"].Value.ToString().Trim();
             VariablesGlobales.Globales.referenceSearch.RefCountry = dtgSupplier.SelectedRows[0].Cells["CUSTCOUNTRY"].Value.ToString().Trim();

@@ -294,7 +294,7 @@ namespace MILELIN
             if ((e.KeyCode == Keys.Enter) && (dtgSuppResult.SelectedRows.Count > 0))
             {
                 VariablesGlobales.Globales.referenceSearch.ReferenceDataInit();
-                VariablesGlobales.Globales.referenceSearch.RefNum = Convert.ToInt16(dtgSuppResult.SelectedRows[0].Cells["CUSTID"].Value.ToString());
+                VariablesGlobales.Globales.referenceSearch.RefNum = Convert.ToInt64(dtgSuppResult.SelectedRows[0].Cells["CUSTID"].Value.ToString());
                 VariablesGlobales.Globales.referenceSearch.RefCode = dtgSuppResult.SelectedRows[0].Cells["CUSTCODE"].Value.ToString().Trim();
                 VariablesGlobales.Globales.referenceSearch.RefLibel = dtgSuppResult.SelectedRows[0].Cells["CUSTNAME"].Value.ToString().Trim();
                 VariablesGlobales.Globales.referenceSearch.RefCountry = dtgSuppResult.SelectedRows[0].Cells["CUSTCOUNTRY"].Value.ToString().Trim();
@@ -313,7 +313,7 @@ namespace MILELIN
             if (dtgSuppResult.SelectedRows.Count > 0)
             {
                 VariablesGlobales.Globales.referenceSearch.ReferenceDataInit();
-                VariablesGlobales.Globales.referenceSearch.RefNum = Convert.ToInt16(dtgSuppResult.SelectedRows[0].Cells["CUSTID"].Value.ToString());
+                VariablesGlobales.Globales.referenceSearch.RefNum = Convert.ToInt64(dtgSuppResult.SelectedRows[0].Cells["CUSTID"].Value.ToString());
                 VariablesGlobales.Globales.referenceSearch.RefCode = dtgSuppResult.SelectedRows[0].Cells["CUSTCODE"].Value.ToString().Trim();
                 VariablesGlobales.Globales.referenceSearch.RefLibel = dtgSuppResult.SelectedRows[0].Cells["CUSTNAME"].Value.ToString().Trim();
                 VariablesGlobales.Globales.referenceSearch.RefCountry = dtgSuppResult.SelectedRows[0].Cells["CUSTCOUNTRY"].Value.ToString().Trim();

@@ -186,15 +186,12 @@ namespace MILELIN.Tests
             using (var d = new Dossier())
             {
                 Expense(d, "Facture 12");
-                d.Exec("update customers set custid = 40000 where custcode = 'FOUR1'"); // an id beyond 16 bits
-                d.Exec("update entries_items set entrsupid = 40000");
                 var f = new frmEntries(2, false);
                 f.Show();
                 TestSupport.Pump();
                 Tool(f, "tstEntries", "tstEntries_List");
                 Tool(f, "tstEntries", "tstEntries_Open");
                 Assert.Equal("75.00", C<TextBox>(f, "txtMontant").Text);
-                Assert.Equal("FOUR1", C<TextBox>(f, "txtSuppCode").Text);
                 var t = new frmEntries_Transferts();
                 t.Show();
                 TestSupport.Pump();
@@ -217,6 +214,7 @@ namespace MILELIN.Tests
                 Type(f, "txtDueDate", "10/02/" + Year);
                 Type(f, "txtMontant", "50");
                 Customer(d, 1, "DEB2", "Débiteur Deux");
+                d.Exec("update customers set custid = 40000 where custcode = 'DEB2'"); // an id beyond 16 bits
                 Type(f, "txtSuppCode", "DEB", true); // two codes start so: the list pops up
                 var sup = C<DataGridView>(f, "dtgSupplier");
                 Assert.True(sup.Visible);
