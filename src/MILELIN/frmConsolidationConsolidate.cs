@@ -306,6 +306,7 @@ namespace MILELIN
 
 				for (int i = 0; i < dtgIn.Rows.Count; i++)
 				{
+					if (!File.Exists(Convert.ToString(dtgIn.Rows[i].Cells["DossierIn"].Value))) continue; // supprimé ou déplacé
 					dtgIn.Rows[i].Cells["StatutIn"].Value = "Ouverture du dossier";
 					dtgIn.Refresh();
 
@@ -483,6 +484,7 @@ namespace MILELIN
 					// Traitement des dossiers affiliés
 					for (int i = 0; i < dtgIn.Rows.Count; i++)
 					{
+						if (!File.Exists(Convert.ToString(dtgIn.Rows[i].Cells["DossierIn"].Value))) continue; // supprimé ou déplacé
 						dtgIn.Rows[i].Cells["StatutIn"].Value = "Ouverture du dossier";
 						dtgIn.Refresh();
 
@@ -551,6 +553,7 @@ namespace MILELIN
 
 				for (int i = 0; i < dtgIn.Rows.Count; i++)
 				{
+					if (!File.Exists(Convert.ToString(dtgIn.Rows[i].Cells["DossierIn"].Value))) continue; // supprimé ou déplacé
 					dtgIn.Rows[i].Cells["StatutIn"].Value = "Ouverture du dossier";
 					dtgIn.Refresh();
 

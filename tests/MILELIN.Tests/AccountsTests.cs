@@ -284,6 +284,12 @@ namespace MILELIN.Tests
                 DataGridViewRow moved = Get<DataGridView>(Consolidation(1), "dtgIn").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["DossierIn"].Value == b);
                 Assert.Equal("Dossier supprimé ou déplacé", moved.Cells["StatutIn"].Value);
                 Assert.Contains(TestSupport.Messages, m => m.EndsWith("Attention, certains dossiers ont été supprimés ou déplacés !"));
+                // consolidated without it, and not made again as an empty file
+                TestSupport.Answers.Enqueue(DialogResult.Yes);
+                Click((Form)moved.DataGridView.FindForm(), "tstConsolidation", "tstConsolidation_Start");
+                Assert.Equal(150, Amount("select budgdetconsolbud from budgets_items_details where budgdetiteid = " + r01));
+                Assert.False(File.Exists(b));
+                Assert.Equal("Dossier supprimé ou déplacé", moved.Cells["StatutIn"].Value);
             }
         }
     }
