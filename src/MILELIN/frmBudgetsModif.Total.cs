@@ -262,6 +262,17 @@ namespace MILELIN
         private bool BudgetsModif_Valide()
         {
             bool resultat = true;
+            // Soldes et articles 20 et 52 : des nombres, sinon rien n'est effacé ni enregistré
+            foreach (TextBox txt in new TextBox[] { txtBudget_Sld01, txtBudget_Sld02, txtBudget_Sld03, txtBudget_Art20, txtBudget_Art52 })
+            {
+                double montant;
+                errorBudgets.SetError(txt, null);
+                if (txt.TextLength > 0 && !double.TryParse(txt.Text, out montant))
+                {
+                    errorBudgets.SetError(txt, Globales.Get_Translation(RM, "msgLab049", "Le champ 'Montant' n'est pas valide !"));
+                    return false;
+                }
+            }
             if (lblSolde.Text.Length > 0)
             {
                 if (Convert.ToDouble(lblSolde.Text) != 0) { resultat = false; }

@@ -67,6 +67,11 @@ namespace MILELIN.Tests
                 var g = TestSupport.Find<DataGridView>(f, "dtgBudgets_ReOrd");
                 Assert.Equal("1 500.00", g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[3].Value.ToString() == "R17").Cells["BUDROBUDACT"].Value);
                 Assert.Equal(1, TestSupport.Find<ComboBox>(f, "cmbBudgets_Statut").SelectedIndex);
+                var sld = TestSupport.Find<TextBox>(f, "txtBudget_Sld01");
+                sld.Text = "1.5.0"; // no number: refused, the saved budget stays
+                Click(TestSupport.Find<ToolStrip>(f, "tstBudgets"), "tsbBudgets_Save");
+                Assert.Equal(1500.0, Globales.dbFAEG.Get_DatasetScalarToDouble("select budgdetbudact from budgets_items_details, items where budgdetiteid = cartid and cartnum = 'R17'"));
+                sld.Text = "0.00";
                 TestSupport.Find<ComboBox>(f, "cmbBudgets_Statut").SelectedIndex = 3;
                 Click(TestSupport.Find<ToolStrip>(f, "tstBudgets"), "tsbBudgets_Save");
                 f.Close();
@@ -224,6 +229,10 @@ namespace MILELIN.Tests
                 d.Exec("insert into budgets_items_modif (budgmodtype, budgmodbudid, budgmoditeid, budgmodmont, budgmodperiode) values (1, " + old + ", 23, 75, '" + Year + "')");
                 var f = Open<frmBudgetsModif>();
                 Click(TestSupport.Find<ToolStrip>(f, "tstBudgets"), "tsbBudgets_New");
+                TestSupport.Find<TextBox>(f, "txtBudget_Art52").Text = "-"; // no number: refused, the saved budget stays
+                Key(f, Keys.Control | Keys.S);
+                Assert.Equal(old, Globales.dbFAEG.Get_LastID("budgets_items", "budgid"));
+                TestSupport.Find<TextBox>(f, "txtBudget_Art52").Text = "0.00";
                 Key(f, Keys.Control | Keys.S);
                 long id = Globales.dbFAEG.Get_LastID("budgets_items", "budgid");
                 Assert.NotEqual(old, id);
